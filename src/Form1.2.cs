@@ -7,24 +7,14 @@ using System.Linq;
 using System.Net;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
-using static ZalleDor.AdifReadnWrite;
 using static ZalleDor.CW;
 using static ZalleDor.DXFiltering;
 using static ZalleDor.FormFunctions;
-using static ZalleDor.GridCalculations;
 using static ZalleDor.ListviewManager;
-using static ZalleDor.LogStatistics;
 using static ZalleDor.MainWorker;
-using static ZalleDor.MasterSectionList;
-using static ZalleDor.FENVIDEXLoggingTCPServices;
-using static ZalleDor.PreviousCallDisplay;
-using static ZalleDor.RFInterface;
 using static ZalleDor.RigInterface;
 using static ZalleDor.StringFunctions;
-using static ZalleDor.VariablesDXList;
-using static ZalleDor.Winkeying;
 using static StewPerry.Constants;
-using static StewPerry.StewPerryContestSpecific;
 
 
 namespace ZalleDor
@@ -320,7 +310,7 @@ namespace ZalleDor
 
             OnStart();
 
-            Form1.LoadingForm1 = false;
+            LoadingForm1 = false;
 
             Application.DoEvents();
             Visible = true;

@@ -3,8 +3,6 @@ using System.Net.Sockets;
 using System.Speech.Synthesis;
 using System.Threading;
 using System.Windows.Forms;
-using CefSharp;
-using FlexLib;
 using Newtonsoft.Json;
 
 namespace ZalleDor
@@ -15,10 +13,7 @@ namespace ZalleDor
     public partial class Form1 : Form
     {
         public frmRigInterface formRigInterface;
-        NetworkBandAndChat NBaC;
-        frmNetworkDisplay formNetworkDisplay;
 
-        public bool accessingDatabase;
         int LastSortOrder = -1;
 
         public bool PostContestMode;
@@ -31,7 +26,6 @@ namespace ZalleDor
         bool PhoneEscCheck;
         bool TrackOperatingTime;
         bool ShowMessageboxBandList;
-        private byte TCPSecondsElapsedForVerification;
 
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.MenuStrip menuStrip1;

@@ -1,0 +1,125 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using Mono.Data.Sqlite;
+
+namespace ZalleDor
+{
+    /// <summary>
+    ///     Keeps the log file open. The Access database engine does not exist here, so the .mdb file is a
+    ///     SQLite database with the table tblContacts, one column per VariablesQSORecord field.
+    /// </summary>
+    public static class AccessDatabaseManager
+    {
+        private static SqliteConnection connection;
+        private static string connectionPath;
+
+        public static readonly FieldInfo[] Fields = typeof(VariablesQSORecord).GetFields();
+
+        public static void OpenAccessPersistentConnection(string mdbPath)
+        {
+            if (connection != null && connectionPath == mdbPath)
+            {
+                return;
+            }
+            CloseMDBConnection();
+            connection = new SqliteConnection("Data Source=" + mdbPath + ";Version=3;");
+            connection.Open();
+            connectionPath = mdbPath;
+        }
+
+        public static void CloseMDBConnection()
+        {
+            if (connection != null)
+            {
+                connection.Close();
+                connection.Dispose();
+                connection = null;
+                connectionPath = null;
+            }
+        }
+
+        public static int SendSQLCommandResetCounter(string mdbPath, string sql)
+        {
+            return NonQuery(mdbPath, sql);
+        }
+
+        /// <summary>Runs a statement on the log file; values go in as @p0, @p1 …</summary>
+        public static int NonQuery(string mdbPath, string sql, params object[] values)
+        {
+            using (SqliteCommand command = Command(mdbPath, sql, values))
+            {
+                return command.ExecuteNonQuery();
+            }
+        }
+
+        public static object Scalar(string mdbPath, string sql, params object[] values)
+        {
+            using (SqliteCommand command = Command(mdbPath, sql, values))
+            {
+                return command.ExecuteScalar();
+            }
+        }
+
+        public static void CreateContactsTable(string mdbPath)
+        {
+            NonQuery(mdbPath, "create table if not exists tblContacts (" + string.Join(", ", Fields.Select(f =>
+                f.Name + (f.Name == "fldPrimaryKey" ? " INTEGER PRIMARY KEY AUTOINCREMENT" : f.FieldType == typeof(double) ? " REAL" : " TEXT"))) + ")");
+        }
+
+        public static List<VariablesQSORecord> Query(string mdbPath, string sql, params object[] values)
+        {
+            List<VariablesQSORecord> records = new List<VariablesQSORecord>();
+            using (SqliteCommand command = Command(mdbPath, sql, values))
+            using (SqliteDataReader reader = command.ExecuteReader())
+            {
+                while (reader.Read())
+                {
+                    VariablesQSORecord q = new VariablesQSORecord();
+                    for (int i = 0; i < reader.FieldCount; i++)
+                    {
+                        FieldInfo f = typeof(VariablesQSORecord).GetField(reader.GetName(i));
+                        if (f != null && !reader.IsDBNull(i))
+                        {
+                            f.SetValue(q, Convert.ChangeType(reader.GetValue(i), f.FieldType));
+                        }
+                        else if (f != null && f.FieldType == typeof(string))
+                        {
+                            f.SetValue(q, "");
+                        }
+                    }
+                    records.Add(q);
+                }
+            }
+            return records;
+        }
+
+        /// <summary>Adds a contact and returns the primary key the file gave it.</summary>
+        public static int InsertRecord(string mdbPath, VariablesQSORecord q)
+        {
+            FieldInfo[] columns = Fields.Where(f => f.Name != "fldPrimaryKey").ToArray();
+            NonQuery(mdbPath, "insert into tblContacts (" + string.Join(", ", columns.Select(f => f.Name)) + ") values ("
+                + string.Join(", ", columns.Select((f, i) => "@p" + i)) + ")", columns.Select(f => f.GetValue(q) ?? "").ToArray());
+            return Convert.ToInt32(Scalar(mdbPath, "select last_insert_rowid()"));
+        }
+
+        public static int UpdateRecord(string mdbPath, VariablesQSORecord q, int primaryKey)
+        {
+            FieldInfo[] columns = Fields.Where(f => f.Name != "fldPrimaryKey").ToArray();
+            return NonQuery(mdbPath, "update tblContacts set " + string.Join(", ", columns.Select((f, i) => f.Name + "=@p" + i))
+                + " where fldPrimaryKey=@p" + columns.Length, columns.Select(f => f.GetValue(q) ?? "").Concat(new object[] { primaryKey }).ToArray());
+        }
+
+        private static SqliteCommand Command(string mdbPath, string sql, object[] values)
+        {
+            OpenAccessPersistentConnection(mdbPath);
+            SqliteCommand command = new SqliteCommand(sql, connection);
+            for (int i = 0; i < values.Length; i++)
+            {
+                command.Parameters.AddWithValue("@p" + i, values[i]);
+            }
+            return command;
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace ZalleDor
+{
+    public static partial class MainWorker
+    {
+        public static void DownloadCountryFilesFromAD1C()
+        {
+            throw new NotImplementedException();
+        }
+    }
+}

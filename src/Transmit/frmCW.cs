@@ -1,0 +1,13 @@
+using System;
+using System.Windows.Forms;
+
+namespace ZalleDor
+{
+    public partial class frmCW : Form
+    {
+        public frmCW()
+        {
+            InitializeComponent();
+        }
+    }
+}

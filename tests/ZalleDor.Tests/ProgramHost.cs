@@ -1,0 +1,154 @@
+using System;
+using System.Collections.Concurrent;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ZalleDor.Tests
+{
+    /// <summary>
+    ///     Runs the program's windows on one UI thread for the whole test run, starts Form1 the way Program
+    ///     does with HOME set to a fresh folder, and answers the modal dialogs that open meanwhile.
+    /// </summary>
+    public static class ProgramHost
+    {
+        private static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
+        private static readonly System.Windows.Forms.Timer dialogWatcher;
+
+        /// <summary>
+        ///     Called for each modal window (dialog or message box) that opens; returns true once it has
+        ///     answered it. By default every dialog is cancelled, and the registration window is left
+        ///     unregistered.
+        /// </summary>
+        public static Func<Form, bool> Answer;
+
+        static ProgramHost()
+        {
+            System.Windows.Forms.Timer watcher = null;
+            ManualResetEvent ready = new ManualResetEvent(false);
+            Thread ui = new Thread(() =>
+            {
+                watcher = new System.Windows.Forms.Timer { Interval = 100 };
+                watcher.Tick += (s, e) => AnswerDialogs();
+                watcher.Start();
+                ready.Set();
+                foreach (Action a in work.GetConsumingEnumerable())
+                {
+                    a();
+                }
+            });
+            ui.IsBackground = true;
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            ready.WaitOne();
+            dialogWatcher = watcher;
+        }
+
+        private static void AnswerDialogs()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (!f.Modal || !f.Visible)
+                {
+                    continue;
+                }
+                if (Answer != null && Answer(f))
+                {
+                    continue;
+                }
+                f.DialogResult = DialogResult.Cancel;
+                f.Close();
+            }
+        }
+
+        /// <summary>Runs an action on the UI thread and passes its exceptions back.</summary>
+        public static void Run(Action action)
+        {
+            Exception error = null;
+            ManualResetEvent done = new ManualResetEvent(false);
+            work.Add(() =>
+            {
+                try { action(); }
+                catch (Exception ex) { error = ex; }
+                finally { done.Set(); }
+            });
+            done.WaitOne();
+            if (error != null)
+            {
+                throw new Exception("On the UI thread: " + error.Message, error);
+            }
+        }
+
+        public static T Run<T>(Func<T> func)
+        {
+            T result = default(T);
+            Run(() => { result = func(); });
+            return result;
+        }
+
+        /// <summary>A fresh HOME folder, so that My Documents (and the settings folder) start empty.</summary>
+        public static string NewHome()
+        {
+            string home = Path.Combine(Path.GetTempPath(), "zalledor-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(home);
+            Environment.SetEnvironmentVariable("HOME", home);
+            return home;
+        }
+
+        /// <summary>Creates and shows Form1 (on the UI thread) and waits until its start-up has finished.</summary>
+        public static Form1 StartForm1(bool newHome = true)
+        {
+            if (newHome)
+            {
+                NewHome();
+            }
+            Form1 form = Run(() =>
+            {
+                Form1 f = new Form1();
+                f.Show();
+                return f;
+            });
+            Pump(() => !Get<System.Windows.Forms.Timer>(form, "tmrOnStartAfterLoad").Enabled, 20000);
+            return form;
+        }
+
+        /// <summary>Lets the UI thread handle its messages until the condition holds (or fails the test).</summary>
+        public static void Pump(Func<bool> condition, int timeoutMs = 10000)
+        {
+            DateTime until = DateTime.Now.AddMilliseconds(timeoutMs);
+            while (!Run(condition))
+            {
+                Assert.True(DateTime.Now < until, "timed out waiting on the UI thread");
+                Run(() => { Application.DoEvents(); Thread.Sleep(20); });
+            }
+        }
+
+        public static void Close(Form1 form)
+        {
+            Run(() => { if (!form.IsDisposed) form.Close(); });
+        }
+
+        /// <summary>A private field of a form (a control, a timer …).</summary>
+        public static T Get<T>(object target, string field)
+        {
+            return (T)target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
+        }
+
+        /// <summary>Calls a private method of the form on the UI thread, e.g. a menu item's Click handler.</summary>
+        public static object Call(object target, string method, params object[] args)
+        {
+            return Run(() => target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args));
+        }
+
+        /// <summary>Calls a menu item's or button's Click handler the way a click does.</summary>
+        public static void Click(object target, string handler)
+        {
+            Call(target, handler, target, EventArgs.Empty);
+        }
+    }
+}
