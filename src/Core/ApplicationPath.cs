@@ -1,7 +1,4 @@
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
+using System.IO;
 
 namespace ZalleDor
 {
@@ -9,19 +6,25 @@ namespace ZalleDor
     {
         public static bool FileExists(string path)
         {
-            throw new NotImplementedException();
+            return File.Exists(path);
         }
+
         public static bool DirectoryExists(string path)
         {
-            throw new NotImplementedException();
+            return Directory.Exists(path);
         }
+
         public static void CopyFile(string source, string destination)
         {
-            throw new NotImplementedException();
+            File.Copy(source, destination, true);
         }
+
         public static void DeleteFile(string path)
         {
-            throw new NotImplementedException();
+            if (File.Exists(path))
+            {
+                File.Delete(path);
+            }
         }
     }
 }

@@ -1,15 +1,21 @@
-using System;
 using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
+using System.IO;
+using System.Text;
 
 namespace ZalleDor
 {
     public static class FileFunctions
     {
-        public static IEnumerable<string> ReadAsciiFile(string path, bool b)
+        /// <summary>The lines of a text file; skipBlankLines leaves out the empty ones.</summary>
+        public static IEnumerable<string> ReadAsciiFile(string path, bool skipBlankLines)
         {
-            throw new NotImplementedException();
+            foreach (string line in File.ReadAllLines(path, Encoding.ASCII))
+            {
+                if (!skipBlankLines || line.Trim().Length > 0)
+                {
+                    yield return line;
+                }
+            }
         }
     }
 }

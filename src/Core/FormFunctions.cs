@@ -1,55 +1,123 @@
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
 namespace ZalleDor
 {
+    /// <summary>
+    ///     Control helpers that are safe to call from any thread: each runs on the form's own thread.
+    /// </summary>
     public static class FormFunctions
     {
-        public static void SetTextToControl(Form f, Control c, string text, int option = 0, bool b = true)
+        private static void OnFormThread(Form f, Action action)
         {
-            throw new NotImplementedException();
+            if (f.InvokeRequired)
+            {
+                f.Invoke(action);
+            }
+            else
+            {
+                action();
+            }
         }
+
+        /// <summary>option 4 writes the text only when it differs; refresh repaints the control at once.</summary>
+        public static void SetTextToControl(Form f, Control c, string text, int option = 0, bool refresh = true)
+        {
+            OnFormThread(f, () =>
+            {
+                if (option == 4 && c.Text == text)
+                {
+                    return;
+                }
+                c.Text = text;
+                if (refresh)
+                {
+                    c.Refresh();
+                }
+            });
+        }
+
         public static void SetControlVisibility(Form f, Control c, bool visible)
         {
-            throw new NotImplementedException();
+            OnFormThread(f, () => c.Visible = visible);
         }
+
         public static void SetMenuItemSafe(Form f, ToolStripMenuItem item, bool isChecked)
         {
-            throw new NotImplementedException();
+            OnFormThread(f, () => item.Checked = isChecked);
         }
-        public static void SetTimerEnableSafe(Form f, System.Windows.Forms.Timer t, bool enabled)
+
+        public static void SetTimerEnableSafe(Form f, Timer t, bool enabled)
         {
-            throw new NotImplementedException();
+            OnFormThread(f, () => t.Enabled = enabled);
         }
-        public static void SetNewControlColor(Form f, Control c, Color c1, Color c2)
+
+        public static void SetNewControlColor(Form f, Control c, Color backColor, Color foreColor)
         {
-            throw new NotImplementedException();
+            OnFormThread(f, () =>
+            {
+                c.BackColor = backColor;
+                c.ForeColor = foreColor;
+            });
         }
+
         public static void SetRemoveTextListViewItem(Form f, ListView lv, int index)
         {
-            throw new NotImplementedException();
+            OnFormThread(f, () =>
+            {
+                if (index < lv.Items.Count)
+                {
+                    lv.Items.RemoveAt(index);
+                }
+            });
         }
+
         public static string ReadTextBoxTextSafe(Form f, TextBox box)
         {
-            throw new NotImplementedException();
+            string text = "";
+            OnFormThread(f, () => text = box.Text);
+            return text;
         }
+
+        /// <summary>Empties every entry box (the text boxes named txtEntry…) of the form.</summary>
         public static void ClearAllEntryTextBoxes(Form f)
         {
-            throw new NotImplementedException();
+            OnFormThread(f, () =>
+            {
+                foreach (Control c in f.Controls)
+                {
+                    if (c is TextBox && c.Name.StartsWith("txtEntry"))
+                    {
+                        c.Text = "";
+                    }
+                }
+            });
         }
+
         public static void TabToNextField(object sender, KeyPressEventArgs e)
         {
-            throw new NotImplementedException();
+            Control c = (Control)sender;
+            Form f = c.FindForm();
+            if (f != null)
+            {
+                f.SelectNextControl(c, true, true, true, true);
+            }
+            e.Handled = true;
         }
+
+        /// <summary>Enter and Esc are handled by the forms themselves: the text box must not ding on them.</summary>
         public static void formGlobalKeypressGeneric(object sender, KeyPressEventArgs e)
         {
-            throw new NotImplementedException();
+            if (e.KeyChar == '\r' || e.KeyChar == (char)27)
+            {
+                e.Handled = true;
+            }
         }
+
         public static void Beep()
         {
-            throw new NotImplementedException();
+            System.Media.SystemSounds.Beep.Play();
         }
     }
 }

@@ -5,51 +5,209 @@ using System.Windows.Forms;
 
 namespace ZalleDor
 {
+    /// <summary>
+    ///     Fits a form designed at one size to the screen, keeps its controls in proportion when the user
+    ///     resizes or maximizes it, and keeps its place and size in an XML file.
+    /// </summary>
     public static class FormResize
     {
-        public static void Resize(Form f, int i1, int i2, int designWidth, int designHeight)
+        private static readonly Dictionary<Form, Size> lastSize = new Dictionary<Form, Size>();
+        private static readonly HashSet<Form> resizingByHand = new HashSet<Form>();
+
+        /// <summary>Scales the form from its design size to the screen's working area; scaleFonts scales the text too.</summary>
+        public static void Resize(Form f, int scaleFonts, int topOffset, int designWidth, int designHeight)
         {
-            throw new NotImplementedException();
+            Rectangle area = Screen.FromControl(f).WorkingArea;
+            SizeF factor = new SizeF((float)area.Width / designWidth, (float)(area.Height - topOffset) / designHeight);
+            f.StartPosition = FormStartPosition.Manual;
+            ScaleChildren(f, factor, scaleFonts == 1);
+            f.Bounds = new Rectangle(area.Left, area.Top + topOffset, area.Width, area.Height - topOffset);
+            lastSize[f] = f.ClientSize;
         }
-        public static void MakeFormPercentageSmaller(Form f, double fraction, bool b)
+
+        /// <summary>Shrinks the form and its controls to a fraction of their size, centred on the screen if asked.</summary>
+        public static void MakeFormPercentageSmaller(Form f, double fraction, bool center)
         {
-            throw new NotImplementedException();
+            Size client = f.ClientSize;
+            ScaleChildren(f, new SizeF((float)fraction, (float)fraction), true);
+            f.ClientSize = new Size((int)(client.Width * fraction), (int)(client.Height * fraction));
+            if (center)
+            {
+                Rectangle area = Screen.FromControl(f).WorkingArea;
+                f.Location = new Point(area.Left + (area.Width - f.Width) / 2, area.Top + (area.Height - f.Height) / 2);
+            }
+            lastSize[f] = f.ClientSize;
         }
-        public static bool OpenFormLocationAndSize(Form f, string xmlPath, bool b1, bool b2, bool b3, bool b4, double formSize)
+
+        /// <summary>Puts the form where the XML file says; false when there is no file or the place is off every screen.</summary>
+        public static bool OpenFormLocationAndSize(Form f, string xmlPath, bool scaleFonts, bool setSize, bool center, bool show, double formSize)
         {
-            throw new NotImplementedException();
+            if (!ApplicationPath.FileExists(xmlPath))
+            {
+                return false;
+            }
+            UserPreferencesGeneric prefs = new UserPreferencesGeneric();
+            prefs.LoadSettingsFile(xmlPath);
+            int x, y, width, height;
+            if (!int.TryParse(prefs.GetUserPerferences("Left", ""), out x) || !int.TryParse(prefs.GetUserPerferences("Top", ""), out y)
+                || !int.TryParse(prefs.GetUserPerferences("Width", ""), out width) || !int.TryParse(prefs.GetUserPerferences("Height", ""), out height)
+                || !OnAScreen(new Rectangle(x, y, width, height)))
+            {
+                return false;
+            }
+            Place(f, x, y, height, width, !center, setSize, scaleFonts);
+            if (center)
+            {
+                f.StartPosition = FormStartPosition.CenterScreen;
+            }
+            if (show)
+            {
+                f.Show();
+            }
+            return true;
         }
-        public static void CheckForValidManualLocationAndSizeAndShow(Form f, int x, int y, int height, int width, bool b1, bool b2, bool b3)
+
+        public static void CheckForValidManualLocationAndSizeAndShow(Form f, int x, int y, int height, int width, bool scaleFonts, bool setSize, bool show)
         {
-            throw new NotImplementedException();
+            if (OnAScreen(new Rectangle(x, y, width, height)))
+            {
+                Place(f, x, y, height, width, true, setSize, scaleFonts);
+            }
+            if (show)
+            {
+                f.Show();
+            }
         }
+
+        /// <summary>Writes the form's place and size; reset removes them so that the next start uses the defaults.</summary>
         public static void SaveFormLocationAndSize(Form f, string xmlPath, bool reset)
         {
-            throw new NotImplementedException();
+            if (reset || f.WindowState != FormWindowState.Normal)
+            {
+                if (reset)
+                {
+                    ApplicationPath.DeleteFile(xmlPath);
+                }
+                return;
+            }
+            UserPreferencesGeneric prefs = new UserPreferencesGeneric();
+            prefs.UpdateUserPreferences("Left", f.Left.ToString());
+            prefs.UpdateUserPreferences("Top", f.Top.ToString());
+            prefs.UpdateUserPreferences("Width", f.Width.ToString());
+            prefs.UpdateUserPreferences("Height", f.Height.ToString());
+            prefs.SaveSettingsFile(xmlPath);
         }
+
         public static void UserManualResizeBegin(Form f)
         {
-            throw new NotImplementedException();
+            resizingByHand.Add(f);
+            lastSize[f] = f.ClientSize;
         }
-        public static void UserManualResizeEnd(Form f, bool b1, bool b2, bool b3, bool b4)
+
+        /// <summary>After the user dragged the border, scales the controls (and the text if asked) to the new size.</summary>
+        public static void UserManualResizeEnd(Form f, bool scaleWidth, bool scaleHeight, bool scaleFonts, bool keepOnScreen)
         {
-            throw new NotImplementedException();
+            resizingByHand.Remove(f);
+            FollowNewSize(f, scaleWidth, scaleHeight, scaleFonts);
+            if (keepOnScreen && !OnAScreen(f.Bounds))
+            {
+                f.Location = Screen.FromControl(f).WorkingArea.Location;
+            }
         }
-        public static void FormMaximizeButtonEvent(Form f, MouseButtons buttons, bool b1, bool b2, bool b3)
+
+        /// <summary>Maximize and restore change the size without a drag: the controls follow at once.</summary>
+        public static void FormMaximizeButtonEvent(Form f, MouseButtons buttons, bool scaleWidth, bool scaleHeight, bool scaleFonts)
         {
-            throw new NotImplementedException();
+            if (!resizingByHand.Contains(f) && buttons == MouseButtons.None && f.WindowState != FormWindowState.Minimized)
+            {
+                FollowNewSize(f, scaleWidth, scaleHeight, scaleFonts);
+            }
         }
-        public static void FormDoubleClickEvent(Form f, bool b)
+
+        /// <summary>A double click on the title bar toggles between maximized and normal.</summary>
+        public static void FormDoubleClickEvent(Form f, bool scaleFonts)
         {
-            throw new NotImplementedException();
+            f.WindowState = f.WindowState == FormWindowState.Maximized ? FormWindowState.Normal : FormWindowState.Maximized;
+            FollowNewSize(f, true, true, scaleFonts);
         }
-        public static void PositionControlOnControlVerticalOffset(Control moved, Control anchor, int offset, bool b)
+
+        /// <summary>Lines a control up with another: same top plus the offset, or centred on it vertically.</summary>
+        public static void PositionControlOnControlVerticalOffset(Control moved, Control anchor, int offset, bool center)
         {
-            throw new NotImplementedException();
+            moved.Top = center ? anchor.Top + (anchor.Height - moved.Height) / 2 + offset : anchor.Top + offset;
         }
+
+        /// <summary>Makes the control's font smaller until its content fits its width.</summary>
         public static void ScaleDownFontToContrlSize(Control c)
         {
-            throw new NotImplementedException();
+            while (c.Font.Size > 6 && c.PreferredSize.Width > c.Width)
+            {
+                c.Font = new Font(c.Font.FontFamily, c.Font.Size - 0.5f, c.Font.Style);
+            }
+        }
+
+        private static void FollowNewSize(Form f, bool scaleWidth, bool scaleHeight, bool scaleFonts)
+        {
+            Size before;
+            if (lastSize.TryGetValue(f, out before) && before.Width > 0 && before.Height > 0 && before != f.ClientSize)
+            {
+                ScaleChildren(f, new SizeF(scaleWidth ? (float)f.ClientSize.Width / before.Width : 1,
+                    scaleHeight ? (float)f.ClientSize.Height / before.Height : 1), scaleFonts);
+            }
+            lastSize[f] = f.ClientSize;
+        }
+
+        private static void ScaleChildren(Form f, SizeF factor, bool scaleFonts)
+        {
+            f.SuspendLayout();
+            foreach (Control c in f.Controls)
+            {
+                c.Scale(factor);
+                if (scaleFonts)
+                {
+                    ScaleFont(c, Math.Min(factor.Width, factor.Height));
+                }
+            }
+            f.ResumeLayout();
+        }
+
+        private static void ScaleFont(Control c, float factor)
+        {
+            if (c.Font.Size * factor >= 4)
+            {
+                c.Font = new Font(c.Font.FontFamily, c.Font.Size * factor, c.Font.Style);
+            }
+        }
+
+        private static void Place(Form f, int x, int y, int height, int width, bool setLocation, bool setSize, bool scaleFonts)
+        {
+            f.StartPosition = FormStartPosition.Manual;
+            if (setSize && width > 100 && height > 100)
+            {
+                Size client = f.ClientSize;
+                f.Size = new Size(width, height);
+                if (client.Width > 0 && client.Height > 0)
+                {
+                    ScaleChildren(f, new SizeF((float)f.ClientSize.Width / client.Width, (float)f.ClientSize.Height / client.Height), scaleFonts);
+                }
+            }
+            if (setLocation)
+            {
+                f.Location = new Point(x, y);
+            }
+            lastSize[f] = f.ClientSize;
+        }
+
+        private static bool OnAScreen(Rectangle bounds)
+        {
+            foreach (Screen s in Screen.AllScreens)
+            {
+                if (s.WorkingArea.IntersectsWith(bounds))
+                {
+                    return true;
+                }
+            }
+            return false;
         }
     }
 }

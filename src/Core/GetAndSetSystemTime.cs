@@ -1,15 +1,14 @@
 using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
 
 namespace FENVIDEX_ContestLogger
 {
     public static class GetAndSetSystemTime
     {
+        /// <summary>The system's UTC date and time to the whole second, as contacts are logged.</summary>
         public static DateTime GetCurrentSystemDateAndTimeFormatted()
         {
-            throw new NotImplementedException();
+            DateTime now = DateTime.UtcNow;
+            return new DateTime(now.Year, now.Month, now.Day, now.Hour, now.Minute, now.Second);
         }
     }
 }

@@ -2,8 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
+using Mono.Data.Sqlite;
 
 namespace ZalleDor
 {
@@ -46,9 +49,14 @@ namespace ZalleDor
                 CreateNewAccessDatabase(userPathFile);
             }
         }
+        /// <summary>Once everything has loaded: the labels show the loaded state of the band, mode, operating time and list.</summary>
         public static void OnStartAfterLoad(Form f, Label dialogue, Label possibleDupes, Label opTime, Label band, Label mode, Label recentContacts, Label score)
         {
-            throw new NotImplementedException();
+            FormFunctions.SetTextToControl(f, band, Variables.currentBand);
+            FormFunctions.SetTextToControl(f, mode, RigInterface.PH_CWorDig(Variables.currentMode));
+            FormFunctions.SetTextToControl(f, opTime, StringFunctions.FormatElapsedTime(new TimeSpan(0, 0, ContestSecondsElapsed)));
+            FormFunctions.SetTextToControl(f, possibleDupes, "");
+            FormFunctions.SetTextToControl(f, recentContacts, listAll ? "All Contacts" : "Recent Contacts");
         }
         public static void SaveSettings()
         {
@@ -97,46 +105,128 @@ namespace ZalleDor
 
         private static void LoadSettingsCore(UserPreferencesGeneric prefs)
         {
-            throw new NotImplementedException();
+            userPathFile = prefs.GetUserPerferences("LogFile", userPathSettings + "\\LogData.mdb");
+            int.TryParse(prefs.GetUserPerferences("RefreshRate", "15000"), out RefreshRate);
+            double.TryParse(prefs.GetUserPerferences("FormSize", "1"), NumberStyles.Float, CultureInfo.InvariantCulture, out Variables.userFormSize);
+            int.TryParse(prefs.GetUserPerferences("FormLocationX", "0"), out Variables.FormLocationX);
+            int.TryParse(prefs.GetUserPerferences("FormLocationY", "0"), out Variables.FormLocationY);
+            int.TryParse(prefs.GetUserPerferences("FormWidth", "0"), out Variables.FormWidth);
+            int.TryParse(prefs.GetUserPerferences("FormHeight", "0"), out Variables.FormHeight);
+            int.TryParse(prefs.GetUserPerferences("ContestSecondsElapsed", "0"), out ContestSecondsElapsed);
+            Variables.RegistrationCall = prefs.GetUserPerferences("RegistrationCall", "");
+            Variables.ResetFormWidthandHeight = false;
         }
 
         private static void SaveSettingsCore(UserPreferencesGeneric prefs)
         {
-            throw new NotImplementedException();
+            prefs.UpdateUserPreferences("LogFile", userPathFile);
+            prefs.UpdateUserPreferences("RefreshRate", RefreshRate.ToString());
+            prefs.UpdateUserPreferences("FormSize", Variables.userFormSize.ToString(CultureInfo.InvariantCulture));
+            prefs.UpdateUserPreferences("FormLocationX", Variables.FormLocationX.ToString());
+            prefs.UpdateUserPreferences("FormLocationY", Variables.FormLocationY.ToString());
+            prefs.UpdateUserPreferences("FormWidth", Variables.FormWidth.ToString());
+            prefs.UpdateUserPreferences("FormHeight", Variables.FormHeight.ToString());
+            prefs.UpdateUserPreferences("ContestSecondsElapsed", ContestSecondsElapsed.ToString());
+            prefs.UpdateUserPreferences("RegistrationCall", Variables.RegistrationCall);
         }
         public static void OpenLogFile(string path)
         {
-            throw new NotImplementedException();
+            List<VariablesQSORecord> records = AccessDatabaseManager.Query(path, "select * from tblContacts order by fldPrimaryKey");
+            lock (QSOList.QSOlist)
+            {
+                QSOList.QSOlist = records;
+            }
+            CCounter = records.Count;
+            LastLoadedPrimaryKey = records.Count > 0 ? records[records.Count - 1].fldPrimaryKey : 0;
+            LastLoadedPrimaryKeyNumberIncrement = LastLoadedPrimaryKey;
+            GetEditDeleteDateFromFileAttibute(path);
         }
+
+        /// <summary>
+        ///     Loads only the records added to the file since the last load. Records kept in memory beyond
+        ///     the last loaded key were not read from the file, so the file's copies replace them.
+        /// </summary>
         public static void UpdateLogFile(string path)
         {
-            throw new NotImplementedException();
+            List<VariablesQSORecord> records = AccessDatabaseManager.Query(path, "select * from tblContacts where fldPrimaryKey > @p0 order by fldPrimaryKey", LastLoadedPrimaryKey);
+            lock (QSOList.QSOlist)
+            {
+                QSOList.QSOlist.RemoveAll(q => q.fldPrimaryKey > LastLoadedPrimaryKey);
+                QSOList.QSOlist.AddRange(records);
+            }
+            CCounter = QSOList.QSOlist.Count;
+            if (records.Count > 0)
+            {
+                LastLoadedPrimaryKey = records[records.Count - 1].fldPrimaryKey;
+            }
+            LastLoadedPrimaryKeyNumberIncrement = LastLoadedPrimaryKey;
         }
+
+        /// <summary>The number of contacts in the file; -1 when the file is busy, -2 when it can't be reached.</summary>
         public static int CheckQSOCount(string path)
         {
-            throw new NotImplementedException();
+            if (!ApplicationPath.FileExists(path))
+            {
+                return -2;
+            }
+            try
+            {
+                return Convert.ToInt32(AccessDatabaseManager.Scalar(path, "select count(*) from tblContacts"));
+            }
+            catch (SqliteException ex)
+            {
+                return ex.ErrorCode == SQLiteErrorCode.Busy || ex.ErrorCode == SQLiteErrorCode.Locked ? -1 : -2;
+            }
         }
+
+        /// <summary>True once when another program has edited or deleted records since this one last looked.</summary>
         public static bool CheckForEditDeleteUpdate(string path)
         {
-            throw new NotImplementedException();
+            string stamp = ReadEditDeleteStamp(path);
+            if (stamp == LastEditDeleteWriteDateString)
+            {
+                return false;
+            }
+            LastEditDeleteWriteDateString = stamp;
+            return true;
         }
+
+        /// <summary>Marks the file as edited or deleted from: the stamp other programs look for.</summary>
         public static void WriteEditDeleteFile(string path, bool b)
         {
-            throw new NotImplementedException();
+            LastEditDeleteWriteDateString = DateTime.UtcNow.ToString("yyyy/MM/dd HH:mm:ss.fff");
+            File.WriteAllText(path + EditDeleteStampExtension, LastEditDeleteWriteDateString);
         }
+
         public static void GetEditDeleteDateFromFileAttibute(string path)
         {
-            throw new NotImplementedException();
+            LastEditDeleteWriteDateString = ReadEditDeleteStamp(path);
         }
-        public static string LastEditDeleteWriteDateString;
+
+        public static string LastEditDeleteWriteDateString = "";
+
+        private const string EditDeleteStampExtension = ".editdelete";
+
+        private static string ReadEditDeleteStamp(string path)
+        {
+            return ApplicationPath.FileExists(path + EditDeleteStampExtension) ? File.ReadAllText(path + EditDeleteStampExtension) : "";
+        }
+
+        /// <summary>Creates an empty log file (replacing one that is there) with the table tblContacts.</summary>
         public static void CreateNewAccessDatabase(string path)
         {
-            throw new NotImplementedException();
+            AccessDatabaseManager.CloseMDBConnection();
+            ApplicationPath.DeleteFile(path);
+            SqliteConnection.CreateFile(path);
+            AccessDatabaseManager.CreateContactsTable(path);
         }
+
+        /// <summary>Writes a contact to the log file, which gives it the next primary key.</summary>
         public static void AddRecord(VariablesQSORecord rec, int option)
         {
-            throw new NotImplementedException();
+            AccessDatabaseManager.InsertRecord(userPathFile, rec);
         }
+
         public static int CCounter;
         public static int LastLoadedPrimaryKey;
         public static int LastLoadedPrimaryKeyNumberIncrement;
@@ -145,29 +235,108 @@ namespace ZalleDor
         public static int DIGContactCount;
         public static double TotalContactPoints;
         public static double DeductedPoints;
-        public static string[] lblSecAbbr;
-        public static Label[] lblSecCtl;
+        public static string[] lblSecAbbr = new string[255];
+        public static Label[] lblSecCtl = new Label[255];
         public static int SectionCounter;
         public static bool listAll;
         public static bool ListCurrentBandOnly;
         public static bool ListingNow;
         public static bool NeedToList;
+
+        /// <summary>
+        ///     Fills the main list from the log in memory: the last 20 contacts (or count of them), or all of
+        ///     them when listAll is set, only the current band's when ListCurrentBandOnly is set.
+        /// </summary>
         public static void ListCallsInMainList(Form f, ListView lv, int count = -1)
         {
-            throw new NotImplementedException();
+            if (f.InvokeRequired)
+            {
+                f.Invoke(new Action(() => ListCallsInMainList(f, lv, count)));
+                return;
+            }
+            ListingNow = true;
+            List<VariablesQSORecord> shown;
+            lock (QSOList.QSOlist)
+            {
+                shown = QSOList.QSOlist.Where(q => !ListCurrentBandOnly || q.fldBand == Variables.currentBand).ToList();
+            }
+            if (count < 0)
+            {
+                count = listAll ? shown.Count : 20;
+            }
+            lv.BeginUpdate();
+            lv.Items.Clear();
+            lv.Items.AddRange(shown.Skip(Math.Max(0, shown.Count - count)).Select(MainListRow).ToArray());
+            lv.EndUpdate();
+            if (lv.Items.Count > 0)
+            {
+                lv.EnsureVisible(lv.Items.Count - 1);
+            }
+            NeedToList = false;
+            ListingNow = false;
         }
+
+        /// <summary>Puts one contact in the main list at index, or at the end for -1.</summary>
         public static void InsertCallInMainList(Form f, ListView lv, int index, VariablesQSORecord rec)
         {
-            throw new NotImplementedException();
+            if (f.InvokeRequired)
+            {
+                f.Invoke(new Action(() => InsertCallInMainList(f, lv, index, rec)));
+                return;
+            }
+            if (ListCurrentBandOnly && rec.fldBand != Variables.currentBand)
+            {
+                return;
+            }
+            ListViewItem row = MainListRow(rec);
+            if (index < 0 || index > lv.Items.Count)
+            {
+                lv.Items.Add(row);
+                if (!listAll && lv.Items.Count > 20)
+                {
+                    lv.Items.RemoveAt(0);
+                }
+            }
+            else
+            {
+                lv.Items.Insert(index, row);
+            }
+            row.EnsureVisible();
         }
+
+        /// <summary>One row of the main list, in the order of the headers that Form1_Load sets.</summary>
+        private static ListViewItem MainListRow(VariablesQSORecord q)
+        {
+            return new ListViewItem(new[]
+            {
+                q.fldPrimaryKey.ToString(), q.fldAge, q.fldARCI, q.fldBand, q.fldCall, q.fldCategory, q.fldCheck, q.fldClass,
+                q.fldComments, q.fldComputerName, q.fldContestID, q.fldContinent, q.fldCountryDXCC, q.fldCountryWorked,
+                q.fldCountyR, q.fldCountyS, q.fldCQZone, q.fldDateStr + " " + q.fldTimeOnStr, q.fldFists, q.fldFrequency,
+                q.fldFuture1, q.fldFuture2, q.fldGridR, q.fldGridS, q.fldIARUZone, q.fldInitials, q.fldIOTA, q.fldITUZone,
+                q.fldLightHouse, q.fldMode, q.fldModeContest, q.fldNameR, q.fldNameS, q.fldOperator, q.fldOther1, q.fldOther2,
+                q.fldOther3, q.fldOther4, q.fldOther5, q.fldOther6, q.fldOther7, q.fldOther8, q.fldPoints.ToString(),
+                q.fldPower, q.fldPrecedence, q.fldPrefix, q.fldPropMode, q.fldQSLConfByR, q.fldQSLConfByS, q.fldQSLR, q.fldQSLS,
+                q.fldQTHGroup, q.fldRstR, q.fldRstS, q.fldSatName, q.fldSection, q.fldSerialNoR, q.fldSerialNoS, q.fldSPC,
+                q.fldSPCNum, q.fldState, q.fldStation, q.fldTenTen, q.fldTimeOffStr, q.fldTransmitterID
+            });
+        }
+
+        /// <summary>Key commands beyond the ones Form1 handles itself: this contest has none, so no key is claimed.</summary>
         public static bool KeyDownMainFormAdditionalCommands(Form f, object sender, KeyEventArgs e)
         {
-            throw new NotImplementedException();
+            return false;
         }
+
         public static int ContestSecondsElapsed;
+
+        /// <summary>The local clock (12 hours, with AM/PM) and the UTC clock, to the second.</summary>
         public static void UpdateClocks(Label local, Label ampm, Label utc, Label utcCaption)
         {
-            throw new NotImplementedException();
+            DateTime now = DateTime.Now;
+            local.Text = now.ToString("hh:mm:ss", CultureInfo.InvariantCulture);
+            ampm.Text = now.ToString("tt", CultureInfo.InvariantCulture);
+            utc.Text = now.ToUniversalTime().ToString("HH:mm:ss", CultureInfo.InvariantCulture);
+            utcCaption.Text = "UTC";
         }
     }
 }

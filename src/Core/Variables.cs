@@ -7,20 +7,20 @@ namespace ZalleDor
 {
     public static class Variables
     {
-        public static string currentBand;
-        public static string currentMode;
-        public static string userCall;
-        public static string userGrid;
+        public static string currentBand = "160";
+        public static string currentMode = "CW";
+        public static string userCall = "";
+        public static string userGrid = "";
         public static double userLatitude;
         public static double userLongitude;
-        public static string userInitials;
-        public static string userOperator;
-        public static string userOther1;
-        public static string userTransmitterID;
-        public static string userPasswordStatus;
-        public static string RegistrationCall;
+        public static string userInitials = "";
+        public static string userOperator = "";
+        public static string userOther1 = "";
+        public static string userTransmitterID = "";
+        public static string userPasswordStatus = "";
+        public static string RegistrationCall = "";
         public static bool userShowSettingsFormOnStartup;
-        public static double userFormSize;
+        public static double userFormSize = 1;
         public static int FormHeight;
         public static int FormWidth;
         public static int FormLocationX;
