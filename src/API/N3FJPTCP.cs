@@ -139,7 +139,7 @@ namespace ZalleDor
                 RigInterface.ChangeFrequency(mhz, true, false);
                 return "<CMD><CHANGEFREQRESPONSE><VALUE>" + value + "</VALUE></CMD>";
             }
-            return Error("Unknown command " + command);
+            return Error("Unknown command");
         }
 
         private static string Error(string text)

@@ -1,0 +1,121 @@
+using System;
+using System.Collections.Concurrent;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ZalleDor.Tests
+{
+    public class APITests
+    {
+        /// <summary>Reads the next reply line while the UI thread is pumped (it carries the commands out).</summary>
+        private static string ReadLine(StreamReader reader)
+        {
+            var task = System.Threading.Tasks.Task.Run(() => reader.ReadLine());
+            ProgramHost.Pump(() => task.IsCompleted);
+            return task.Result;
+        }
+
+        private static string Next(StreamReader reader, string prefix)
+        {
+            string line;
+            while (!(line = ReadLine(reader)).StartsWith(prefix)) { }
+            return line;
+        }
+
+        private static void Write(TcpClient client, string command)
+        {
+            byte[] bytes = Encoding.UTF8.GetBytes(command + "\r\n");
+            client.GetStream().Write(bytes, 0, bytes.Length);
+        }
+
+        [Fact]
+        public void I1_ApiTurnedOnInTheDialogSetsFieldsLogsAndReportsTyping()
+        {
+            int port = NetworkTests.FreePort();
+            Form1 form = ProgramHost.StartForm1();
+            try
+            {
+                ProgramHost.Answer = f =>
+                {
+                    if (!(f is frmN3FJPTCP)) return false;
+                    ProgramHost.Get<CheckBox>(f, "chkEnabled").Checked = true;
+                    ProgramHost.Get<TextBox>(f, "txtPort").Text = port.ToString();
+                    f.GetType().GetMethod("btnOK_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { f, EventArgs.Empty });
+                    return true;
+                };
+                ProgramHost.Click(form, "applicationProgramInterfaceAPIToolStripMenuItem_Click");
+                ProgramHost.Answer = null;
+                Assert.True(Variables.N3FJPTCPEnabled && N3FJPTCP.IsOpen);
+
+                using (TcpClient client = new TcpClient("127.0.0.1", port))
+                {
+                    StreamReader reader = new StreamReader(client.GetStream(), Encoding.UTF8);
+                    Write(client, "<CMD><UPDATE><FIELD>txtEntryCall</FIELD><VALUE>K1ABC</VALUE></CMD>");
+                    Assert.Equal("<CMD><UPDATERESPONSE><FIELD>TXTENTRYCALL</FIELD><VALUE>K1ABC</VALUE></CMD>", Next(reader, "<CMD><UPDATERESPONSE>"));
+                    Write(client, "<CMD><UPDATE><FIELD>TXTENTRYGRID</FIELD><VALUE>FN42</VALUE></CMD>");
+                    Next(reader, "<CMD><UPDATERESPONSE>");
+                    Write(client, "<CMD><READ><FIELD>TXTENTRYNOSUCHFIELD</FIELD></CMD>");
+                    Assert.StartsWith("<CMD><ERROR>", ReadLine(reader));
+                    Write(client, "<CMD><ENTER></CMD>");
+                    Assert.Equal("<CMD><ENTERRESPONSE><VALUE>LOGGED</VALUE></CMD>", Next(reader, "<CMD><ENTERRESPONSE>"));
+                    Assert.Equal("FN42", ProgramHost.Run(() => QSOList.QSOlist.Last(q => q.fldCall == "K1ABC").fldGridR));
+
+                    // Typing in the call field is reported to the connected program.
+                    ProgramHost.Run(() => ProgramHost.Get<TextBox>(form, "txtEntryCall").Text = "W9");
+                    Assert.Equal("<CMD><CHANGE><FIELD>TXTENTRYCALL</FIELD><VALUE>W9</VALUE></CMD>", Next(reader, "<CMD><CHANGE><FIELD>TXTENTRYCALL"));
+                }
+            }
+            finally
+            {
+                ProgramHost.Answer = null;
+                ProgramHost.Close(form);
+            }
+        }
+
+        [Fact]
+        public void I2_TransferViaApiDeliversEveryContactToTheOtherLoggingProgram()
+        {
+            int port = NetworkTests.FreePort();
+            string script = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..", "stubs", "otherlogger", "otherlogger.py");
+            var lines = new BlockingCollection<string>();
+            Process stub = Process.Start(new ProcessStartInfo("python3", "\"" + script + "\" --port " + port)
+                { UseShellExecute = false, RedirectStandardOutput = true });
+            stub.OutputDataReceived += (s, e) => { if (e.Data != null) lines.Add(e.Data); };
+            stub.BeginOutputReadLine();
+            Form1 form = NetworkTests.StartWith("APIClientAddress", "127.0.0.1", "APIClientPort", port.ToString());
+            try
+            {
+                string reply = null;
+                Assert.True(lines.TryTake(out string listening, 10000) && listening.StartsWith("LISTENING"));
+                ProgramHost.Run(() =>
+                {
+                    foreach (string call in new[] { "K1ABC", "W9XYZ" })
+                        AccessDatabaseManager.InsertRecord(MainWorker.userPathFile, new VariablesQSORecord { fldCall = call, fldBand = "160", fldMode = "CW", fldDateStr = "2026/12/18", fldTimeOnStr = "1200" });
+                    MainWorker.OpenLogFile(MainWorker.userPathFile);
+                });
+                ProgramHost.Answer = f =>
+                {
+                    var text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                    reply = text == null ? f.Text : (string)text.GetValue(f);
+                    return false;
+                };
+                ProgramHost.Click(form, "transferViaAPIToolStripMenuItem_Click");
+                Assert.StartsWith("ADDED K1ABC 160 CW", lines.Take());
+                Assert.StartsWith("ADDED W9XYZ 160 CW", lines.Take());
+                Assert.StartsWith("2 contacts sent", reply);
+            }
+            finally
+            {
+                ProgramHost.Answer = null;
+                ProgramHost.Close(form);
+                stub.Kill();
+            }
+        }
+    }
+}

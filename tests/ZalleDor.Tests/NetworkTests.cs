@@ -1,0 +1,234 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ZalleDor.Tests
+{
+    public class NetworkTests
+    {
+        /// <summary>Another station's program, speaking the network envelopes over 127.0.0.1.</summary>
+        private sealed class Peer : IDisposable
+        {
+            private readonly TcpClient client;
+            private readonly BinaryReader reader;
+            private readonly BinaryWriter writer;
+
+            public Peer(TcpClient c)
+            {
+                client = c;
+                client.ReceiveTimeout = 10000;
+                reader = new BinaryReader(client.GetStream(), Encoding.UTF8);
+                writer = new BinaryWriter(client.GetStream(), Encoding.UTF8);
+            }
+
+            public void Send(string message) { writer.Write(message); writer.Flush(); }
+
+            /// <summary>The next envelope that starts with prefix (others are skipped).</summary>
+            public string Next(string prefix)
+            {
+                while (true)
+                {
+                    string m = Read();
+                    if (m.StartsWith(prefix)) return m;
+                }
+            }
+
+            /// <summary>Reads while pumping the UI thread, which answers on it.</summary>
+            public string Read()
+            {
+                var task = System.Threading.Tasks.Task.Run(() => reader.ReadString());
+                ProgramHost.Pump(() => task.IsCompleted);
+                return task.Result;
+            }
+
+            public void Dispose() { client.Close(); }
+        }
+
+        internal static int FreePort()
+        {
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
+        }
+
+        /// <summary>Starts Form1 in a fresh HOME whose settings file holds the given settings.</summary>
+        internal static Form1 StartWith(params string[] keyValues)
+        {
+            string home = ProgramHost.NewHome();
+            string folder = Path.Combine(home, "FENVIDEX", "Stew-Perry");
+            Directory.CreateDirectory(folder);
+            var items = new StringBuilder("<Preferences>");
+            for (int i = 0; i < keyValues.Length; i += 2)
+                items.Append("<Item Key=\"" + keyValues[i] + "\" Value=\"" + keyValues[i + 1] + "\"/>");
+            File.WriteAllText(Path.Combine(folder, "Settings.xml"), items + "</Preferences>");
+            return ProgramHost.StartForm1(false);
+        }
+
+        private static Form1 StartServer(int port, bool tcpLogging)
+        {
+            return StartWith("NetworkFunctionsEnabled", "True", "NetworkThisClientName", "RUN1", "NetworkServerName", "127.0.0.1",
+                "NetworkServerPort", port.ToString(), "TCPNetworkClient", "False", "TCPNetworkLogging", tcpLogging.ToString());
+        }
+
+        private static Peer Connect(int port, string name)
+        {
+            Peer p = new Peer(new TcpClient("127.0.0.1", port));
+            p.Send("<BOR><HELO><FROM>" + name + "</FROM><EOR>");
+            return p;
+        }
+
+        private static string Ntwk(string transaction, string data)
+        {
+            return "<BOR><NTWK><FROM>MULT2</FROM><TRANSACTION>" + transaction + "</TRANSACTION><XMLDATA>" + data + "</XMLDATA><EOR>";
+        }
+
+        private static VariablesQSORecord Contact(string call, int key)
+        {
+            return new VariablesQSORecord { fldCall = call, fldBand = "160", fldMode = "CW", fldModeContest = "CW", fldPrimaryKey = key,
+                fldDateStr = "2026/12/18", fldTimeOnStr = "1200", fldGridR = "FN42", fldPoints = 1 };
+        }
+
+        [Fact]
+        public void H1_ChatMessagesTravelBothWaysThroughTheNetworkForm()
+        {
+            int port = FreePort();
+            Form1 form = StartServer(port, false);
+            try
+            {
+                using (Peer peer = Connect(port, "MULT2"))
+                {
+                    peer.Send("<BOR><MESG><TO>ALL</TO><FROM>MULT2</FROM><MSGTXT>QRV on 40</MSGTXT><EOR>");
+                    Label dialogue = ProgramHost.Get<Label>(form, "lblDialogue");
+                    ProgramHost.Pump(() => dialogue.Text.Contains("QRV on 40"));
+
+                    ProgramHost.Click(form, "mnuShowFormNetwork_Click");
+                    var display = ProgramHost.Get<frmNetworkDisplay>(form, "formNetworkDisplay");
+                    Assert.Contains("MULT2: QRV on 40", ProgramHost.Run(() => ProgramHost.Get<TextBox>(display, "txtChat").Text));
+                    ProgramHost.Run(() =>
+                    {
+                        ProgramHost.Get<ComboBox>(display, "cboTo").Text = "MULT2";
+                        ProgramHost.Get<TextBox>(display, "txtMessage").Text = "QSY to 80";
+                    });
+                    ProgramHost.Click(display, "btnSend_Click");
+                    string mesg = peer.Next("<BOR><MESG>");
+                    Assert.Contains("<TO>MULT2</TO><FROM>RUN1</FROM><MSGTXT>QSY to 80</MSGTXT>", mesg);
+                }
+            }
+            finally { ProgramHost.Close(form); }
+        }
+
+        [Fact]
+        public void H1_StationOnTheSameBandRaisesTheOverlapAlert()
+        {
+            int port = FreePort();
+            Form1 form = StartServer(port, false);
+            try
+            {
+                using (Peer peer = Connect(port, "MULT2"))
+                {
+                    string band = ProgramHost.Run(() => Variables.currentBand);
+                    peer.Send("<BOR><BAND><FROM>MULT2</FROM><BANDTXT>" + band + "</BANDTXT><MODE>CW</MODE><EOR>");
+                    Label dialogue = ProgramHost.Get<Label>(form, "lblDialogue");
+                    ProgramHost.Pump(() => dialogue.Text.Contains("Careful, MULT2 is also on " + band));
+                    Assert.Contains(NetworkList.Networklist, n => n.fldStationName == "MULT2" && n.fldBand == band);
+                }
+            }
+            finally { ProgramHost.Close(form); }
+        }
+
+        [Fact]
+        public void H2_ServerSavesAClientsContactRelaysEditsAndDeletesAndResendsTheWholeLog()
+        {
+            int port = FreePort();
+            Form1 form = StartServer(port, true);
+            try
+            {
+                using (Peer peer = Connect(port, "MULT2"))
+                {
+                    peer.Send(Ntwk("ADD", NetworkLogging.CreateStringRecord(Contact("K1ABC", 1))));
+                    Assert.Contains("<FLDCALL>K1ABC</FLDCALL>", peer.Next("<BOR><NTWK>"));
+                    peer.Send(Ntwk("ADD", NetworkLogging.CreateStringRecord(Contact("W9XYZ", 2))));
+                    peer.Next("<BOR><NTWK>");
+                    ProgramHost.Pump(() => QSOList.QSOlist.Count == 2);
+                    string file = ProgramHost.Run(() => MainWorker.userPathFile);
+                    Assert.Equal(new[] { "K1ABC", "W9XYZ" }, ProgramHost.Run(() =>
+                        AccessDatabaseManager.Query(file, "select * from tblContacts order by fldPrimaryKey").Select(q => q.fldCall).ToArray()));
+
+                    VariablesQSORecord edited = Contact("K1ABD", 1);
+                    peer.Send(Ntwk("EDIT", NetworkLogging.CreateStringRecord(edited)));
+                    Assert.Contains("<TRANSACTION>EDIT</TRANSACTION>", peer.Next("<BOR><NTWK>"));
+                    peer.Send(Ntwk("DELETE", "2"));
+                    Assert.Contains("<TRANSACTION>DELETE</TRANSACTION><XMLDATA>2</XMLDATA>", peer.Next("<BOR><NTWK>"));
+                    ProgramHost.Pump(() => QSOList.QSOlist.Count == 1 && QSOList.QSOlist[0].fldCall == "K1ABD");
+                    Assert.Equal(new[] { "K1ABD" }, ProgramHost.Run(() =>
+                        AccessDatabaseManager.Query(file, "select * from tblContacts").Select(q => q.fldCall).ToArray()));
+
+                    // A client that asks for the log gets CLEAR, one GET per record, then LIST.
+                    peer.Send("<BOR><NTWK><OPEN>");
+                    Assert.Contains("<TRANSACTION>CLEAR</TRANSACTION>", peer.Next("<BOR><NTWK>"));
+                    string get = peer.Next("<BOR><NTWK>");
+                    Assert.Contains("<TRANSACTION>GET</TRANSACTION>", get);
+                    Assert.Equal("K1ABD", NetworkLogging.CreateQSORecord(StringFunctions.ParseFieldInXMLRecord(get, "XMLDATA")).fldCall);
+                    Assert.Contains("<TRANSACTION>LIST</TRANSACTION>", peer.Next("<BOR><NTWK>"));
+
+                    peer.Send("<BOR><NTWK><CHECK>");
+                    Assert.Contains("<COUNT>1</COUNT><LAST>2</LAST>", peer.Next("<BOR><NTWK>"));
+                }
+            }
+            finally { ProgramHost.Close(form); }
+        }
+
+        [Fact]
+        public void H2_ClientStartedLateAsksForAndReceivesTheServersWholeLog()
+        {
+            int port = FreePort();
+            TcpListener server = new TcpListener(IPAddress.Loopback, port);
+            server.Start();
+            Form1 form = StartWith("NetworkFunctionsEnabled", "True", "NetworkThisClientName", "MULT2", "NetworkServerName", "127.0.0.1",
+                "NetworkServerPort", port.ToString(), "TCPNetworkClient", "True", "TCPNetworkLogging", "True");
+            try
+            {
+                var accept = server.AcceptTcpClientAsync();
+                ProgramHost.Pump(() => accept.IsCompleted);
+                using (Peer client = new Peer(accept.Result))
+                {
+                    Assert.Contains("<FROM>MULT2</FROM>", client.Next("<BOR><HELO>"));
+                    client.Next("<BOR><NTWK><OPEN>");
+                    Assert.True(ProgramHost.Run(() => ProgramHost.Get<NetworkBandAndChat>(form, "NBaC").ClientConnectionStatus()));
+                    client.Send(Ntwk("CLEAR", ""));
+                    client.Send(Ntwk("GET", NetworkLogging.CreateStringRecord(Contact("W9XYZ", 7))));
+                    client.Send(Ntwk("GET", NetworkLogging.CreateStringRecord(Contact("K1ABC", 3))));
+                    client.Send(Ntwk("LIST", ""));
+                    ProgramHost.Pump(() => QSOList.QSOlist.Count == 2 && ProgramHost.Get<Label>(form, "lblDialogue").Text == "");
+                    Assert.Equal(new[] { 3, 7 }, ProgramHost.Run(() => QSOList.QSOlist.Select(q => q.fldPrimaryKey).ToArray()));
+                    Assert.Equal(2, ProgramHost.Run(() => ProgramHost.Get<ListView>(form, "listView1").Items.Count));
+                }
+            }
+            finally
+            {
+                ProgramHost.Close(form);
+                server.Stop();
+            }
+        }
+
+        [Fact]
+        public void RecordTextRoundTripKeepsEveryFieldAndMarkupInValues()
+        {
+            VariablesQSORecord q = Contact("DL1ABC/P", 42);
+            q.fldComments = "<b>5&9</b> 'tnx'";
+            q.fldPoints = 2.5;
+            q.fldNameR = "";
+            VariablesQSORecord back = NetworkLogging.CreateQSORecord(NetworkLogging.CreateStringRecord(q));
+            foreach (var f in typeof(VariablesQSORecord).GetFields())
+                Assert.Equal(f.GetValue(q) ?? "", f.GetValue(back));
+        }
+    }
+}
