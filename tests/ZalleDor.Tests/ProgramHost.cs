@@ -27,6 +27,9 @@ namespace ZalleDor.Tests
         /// </summary>
         public static Func<Form, bool> Answer;
 
+        /// <summary>The title and texts of every modal window that was cancelled by default, newest last.</summary>
+        public static readonly System.Collections.Generic.List<string> Cancelled = new System.Collections.Generic.List<string>();
+
         static ProgramHost()
         {
             System.Windows.Forms.Timer watcher = null;
@@ -61,8 +64,25 @@ namespace ZalleDor.Tests
                 {
                     continue;
                 }
+                Cancelled.Add(f.Text + ": " + string.Join(" ", Texts(f)));
                 f.DialogResult = DialogResult.Cancel;
                 f.Close();
+            }
+        }
+
+        private static System.Collections.Generic.IEnumerable<string> Texts(Control c)
+        {
+            if (c.GetType().Name.Contains("MessageBox"))
+            {
+                foreach (FieldInfo field in c.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
+                {
+                    if (field.FieldType == typeof(string)) yield return (string)field.GetValue(c);
+                }
+            }
+            foreach (Control child in c.Controls)
+            {
+                if (child.Text.Length > 0) yield return child.Text;
+                foreach (string t in Texts(child)) yield return t;
             }
         }
 
@@ -107,12 +127,14 @@ namespace ZalleDor.Tests
             {
                 NewHome();
             }
+            Cancelled.Clear();
             Form1 form = Run(() =>
             {
                 Form1 f = new Form1();
                 f.Show();
                 return f;
             });
+            Assert.True(Get<System.Windows.Forms.Timer>(form, "tmrOnStartAfterLoad") != null, "Form1 did not start: " + string.Join(" | ", Cancelled));
             Pump(() => !Get<System.Windows.Forms.Timer>(form, "tmrOnStartAfterLoad").Enabled, 20000);
             return form;
         }
