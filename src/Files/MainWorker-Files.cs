@@ -1,13 +1,92 @@
 using System;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
+using System.IO;
+using System.Net;
 using System.Windows.Forms;
 
 namespace ZalleDor
 {
     public static partial class MainWorker
     {
+        /// <summary>Where File > Download Country Files fetches the country file (cty.dat) from.</summary>
+        public static string CountryFileURL = DefaultCountryFileURL;
+        public const string DefaultCountryFileURL = "http://127.0.0.1:8808/cty.dat";
+        public const string CountryFileName = "cty.dat";
+
+        // The station data and category the Cabrillo form writes into the file's header.
+        public static string CabrilloCategoryOperator = "SINGLE-OP";
+        public static string CabrilloCategoryAssisted = "NON-ASSISTED";
+        public static string CabrilloCategoryPower = "LOW";
+        public static string CabrilloCategoryStation = "FIXED";
+        public static string CabrilloCategoryTransmitter = "ONE";
+        public static string CabrilloName = "";
+        public static string CabrilloAddress = "";
+        public static string CabrilloCity = "";
+        public static string CabrilloStateProvince = "";
+        public static string CabrilloPostalCode = "";
+        public static string CabrilloCountry = "";
+        public static string CabrilloEmail = "";
+        public static string CabrilloClub = "";
+        public static string CabrilloOperators = "";
+        public static string CabrilloSoapbox = "";
+        public static string CabrilloFolder = "";
+
+        static partial void LoadSettingsFiles(UserPreferencesGeneric prefs)
+        {
+            CountryFileURL = prefs.GetUserPerferences("CountryFileURL", DefaultCountryFileURL);
+
+            Backup.BackupEnabled = prefs.GetUserPerferences("BackupEnabled", "False") == "True";
+            int minutes;
+            Backup.BackupIntervalMinutes = int.TryParse(prefs.GetUserPerferences("BackupIntervalMinutes", "10"), out minutes) && minutes > 0 ? minutes : 10;
+            Backup.BackupOnCloseEnabled = prefs.GetUserPerferences("BackupOnClose", "False") == "True";
+            Backup.BackupFolder = prefs.GetUserPerferences("BackupFolder", "");
+
+            CabrilloCategoryOperator = prefs.GetUserPerferences("CabrilloCategoryOperator", CabrilloCategoryOperator);
+            CabrilloCategoryAssisted = prefs.GetUserPerferences("CabrilloCategoryAssisted", CabrilloCategoryAssisted);
+            CabrilloCategoryPower = prefs.GetUserPerferences("CabrilloCategoryPower", CabrilloCategoryPower);
+            CabrilloCategoryStation = prefs.GetUserPerferences("CabrilloCategoryStation", CabrilloCategoryStation);
+            CabrilloCategoryTransmitter = prefs.GetUserPerferences("CabrilloCategoryTransmitter", CabrilloCategoryTransmitter);
+            CabrilloName = prefs.GetUserPerferences("CabrilloName", "");
+            CabrilloAddress = prefs.GetUserPerferences("CabrilloAddress", "");
+            CabrilloCity = prefs.GetUserPerferences("CabrilloCity", "");
+            CabrilloStateProvince = prefs.GetUserPerferences("CabrilloStateProvince", "");
+            CabrilloPostalCode = prefs.GetUserPerferences("CabrilloPostalCode", "");
+            CabrilloCountry = prefs.GetUserPerferences("CabrilloCountry", "");
+            CabrilloEmail = prefs.GetUserPerferences("CabrilloEmail", "");
+            CabrilloClub = prefs.GetUserPerferences("CabrilloClub", "");
+            CabrilloOperators = prefs.GetUserPerferences("CabrilloOperators", "");
+            CabrilloSoapbox = prefs.GetUserPerferences("CabrilloSoapbox", "");
+            CabrilloFolder = prefs.GetUserPerferences("CabrilloFolder", "");
+
+            Backup.StartBackupTimer();
+        }
+
+        static partial void SaveSettingsFiles(UserPreferencesGeneric prefs)
+        {
+            prefs.UpdateUserPreferences("CountryFileURL", CountryFileURL);
+
+            prefs.UpdateUserPreferences("BackupEnabled", Backup.BackupEnabled.ToString());
+            prefs.UpdateUserPreferences("BackupIntervalMinutes", Backup.BackupIntervalMinutes.ToString());
+            prefs.UpdateUserPreferences("BackupOnClose", Backup.BackupOnCloseEnabled.ToString());
+            prefs.UpdateUserPreferences("BackupFolder", Backup.BackupFolder);
+
+            prefs.UpdateUserPreferences("CabrilloCategoryOperator", CabrilloCategoryOperator);
+            prefs.UpdateUserPreferences("CabrilloCategoryAssisted", CabrilloCategoryAssisted);
+            prefs.UpdateUserPreferences("CabrilloCategoryPower", CabrilloCategoryPower);
+            prefs.UpdateUserPreferences("CabrilloCategoryStation", CabrilloCategoryStation);
+            prefs.UpdateUserPreferences("CabrilloCategoryTransmitter", CabrilloCategoryTransmitter);
+            prefs.UpdateUserPreferences("CabrilloName", CabrilloName);
+            prefs.UpdateUserPreferences("CabrilloAddress", CabrilloAddress);
+            prefs.UpdateUserPreferences("CabrilloCity", CabrilloCity);
+            prefs.UpdateUserPreferences("CabrilloStateProvince", CabrilloStateProvince);
+            prefs.UpdateUserPreferences("CabrilloPostalCode", CabrilloPostalCode);
+            prefs.UpdateUserPreferences("CabrilloCountry", CabrilloCountry);
+            prefs.UpdateUserPreferences("CabrilloEmail", CabrilloEmail);
+            prefs.UpdateUserPreferences("CabrilloClub", CabrilloClub);
+            prefs.UpdateUserPreferences("CabrilloOperators", CabrilloOperators);
+            prefs.UpdateUserPreferences("CabrilloSoapbox", CabrilloSoapbox);
+            prefs.UpdateUserPreferences("CabrilloFolder", CabrilloFolder);
+        }
+
         public static void DownloadCountryFilesFromAD1C()
         {
             throw new NotImplementedException();
