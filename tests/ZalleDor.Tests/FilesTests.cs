@@ -1,0 +1,164 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+using static ZalleDor.Tests.ProgramHost;
+
+namespace ZalleDor.Tests
+{
+    /// <summary>File menu: new/open/save as, ADIF, Cabrillo, backups, file locations, country file and list.</summary>
+    public class FilesTests
+    {
+        private static string TempDir()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "zalledor-files-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+
+        /// <summary>A log file of its own with the given contacts, made the current log.</summary>
+        private static string NewLog(string dir, string name, params VariablesQSORecord[] contacts)
+        {
+            string path = Path.Combine(dir, name);
+            AccessDatabaseManager.CloseMDBConnection();
+            AccessDatabaseManager.CreateContactsTable(path);
+            foreach (VariablesQSORecord q in contacts)
+            {
+                AccessDatabaseManager.InsertRecord(path, q);
+            }
+            MainWorker.userPathFile = path;
+            return path;
+        }
+
+        private static VariablesQSORecord Contact(string call, string grid, double points, string mode = "CW")
+        {
+            return new VariablesQSORecord
+            {
+                fldCall = call, fldGridR = grid, fldGridS = "FN31PR", fldPoints = points, fldBand = "160", fldMode = mode,
+                fldModeContest = mode == "CW" ? "CW" : "PH", fldDateStr = "2025/12/27", fldTimeOnStr = "15:02:33",
+                fldFrequency = "1.8255", fldContestID = "STEW-PERRY"
+            };
+        }
+
+        private static List<VariablesQSORecord> ReadLog(string path)
+        {
+            return AccessDatabaseManager.Query(path, "select * from tblContacts order by fldPrimaryKey");
+        }
+
+        [Fact]
+        public void AdifExportImportsBackEveryField()
+        {
+            string dir = TempDir();
+            VariablesQSORecord full = Contact("K1ABC", "FN42", 2.734);
+            foreach (FieldInfo f in typeof(VariablesQSORecord).GetFields().Where(f => f.FieldType == typeof(string) && f.GetValue(full) == null))
+            {
+                f.SetValue(full, "V " + f.Name.Substring(3));
+            }
+            full.fldBand = "70";
+            full.fldTimeOffStr = "15:10";
+            VariablesQSORecord sideband = Contact("W9XYZ", "EN52", 4, "USB");
+            sideband.fldTimeOnStr = "03:05";
+            sideband.fldModeContest = "PH";
+            VariablesQSORecord phone = Contact("VE3AB", "FN03", 3, "PH");
+            string source = NewLog(dir, "source.mdb", full, sideband, phone);
+            string adif = Path.Combine(dir, "log.adi");
+            ADIF.ExportADIFFile(adif, null, true, false);
+
+            string target = NewLog(dir, "target.mdb");
+            ADIF.ImportADIFFile(adif, null, null);
+
+            List<VariablesQSORecord> before = ReadLog(source), after = ReadLog(target);
+            Assert.Equal(3, after.Count);
+            for (int i = 0; i < before.Count; i++)
+            {
+                foreach (FieldInfo f in typeof(VariablesQSORecord).GetFields().Where(f => f.Name != "fldPrimaryKey"))
+                {
+                    Assert.True(Equals(f.GetValue(before[i]), f.GetValue(after[i])), f.Name + ": " + f.GetValue(before[i]) + " became " + f.GetValue(after[i]));
+                }
+            }
+            string text = File.ReadAllText(adif);
+            Assert.Contains("<EOH>", text);
+            Assert.Contains("<BAND:4>70cm", text);
+            Assert.Contains("<SUBMODE:3>USB", text);
+            Assert.Contains("<QSO_DATE:8>20251227", text);
+        }
+
+        [Fact]
+        public void AdifFromAnotherProgramIsRead()
+        {
+            string text = "Made by another logger <ADIF_VER:5>3.1.4\r\n<eoh>\r\n" +
+                          "<call:5:s>g3xyz <qso_date:8:d>20251228 <time_on:4>0130 <band:4>160M <mode:3>SSB <submode:3>LSB <gridsquare:6>io91wm <eor>\r\n" +
+                          "<COMMENT:7>no call <EOR>\r\n";
+            List<Dictionary<string, string>> records = ADIF.ReadRecords(text);
+            Assert.Equal(2, records.Count);
+            VariablesQSORecord q = ADIF.ToQSORecord(records[0]);
+            Assert.Equal("G3XYZ", q.fldCall);
+            Assert.Equal("2025/12/28", q.fldDateStr);
+            Assert.Equal("01:30", q.fldTimeOnStr);
+            Assert.Equal("160", q.fldBand);
+            Assert.Equal("LSB", q.fldMode);
+            Assert.Equal("PH", q.fldModeContest);
+            Assert.Equal("IO91WM", q.fldGridR);
+        }
+
+        [Fact]
+        public void CabrilloHasHeaderAndOneQsoLinePerContact()
+        {
+            Variables.userCall = "w1aw";
+            Variables.userGrid = "FN31pr";
+            MainWorker.CabrilloCategoryPower = "QRP";
+            MainWorker.CabrilloSoapbox = "Fun\r\nThanks";
+            VariablesQSORecord noFrequency = Contact("K1ABC", "fn42ab", 1.4);
+            noFrequency.fldFrequency = "";
+            noFrequency.fldTimeOnStr = "3:05";
+            List<string> lines = frmCabrillo.CabrilloLines(new List<VariablesQSORecord> { Contact("DL1XX", "JO62", 13.2), noFrequency });
+
+            Assert.Equal("START-OF-LOG: 3.0", lines.First());
+            Assert.Equal("END-OF-LOG:", lines.Last());
+            Assert.Contains("CALLSIGN: W1AW", lines);
+            Assert.Contains("CONTEST: STEW-PERRY", lines);
+            Assert.Contains("CATEGORY-POWER: QRP", lines);
+            Assert.Contains("GRID-LOCATOR: FN31PR", lines);
+            Assert.Contains("CLAIMED-SCORE: 14", lines);
+            Assert.Contains("SOAPBOX: Thanks", lines);
+            Assert.Equal(new[]
+            {
+                "QSO:  1826 CW 2025-12-27 1502 W1AW          FN31 DL1XX         JO62",
+                "QSO:  1800 CW 2025-12-27 0305 W1AW          FN31 K1ABC         FN42"
+            }, lines.Where(l => l.StartsWith("QSO:")));
+        }
+
+        [Fact]
+        public void BackupsAreCopiesTheProgramOpensAndNoneOnCloseUnlessAsked()
+        {
+            string dir = TempDir();
+            MainWorker.userPathSettings = dir;
+            NewLog(dir, "LogData.mdb", Contact("K1ABC", "FN42", 2));
+            Backup.BackupFolder = Path.Combine(dir, "saved");
+
+            Backup.BackupOnCloseEnabled = false;
+            Backup.BackupOnClose();
+            Assert.False(Directory.Exists(Backup.BackupFolder));
+
+            Backup.BackupOnCloseEnabled = true;
+            Backup.needToBackup = true;
+            Backup.BackupOnClose();
+            Backup.BackupOnCloseEnabled = false;
+            string copy = Directory.GetFiles(Backup.BackupFolder).Single();
+            Assert.Equal(Path.GetFileName(copy), Path.GetFileName(Backup.LastBackupFile.Replace('\\', '/')));
+            Assert.StartsWith("LogData_", Path.GetFileName(copy));
+            Assert.EndsWith(".mdb", copy);
+            Assert.False(Backup.needToBackup);
+            AccessDatabaseManager.CloseMDBConnection();
+            Assert.Equal("K1ABC", ReadLog(copy).Single().fldCall);
+            Backup.BackupFolder = "";
+        }
+    }
+}
