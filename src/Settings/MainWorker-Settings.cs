@@ -1,13 +1,165 @@
 using System;
-using System.Collections.Generic;
-using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace ZalleDor
 {
     public static partial class MainWorker
     {
+        /// <summary>
+        ///     The mode every contact is logged with while the mode override (Ctrl+Shift+M) is on; "" when it
+        ///     is off. It lasts until it is cleared or the program closes.
+        /// </summary>
+        public static string ModeOverride = "";
+
+        static partial void LoadSettingsSettings(UserPreferencesGeneric prefs)
+        {
+            Variables.userCall = prefs.GetUserPerferences("userCall", "");
+            Variables.userGrid = prefs.GetUserPerferences("userGrid", "");
+            Variables.userLatitude = GridLatitude(Variables.userGrid);
+            Variables.userLongitude = GridLongitude(Variables.userGrid);
+            Variables.userInitials = prefs.GetUserPerferences("userInitials", "");
+            Variables.userOperator = prefs.GetUserPerferences("userOperator", "");
+            Variables.userOther1 = prefs.GetUserPerferences("userOther1", "");
+            Variables.userTransmitterID = prefs.GetUserPerferences("userTransmitterID", "");
+            Variables.userShowSettingsFormOnStartup = prefs.GetUserPerferences("userShowSettingsFormOnStartup", "False") == "True";
+
+            Variables.FormColor = ColorFromString(prefs.GetUserPerferences("FormColor", ""));
+            Variables.FormForeColor = ColorFromString(prefs.GetUserPerferences("FormForeColor", ""));
+            Variables.LabelBackColor = ColorFromString(prefs.GetUserPerferences("LabelBackColor", ""));
+            Variables.LabelForeColor = ColorFromString(prefs.GetUserPerferences("LabelForeColor", ""));
+            Variables.ActiveTextBoxBackColor = ColorFromString(prefs.GetUserPerferences("ActiveTextBoxBackColor", ""));
+            Variables.TextBoxBackColor = ColorFromString(prefs.GetUserPerferences("TextBoxBackColor", ""));
+            Variables.TextBoxForeColor = ColorFromString(prefs.GetUserPerferences("TextBoxForeColor", ""));
+            Variables.MainListForecolor = ColorFromString(prefs.GetUserPerferences("MainListForecolor", ""));
+            Variables.MainListBackcolor = ColorFromString(prefs.GetUserPerferences("MainListBackcolor", ""));
+            Variables.DXListForecolor = ColorFromString(prefs.GetUserPerferences("DXListForecolor", ""));
+            Variables.DXListBackcolor = ColorFromString(prefs.GetUserPerferences("DXListBackcolor", ""));
+            Variables.MultiplierColorNeededSpot = ColorFromString(prefs.GetUserPerferences("MultiplierColorNeededSpot", ""));
+            Variables.MultiplierColorRemaining = ColorFromString(prefs.GetUserPerferences("MultiplierColorRemaining", ""));
+
+            // MainListFont stays null until a colour scheme has been saved once.
+            Variables.MainListFont = FontFromString(prefs.GetUserPerferences("MainListFont", ""));
+            Variables.DXListFont = FontFromString(prefs.GetUserPerferences("DXListFont", ""));
+            Variables.FormFont = FontFromString(prefs.GetUserPerferences("FormFont", ""));
+            Variables.LabelFont = FontFromString(prefs.GetUserPerferences("LabelFont", ""));
+            Variables.TextBoxFont = FontFromString(prefs.GetUserPerferences("TextBoxFont", ""));
+        }
+
+        static partial void SaveSettingsSettings(UserPreferencesGeneric prefs)
+        {
+            prefs.UpdateUserPreferences("userCall", Variables.userCall ?? "");
+            prefs.UpdateUserPreferences("userGrid", Variables.userGrid ?? "");
+            prefs.UpdateUserPreferences("userInitials", Variables.userInitials ?? "");
+            prefs.UpdateUserPreferences("userOperator", Variables.userOperator ?? "");
+            prefs.UpdateUserPreferences("userOther1", Variables.userOther1 ?? "");
+            prefs.UpdateUserPreferences("userTransmitterID", Variables.userTransmitterID ?? "");
+            prefs.UpdateUserPreferences("userShowSettingsFormOnStartup", Variables.userShowSettingsFormOnStartup.ToString());
+
+            prefs.UpdateUserPreferences("FormColor", ColorToString(Variables.FormColor));
+            prefs.UpdateUserPreferences("FormForeColor", ColorToString(Variables.FormForeColor));
+            prefs.UpdateUserPreferences("LabelBackColor", ColorToString(Variables.LabelBackColor));
+            prefs.UpdateUserPreferences("LabelForeColor", ColorToString(Variables.LabelForeColor));
+            prefs.UpdateUserPreferences("ActiveTextBoxBackColor", ColorToString(Variables.ActiveTextBoxBackColor));
+            prefs.UpdateUserPreferences("TextBoxBackColor", ColorToString(Variables.TextBoxBackColor));
+            prefs.UpdateUserPreferences("TextBoxForeColor", ColorToString(Variables.TextBoxForeColor));
+            prefs.UpdateUserPreferences("MainListForecolor", ColorToString(Variables.MainListForecolor));
+            prefs.UpdateUserPreferences("MainListBackcolor", ColorToString(Variables.MainListBackcolor));
+            prefs.UpdateUserPreferences("DXListForecolor", ColorToString(Variables.DXListForecolor));
+            prefs.UpdateUserPreferences("DXListBackcolor", ColorToString(Variables.DXListBackcolor));
+            prefs.UpdateUserPreferences("MultiplierColorNeededSpot", ColorToString(Variables.MultiplierColorNeededSpot));
+            prefs.UpdateUserPreferences("MultiplierColorRemaining", ColorToString(Variables.MultiplierColorRemaining));
+
+            prefs.UpdateUserPreferences("MainListFont", FontToString(Variables.MainListFont));
+            prefs.UpdateUserPreferences("DXListFont", FontToString(Variables.DXListFont));
+            prefs.UpdateUserPreferences("FormFont", FontToString(Variables.FormFont));
+            prefs.UpdateUserPreferences("LabelFont", FontToString(Variables.LabelFont));
+            prefs.UpdateUserPreferences("TextBoxFont", FontToString(Variables.TextBoxFont));
+        }
+
+        /// <summary>"" for Color.Empty (no colour chosen), otherwise a name or #RRGGBB.</summary>
+        public static string ColorToString(Color c)
+        {
+            return c.IsEmpty ? "" : ColorTranslator.ToHtml(c);
+        }
+
+        public static Color ColorFromString(string s)
+        {
+            if (string.IsNullOrEmpty(s))
+            {
+                return Color.Empty;
+            }
+            try
+            {
+                return ColorTranslator.FromHtml(s);
+            }
+            catch (Exception)
+            {
+                return Color.Empty;
+            }
+        }
+
+        /// <summary>"Family;size in points;style", or "" for no font.</summary>
+        public static string FontToString(Font f)
+        {
+            if (f == null)
+            {
+                return "";
+            }
+            return f.FontFamily.Name + ";" + f.SizeInPoints.ToString(CultureInfo.InvariantCulture) + ";" + f.Style.ToString();
+        }
+
+        public static Font FontFromString(string s)
+        {
+            string[] parts = (s ?? "").Split(';');
+            float size;
+            FontStyle style;
+            if (parts.Length != 3 || parts[0].Length == 0
+                || !float.TryParse(parts[1], NumberStyles.Float, CultureInfo.InvariantCulture, out size) || size <= 0
+                || !Enum.TryParse(parts[2], out style))
+            {
+                return null;
+            }
+            return new Font(parts[0], size, style);
+        }
+
+        // The latitude and longitude of the centre of a Maidenhead grid square (4 or 6 characters); 0 when
+        // the grid is not one. As in Form1's grid map, longitude counts positive to the west.
+        private static double GridLatitude(string grid)
+        {
+            if (!ValidGrid(grid))
+            {
+                return 0;
+            }
+            grid = grid.ToUpper();
+            double lat = (grid[1] - 'A') * 10 + (grid[3] - '0') - 90;
+            return grid.Length >= 6 ? lat + (grid[5] - 'A') / 24.0 + 1 / 48.0 : lat + 0.5;
+        }
+
+        private static double GridLongitude(string grid)
+        {
+            if (!ValidGrid(grid))
+            {
+                return 0;
+            }
+            grid = grid.ToUpper();
+            double lon = (grid[0] - 'A') * 20 + (grid[2] - '0') * 2 - 180;
+            return -(grid.Length >= 6 ? lon + (grid[4] - 'A') / 12.0 + 1 / 24.0 : lon + 1);
+        }
+
+        private static bool ValidGrid(string grid)
+        {
+            if (grid == null || (grid.Length != 4 && grid.Length != 6))
+            {
+                return false;
+            }
+            grid = grid.ToUpper();
+            return grid[0] >= 'A' && grid[0] <= 'R' && grid[1] >= 'A' && grid[1] <= 'R'
+                && char.IsDigit(grid[2]) && char.IsDigit(grid[3])
+                && (grid.Length == 4 || (grid[4] >= 'A' && grid[4] <= 'X' && grid[5] >= 'A' && grid[5] <= 'X'));
+        }
+
         public static void ShowFrequencyColumn(ListView lv)
         {
             throw new NotImplementedException();
