@@ -126,7 +126,7 @@ namespace ZalleDor
 
         // The latitude and longitude of the centre of a Maidenhead grid square (4 or 6 characters); 0 when
         // the grid is not one. As in Form1's grid map, longitude counts positive to the west.
-        private static double GridLatitude(string grid)
+        internal static double GridLatitude(string grid)
         {
             if (!ValidGrid(grid))
             {
@@ -137,7 +137,7 @@ namespace ZalleDor
             return grid.Length >= 6 ? lat + (grid[5] - 'A') / 24.0 + 1 / 48.0 : lat + 0.5;
         }
 
-        private static double GridLongitude(string grid)
+        internal static double GridLongitude(string grid)
         {
             if (!ValidGrid(grid))
             {
@@ -148,7 +148,7 @@ namespace ZalleDor
             return -(grid.Length >= 6 ? lon + (grid[4] - 'A') / 12.0 + 1 / 24.0 : lon + 1);
         }
 
-        private static bool ValidGrid(string grid)
+        internal static bool ValidGrid(string grid)
         {
             if (grid == null || (grid.Length != 4 && grid.Length != 6))
             {
