@@ -160,13 +160,24 @@ namespace ZalleDor
                 && (grid.Length == 4 || (grid[4] >= 'A' && grid[4] <= 'X' && grid[5] >= 'A' && grid[5] <= 'X'));
         }
 
+        /// <summary>Shows the contact list's Frequency column, or hides it (width 0) when it is shown.</summary>
         public static void ShowFrequencyColumn(ListView lv)
         {
-            throw new NotImplementedException();
+            foreach (ColumnHeader column in lv.Columns)
+            {
+                if (column.Text == "Frequency")
+                {
+                    column.Width = column.Width > 0 ? 0 : FrequencyColumnWidth;
+                    return;
+                }
+            }
         }
+
+        private const int FrequencyColumnWidth = 130;
+
         public static void DisplayShortcutListForm(Form owner)
         {
-            throw new NotImplementedException();
+            new frmShortcutList().Show(owner);
         }
     }
 }
