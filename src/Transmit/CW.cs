@@ -10,24 +10,31 @@ namespace ZalleDor
         public delegate void CompletedSendingHandler();
 
         public static event CompletedSendingHandler CompletedSending;
-        public static int KeyingOption;
-        public static System.IO.Ports.SerialPort comPort;
+        /// <summary>0 none, 1 serial port DTR, 2 serial port RTS, 3 Winkey, 4 the rig's keyer (CAT).</summary>
+        public static int KeyingOption = 0;
+        public static System.IO.Ports.SerialPort comPort = new System.IO.Ports.SerialPort();
         public static string comPortName;
         public static void OpenPort()
         {
             throw new NotImplementedException();
         }
+        /// <summary>Stops the keying and closes the keying port; nothing happens when it is not open.</summary>
         public static void ClosePort()
         {
-            throw new NotImplementedException();
+            if (comPort.IsOpen)
+            {
+                comPort.DtrEnable = false;
+                comPort.RtsEnable = false;
+                comPort.Close();
+            }
         }
         public static bool keyboardSending;
         public static bool processingCWBuffer;
         public static bool RepeatOn;
-        public static double RepeatDelay;
+        public static double RepeatDelay = 0;
         public static bool NeedToEnterContact;
         public static bool ShowMiniOnStartup;
-        public static int WordsPerMinute;
+        public static int WordsPerMinute = 20;
         public static string F1String;
         public static string F2String;
         public static string F3String;
@@ -45,9 +52,11 @@ namespace ZalleDor
         {
             throw new NotImplementedException();
         }
+        /// <summary>Drops what is waiting to be sent and lets the key up.</summary>
         public static void StopSendingNow()
         {
-            throw new NotImplementedException();
+            NeedToEnterContact = false;
+            processingCWBuffer = false;
         }
         public static void CWSpeedFaster(int wpmStep)
         {
@@ -63,6 +72,10 @@ namespace ZalleDor
         }
         public static bool CWFKeyRigMessages(KeyEventArgs e, Label smallDialogue, System.Windows.Forms.Timer loopTimer, Form f)
         {
+            if (KeyingOption == 0)
+            {
+                return false;
+            }
             throw new NotImplementedException();
         }
         public static void DisplayWinkeyText(byte letter, Form f, Label smallDialogue)

@@ -1,7 +1,5 @@
 using System;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace ZalleDor
@@ -11,6 +9,64 @@ namespace ZalleDor
         public static void GoAutoCWToggle(Label dialogue)
         {
             throw new NotImplementedException();
+        }
+
+        /// <summary>CW and phone keying settings; keying, ports and messages are off/empty until set.</summary>
+        static partial void LoadSettingsTransmit(UserPreferencesGeneric prefs)
+        {
+            CW.KeyingOption = Convert.ToInt32(prefs.GetUserPerferences("CWKeyingOption", "0"), CultureInfo.InvariantCulture);
+            CW.comPortName = TransmitPortOrNull(prefs.GetUserPerferences("CWComPort", ""));
+            CW.WordsPerMinute = Convert.ToInt32(prefs.GetUserPerferences("CWWordsPerMinute", "20"), CultureInfo.InvariantCulture);
+            CW.RepeatDelay = Convert.ToDouble(prefs.GetUserPerferences("CWRepeatDelay", "0"), CultureInfo.InvariantCulture);
+            CW.ShowMiniOnStartup = prefs.GetUserPerferences("CWShowMiniOnStartup", "False") == "True";
+            CW.F1String = prefs.GetUserPerferences("CWF1", "");
+            CW.F2String = prefs.GetUserPerferences("CWF2", "");
+            CW.F3String = prefs.GetUserPerferences("CWF3", "");
+            CW.F4String = prefs.GetUserPerferences("CWF4", "");
+            CW.F5String = prefs.GetUserPerferences("CWF5", "");
+            CW.F6String = prefs.GetUserPerferences("CWF6", "");
+            CW.F7String = prefs.GetUserPerferences("CWF7", "");
+            CW.F8String = prefs.GetUserPerferences("CWF8", "");
+            CW.F9String = prefs.GetUserPerferences("CWF9", "");
+            CW.F10String = prefs.GetUserPerferences("CWF10", "");
+            CW.F11String = prefs.GetUserPerferences("CWF11", "");
+            PhoneWaves.comPortName = TransmitPortOrNull(prefs.GetUserPerferences("PhonePTTPort", ""));
+            PhoneWaves.RepeatDelay = Convert.ToDouble(prefs.GetUserPerferences("PhoneRepeatDelay", "0"), CultureInfo.InvariantCulture);
+            for (int i = 0; i < PhoneWaves.SoundFiles.Length; i++)
+            {
+                PhoneWaves.SoundFiles[i] = prefs.GetUserPerferences("PhoneF" + (i + 1), "");
+            }
+        }
+
+        static partial void SaveSettingsTransmit(UserPreferencesGeneric prefs)
+        {
+            prefs.UpdateUserPreferences("CWKeyingOption", CW.KeyingOption.ToString(CultureInfo.InvariantCulture));
+            prefs.UpdateUserPreferences("CWComPort", CW.comPortName ?? "");
+            prefs.UpdateUserPreferences("CWWordsPerMinute", CW.WordsPerMinute.ToString(CultureInfo.InvariantCulture));
+            prefs.UpdateUserPreferences("CWRepeatDelay", CW.RepeatDelay.ToString(CultureInfo.InvariantCulture));
+            prefs.UpdateUserPreferences("CWShowMiniOnStartup", CW.ShowMiniOnStartup.ToString());
+            prefs.UpdateUserPreferences("CWF1", CW.F1String ?? "");
+            prefs.UpdateUserPreferences("CWF2", CW.F2String ?? "");
+            prefs.UpdateUserPreferences("CWF3", CW.F3String ?? "");
+            prefs.UpdateUserPreferences("CWF4", CW.F4String ?? "");
+            prefs.UpdateUserPreferences("CWF5", CW.F5String ?? "");
+            prefs.UpdateUserPreferences("CWF6", CW.F6String ?? "");
+            prefs.UpdateUserPreferences("CWF7", CW.F7String ?? "");
+            prefs.UpdateUserPreferences("CWF8", CW.F8String ?? "");
+            prefs.UpdateUserPreferences("CWF9", CW.F9String ?? "");
+            prefs.UpdateUserPreferences("CWF10", CW.F10String ?? "");
+            prefs.UpdateUserPreferences("CWF11", CW.F11String ?? "");
+            prefs.UpdateUserPreferences("PhonePTTPort", PhoneWaves.comPortName ?? "");
+            prefs.UpdateUserPreferences("PhoneRepeatDelay", PhoneWaves.RepeatDelay.ToString(CultureInfo.InvariantCulture));
+            for (int i = 0; i < PhoneWaves.SoundFiles.Length; i++)
+            {
+                prefs.UpdateUserPreferences("PhoneF" + (i + 1), PhoneWaves.SoundFiles[i] ?? "");
+            }
+        }
+
+        private static string TransmitPortOrNull(string s)
+        {
+            return string.IsNullOrEmpty(s) ? null : s;
         }
     }
 }

@@ -10,9 +10,20 @@ namespace ZalleDor
         public static string comPortName;
         public static bool PlayingAudioNow;
         public static bool RepeatOn;
+        /// <summary>Seconds between the repeats of F1; 0 plays it once.</summary>
+        public static double RepeatDelay = 0;
+        /// <summary>The sound file (.wav) of F1 … F12; "" when none.</summary>
+        public static readonly string[] SoundFiles = new string[12];
+        private static System.IO.Ports.SerialPort pttPort = new System.IO.Ports.SerialPort();
+        /// <summary>Lets the PTT go and closes its port; nothing happens when it is not open.</summary>
         public static void ClosePort()
         {
-            throw new NotImplementedException();
+            if (pttPort.IsOpen)
+            {
+                pttPort.DtrEnable = false;
+                pttPort.RtsEnable = false;
+                pttPort.Close();
+            }
         }
         public static void NAudioStop()
         {

@@ -18,6 +18,10 @@ namespace ZalleDor
         public static int WKStatus;
         public static void CloseWinkey()
         {
+            if (!WinkeyOpen)
+            {
+                return;
+            }
             throw new NotImplementedException();
         }
         public static void StartTimerForCompleteNotification()
