@@ -6,9 +6,22 @@ namespace ZalleDor
 {
     public static partial class MainWorker
     {
+        /// <summary>Ctrl+Shift+G: turns auto CW (the call sent as it is typed) on or off and says which.</summary>
         public static void GoAutoCWToggle(Label dialogue)
         {
-            throw new NotImplementedException();
+            CW.AutoCW = !CW.AutoCW;
+            if (!CW.AutoCW)
+            {
+                dialogue.Text = "Auto CW off.";
+            }
+            else if (CW.KeyingOption == 0)
+            {
+                dialogue.Text = "Auto CW on, but no CW keying is set up (Settings > Transmit > CW Setup).";
+            }
+            else
+            {
+                dialogue.Text = "Auto CW on: in CW mode the call is sent as you type it.";
+            }
         }
 
         /// <summary>CW and phone keying settings; keying, ports and messages are off/empty until set.</summary>
