@@ -72,10 +72,10 @@ def serve_client(conn, addr, name):
         if not call:
             return
         call = call.upper()
-        print("<< %s logged in from %s" % (call, addr[0]), flush=True)
         conn.sendall(("Hello %s, this is %s\r\n%s de %s >\r\n" % (call, name, call, name)).encode())
         with lock:
             clients[conn] = call
+        print("<< %s logged in from %s" % (call, addr[0]), flush=True)
         while True:
             line = read_line(conn, buf)
             if line is None:
