@@ -38,7 +38,7 @@ namespace ZalleDor.Tests
         public void I1_ApiTurnedOnInTheDialogSetsFieldsLogsAndReportsTyping()
         {
             int port = NetworkTests.FreePort();
-            Form1 form = ProgramHost.StartForm1();
+            Form1 form = NetworkTests.StartWith();
             try
             {
                 ProgramHost.Answer = f =>
@@ -74,7 +74,7 @@ namespace ZalleDor.Tests
             finally
             {
                 ProgramHost.Answer = null;
-                ProgramHost.Close(form);
+                NetworkTests.Stop(form);
             }
         }
 
@@ -106,14 +106,17 @@ namespace ZalleDor.Tests
                     return false;
                 };
                 ProgramHost.Click(form, "transferViaAPIToolStripMenuItem_Click");
-                Assert.StartsWith("ADDED K1ABC 160 CW", lines.Take());
-                Assert.StartsWith("ADDED W9XYZ 160 CW", lines.Take());
+                foreach (string call in new[] { "K1ABC", "W9XYZ" })
+                {
+                    Assert.True(lines.TryTake(out string line, 10000), "the stand-in received no contact: " + reply + " / " + QSOList.QSOlist.Count);
+                    Assert.StartsWith("ADDED " + call + " 160 CW", line);
+                }
                 Assert.StartsWith("2 contacts sent", reply);
             }
             finally
             {
                 ProgramHost.Answer = null;
-                ProgramHost.Close(form);
+                NetworkTests.Stop(form);
                 stub.Kill();
             }
         }

@@ -59,17 +59,28 @@ namespace ZalleDor.Tests
             return port;
         }
 
-        /// <summary>Starts Form1 in a fresh HOME whose settings file holds the given settings.</summary>
+        /// <summary>
+        ///     Starts Form1 with only the given settings and an empty log. Mono reads My Documents from the HOME
+        ///     the test run started with, so the files are written where the program will look for them.
+        /// </summary>
         internal static Form1 StartWith(params string[] keyValues)
         {
-            string home = ProgramHost.NewHome();
-            string folder = Path.Combine(home, "FENVIDEX", "Stew-Perry");
+            ProgramHost.NewHome();
+            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "FENVIDEX", "Stew-Perry");
             Directory.CreateDirectory(folder);
+            File.Delete(Path.Combine(folder, "LogData.mdb"));
             var items = new StringBuilder("<Preferences>");
             for (int i = 0; i < keyValues.Length; i += 2)
                 items.Append("<Item Key=\"" + keyValues[i] + "\" Value=\"" + keyValues[i + 1] + "\"/>");
             File.WriteAllText(Path.Combine(folder, "Settings.xml"), items + "</Preferences>");
             return ProgramHost.StartForm1(false);
+        }
+
+        /// <summary>Closes Form1 and drops the settings it saved, so that the next start has the defaults again.</summary>
+        internal static void Stop(Form1 form)
+        {
+            ProgramHost.Close(form);
+            File.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "FENVIDEX", "Stew-Perry", "Settings.xml"));
         }
 
         private static Form1 StartServer(int port, bool tcpLogging)
@@ -122,7 +133,7 @@ namespace ZalleDor.Tests
                     Assert.Contains("<TO>MULT2</TO><FROM>RUN1</FROM><MSGTXT>QSY to 80</MSGTXT>", mesg);
                 }
             }
-            finally { ProgramHost.Close(form); }
+            finally { Stop(form); }
         }
 
         [Fact]
@@ -141,7 +152,7 @@ namespace ZalleDor.Tests
                     Assert.Contains(NetworkList.Networklist, n => n.fldStationName == "MULT2" && n.fldBand == band);
                 }
             }
-            finally { ProgramHost.Close(form); }
+            finally { Stop(form); }
         }
 
         [Fact]
@@ -183,7 +194,7 @@ namespace ZalleDor.Tests
                     Assert.Contains("<COUNT>1</COUNT><LAST>2</LAST>", peer.Next("<BOR><NTWK>"));
                 }
             }
-            finally { ProgramHost.Close(form); }
+            finally { Stop(form); }
         }
 
         [Fact]
@@ -214,7 +225,7 @@ namespace ZalleDor.Tests
             }
             finally
             {
-                ProgramHost.Close(form);
+                Stop(form);
                 server.Stop();
             }
         }
