@@ -28,6 +28,26 @@ namespace ZalleDor
             DisplayStations();
         }
 
+        /// <summary>
+        ///     Under Mono a change of ShowInTaskbar once the window exists makes a new window and leaves the old
+        ///     one on the screen, which put this hidden form in front of the main window at start. So the value
+        ///     is applied only before the window is made; a later change is only kept.
+        /// </summary>
+        public new bool ShowInTaskbar
+        {
+            get { return showInTaskbar; }
+            set
+            {
+                showInTaskbar = value;
+                if (!IsHandleCreated)
+                {
+                    base.ShowInTaskbar = value;
+                }
+            }
+        }
+
+        private bool showInTaskbar = true;
+
         private void frmNetworkDisplay_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (e.CloseReason == CloseReason.UserClosing)
