@@ -221,6 +221,19 @@ namespace ZalleDor.Tests
                     ProgramHost.Pump(() => QSOList.QSOlist.Count == 2 && ProgramHost.Get<Label>(form, "lblDialogue").Text == "");
                     Assert.Equal(new[] { 3, 7 }, ProgramHost.Run(() => QSOList.QSOlist.Select(q => q.fldPrimaryKey).ToArray()));
                     Assert.Equal(2, ProgramHost.Run(() => ProgramHost.Get<ListView>(form, "listView1").Items.Count));
+
+                    // A contact logged here goes to the server, and is listed once the server sends it back.
+                    ProgramHost.Run(() =>
+                    {
+                        ProgramHost.Get<TextBox>(form, "txtEntryCall").Text = "N0CALL";
+                        ProgramHost.Get<TextBox>(form, "txtEntryGrid").Text = "EM10";
+                        form.LogTheContact();
+                    });
+                    string add = client.Next("<BOR><NTWK>");
+                    Assert.Contains("<TRANSACTION>ADD</TRANSACTION>", add);
+                    Assert.Equal(2, QSOList.QSOlist.Count);
+                    client.Send(add);
+                    ProgramHost.Pump(() => QSOList.QSOlist.Count == 3 && QSOList.QSOlist[2].fldCall == "N0CALL");
                 }
             }
             finally
