@@ -120,9 +120,12 @@ namespace ZalleDor
             }
             if (command.StartsWith("<CMD><ENTER>"))
             {
-                int count = QSOList.QSOlist.Count;
+                // A contact that is taken clears the entry fields (with TCP network logging it is listed
+                // only once the server sends it back).
+                Control call = controls.FirstOrDefault(c => c.Name == "txtEntryCall");
+                bool hadCall = call != null && call.Text.Length > 0;
                 ((Form1)form).LogTheContact();
-                return "<CMD><ENTERRESPONSE><VALUE>" + (QSOList.QSOlist.Count > count ? "LOGGED" : "NOT LOGGED") + "</VALUE></CMD>";
+                return "<CMD><ENTERRESPONSE><VALUE>" + (hadCall && call.Text.Length == 0 ? "LOGGED" : "NOT LOGGED") + "</VALUE></CMD>";
             }
             if (command.StartsWith("<CMD><CWCOMMAND>"))
             {
