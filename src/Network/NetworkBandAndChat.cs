@@ -26,7 +26,27 @@ namespace ZalleDor
         public event NewMessageHandler NewMessage;
         public event NewBandOverlapHandler NewBandOverlap;
         public event NewDXSpotHandler NewDXSpot;
-        public event NewNetworkTransactionHandler NewNetworkTransaction;
+
+        /// <summary>
+        ///     A client asks for the whole log as soon as it connects, which can be before Form1 listens (while
+        ///     it is still starting); the transactions that arrive before then wait and are raised, in order,
+        ///     once it listens.
+        /// </summary>
+        public event NewNetworkTransactionHandler NewNetworkTransaction
+        {
+            add
+            {
+                newNetworkTransaction += value;
+                Post(RaiseWaitingTransactions);
+            }
+            remove
+            {
+                newNetworkTransaction -= value;
+            }
+        }
+
+        private NewNetworkTransactionHandler newNetworkTransaction;
+        private readonly List<string[]> waitingTransactions = new List<string[]>();
 
         /// <summary>Raised (on the creating thread) when the list of stations or their bands changes.</summary>
         public event Action NetworkListChanged;
@@ -408,7 +428,25 @@ namespace ZalleDor
                     // The sender applies its own change only when the server sends it back.
                     SendToClients(message, null);
                 }
-                NewNetworkTransaction?.Invoke(Field(message, "FROM"), Field(message, "TRANSACTION"), Field(message, "XMLDATA"));
+                string[] transaction = { Field(message, "FROM"), Field(message, "TRANSACTION"), Field(message, "XMLDATA") };
+                if (newNetworkTransaction == null || waitingTransactions.Count > 0)
+                {
+                    waitingTransactions.Add(transaction);
+                }
+                else
+                {
+                    newNetworkTransaction(transaction[0], transaction[1], transaction[2]);
+                }
+            }
+        }
+
+        private void RaiseWaitingTransactions()
+        {
+            while (newNetworkTransaction != null && waitingTransactions.Count > 0)
+            {
+                string[] transaction = waitingTransactions[0];
+                waitingTransactions.RemoveAt(0);
+                newNetworkTransaction(transaction[0], transaction[1], transaction[2]);
             }
         }
 
