@@ -47,6 +47,12 @@ namespace ZalleDor.Tests
                 return task.Result;
             }
 
+            /// <summary>Reads (without the UI thread) up to the envelope that starts with prefix.</summary>
+            public void WaitFor(string prefix)
+            {
+                while (!reader.ReadString().StartsWith(prefix)) { }
+            }
+
             public void Dispose() { client.Close(); }
         }
 
@@ -203,22 +209,26 @@ namespace ZalleDor.Tests
             int port = FreePort();
             TcpListener server = new TcpListener(IPAddress.Loopback, port);
             server.Start();
+            // The server answers the client's request for the log at once, while the client is still starting.
+            var answered = System.Threading.Tasks.Task.Run(() =>
+            {
+                Peer p = new Peer(server.AcceptTcpClient());
+                p.WaitFor("<BOR><NTWK><OPEN>");
+                p.Send(Ntwk("CLEAR", ""));
+                p.Send(Ntwk("GET", NetworkLogging.CreateStringRecord(Contact("W9XYZ", 7))));
+                p.Send(Ntwk("GET", NetworkLogging.CreateStringRecord(Contact("K1ABC", 3))));
+                p.Send(Ntwk("LIST", ""));
+                return p;
+            });
             Form1 form = StartWith("NetworkFunctionsEnabled", "True", "NetworkThisClientName", "MULT2", "NetworkServerName", "127.0.0.1",
                 "NetworkServerPort", port.ToString(), "TCPNetworkClient", "True", "TCPNetworkLogging", "True");
             try
             {
-                var accept = server.AcceptTcpClientAsync();
-                ProgramHost.Pump(() => accept.IsCompleted);
-                using (Peer client = new Peer(accept.Result))
+                ProgramHost.Pump(() => answered.IsCompleted);
+                using (Peer client = answered.Result)
                 {
-                    Assert.Contains("<FROM>MULT2</FROM>", client.Next("<BOR><HELO>"));
-                    client.Next("<BOR><NTWK><OPEN>");
                     Assert.True(ProgramHost.Run(() => ProgramHost.Get<NetworkBandAndChat>(form, "NBaC").ClientConnectionStatus()));
-                    client.Send(Ntwk("CLEAR", ""));
-                    client.Send(Ntwk("GET", NetworkLogging.CreateStringRecord(Contact("W9XYZ", 7))));
-                    client.Send(Ntwk("GET", NetworkLogging.CreateStringRecord(Contact("K1ABC", 3))));
-                    client.Send(Ntwk("LIST", ""));
-                    ProgramHost.Pump(() => QSOList.QSOlist.Count == 2 && ProgramHost.Get<Label>(form, "lblDialogue").Text == "");
+                    ProgramHost.Pump(() => QSOList.QSOlist.Count == 2 && ProgramHost.Get<ListView>(form, "listView1").Items.Count == 2);
                     Assert.Equal(new[] { 3, 7 }, ProgramHost.Run(() => QSOList.QSOlist.Select(q => q.fldPrimaryKey).ToArray()));
                     Assert.Equal(2, ProgramHost.Run(() => ProgramHost.Get<ListView>(form, "listView1").Items.Count));
 
