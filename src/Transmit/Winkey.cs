@@ -6,7 +6,7 @@ using System.Windows.Forms;
 namespace ZalleDor
 {
     /// <summary>
-    ///     A Winkey keyer on a serial port (1200 baud) in host mode: the text and speed go to the keyer, which
+    ///     A Winkey keyer on a serial port (1200 baud, 2 stop bits) in host mode: the text and speed go to the keyer, which
     ///     answers with status bytes (11xxxxxx), speed-pot bytes (10xxxxxx) and the echo of each character sent.
     /// </summary>
     public static class Winkey
@@ -27,7 +27,7 @@ namespace ZalleDor
         /// <summary>The speed (WPM) of the speed pot turned fully down; the pot spans 31 WPM above it.</summary>
         public const int PotMinimum = 5;
         public const int PotRange = 31;
-        private static SerialPort port;
+        private static KeyerLine port;
         private static Thread reader;
         private static System.Threading.Timer completeTimer;
         private static readonly object portLock = new object();
@@ -40,23 +40,23 @@ namespace ZalleDor
             {
                 return false;
             }
-            SerialPort p = new SerialPort(portName, 1200, Parity.None, 8, StopBits.Two);
+            KeyerLine p = null;
             try
             {
-                p.ReadTimeout = 1000;
-                p.WriteTimeout = 1000;
-                p.Open();
-                p.DtrEnable = true;
-                p.DiscardInBuffer();
-                p.Write(new byte[] { 0x00, 0x02 }, 0, 2); // host open; the keyer answers its version
-                p.ReadByte();
-                p.Write(new byte[] { 0x05, PotMinimum, PotRange, 0x00 }, 0, 4); // speed pot set-up
-                p.Write(new byte[] { 0x0E, 0x04 }, 0, 2); // mode: echo the characters sent
-                p.Write(new byte[] { 0x02, (byte)CW.WordsPerMinute }, 0, 2);
+                p = KeyerLine.Open(portName, 1200, StopBits.Two);
+                p.DiscardInput();
+                p.Write(new byte[] { 0x00, 0x02 }); // host open; the keyer answers its version
+                if (p.ReadByte(1000) < 0)
+                {
+                    throw new TimeoutException("no answer to host open");
+                }
+                p.Write(new byte[] { 0x05, PotMinimum, PotRange, 0x00 }); // speed pot set-up
+                p.Write(new byte[] { 0x0E, 0x04 }); // mode: echo the characters sent
+                p.Write(new byte[] { 0x02, (byte)CW.WordsPerMinute });
             }
             catch (Exception ex)
             {
-                try { p.Close(); } catch (Exception) { }
+                p?.Close();
                 MessageBox.Show("The Winkey on " + portName + " did not answer: " + ex.Message, "Winkey", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;
             }
@@ -74,27 +74,22 @@ namespace ZalleDor
         /// <summary>Reads the keyer's bytes and turns them into WKStatus and the events, until the port is closed.</summary>
         private static void ReadLoop()
         {
-            SerialPort p = port;
-            while (WinkeyOpen && p.IsOpen)
+            KeyerLine p = port;
+            while (WinkeyOpen && port == p)
             {
                 int b;
                 try
                 {
-                    b = p.ReadByte();
-                }
-                catch (TimeoutException)
-                {
-                    continue;
+                    b = p.ReadByte(200);
                 }
                 catch (Exception)
                 {
                     break;
                 }
-                if (b < 0)
+                if (b >= 0)
                 {
-                    break;
+                    ProcessByte((byte)b);
                 }
-                ProcessByte((byte)b);
             }
         }
 
@@ -124,13 +119,13 @@ namespace ZalleDor
         {
             lock (portLock)
             {
-                if (port == null || !port.IsOpen)
+                if (port == null)
                 {
                     return;
                 }
                 try
                 {
-                    port.Write(bytes, 0, bytes.Length);
+                    port.Write(bytes);
                 }
                 catch (Exception)
                 {
@@ -184,7 +179,7 @@ namespace ZalleDor
             WKStatus = 0;
             lock (portLock)
             {
-                try { port.Close(); } catch (Exception) { }
+                port?.Close();
                 port = null;
             }
             if (reader != null && reader != Thread.CurrentThread)
