@@ -52,14 +52,26 @@ namespace ZalleDor.Tests
             }
         }
 
-        private static void WaitFor(Func<bool> condition, int timeoutMs = 15000)
+        private static void WaitFor(Func<bool> condition, int timeoutMs = 15000, WinkeyStandIn keyer = null)
         {
             DateTime until = DateTime.Now.AddMilliseconds(timeoutMs);
             while (!condition())
             {
-                Assert.True(DateTime.Now < until, "timed out");
-                Thread.Sleep(50);
+                Assert.True(DateTime.Now < until, "timed out; the keyer printed: " + keyer?.Sent);
+                Pause(20);
             }
+        }
+
+        /// <summary>Lets the UI thread run its timers and posted calls for a while.</summary>
+        private static void Pause(int ms)
+        {
+            DateTime until = DateTime.Now.AddMilliseconds(ms);
+            do
+            {
+                Run(() => Application.DoEvents());
+                Thread.Sleep(20);
+            }
+            while (DateTime.Now < until);
         }
 
         private static void KeyDown(Form1 form, Keys key)
@@ -115,28 +127,28 @@ namespace ZalleDor.Tests
                     });
                     Click(setup, "btnOK_Click");
                     Assert.True(Winkey.WinkeyOpen);
-                    WaitFor(() => keyer.Sent.Contains("[host open]") && keyer.Sent.Contains("[60 WPM]"));
-                    string settings = File.ReadAllText(Path.Combine(Environment.GetEnvironmentVariable("HOME"), "FENVIDEX", "Stew-Perry", "Settings.xml"));
+                    WaitFor(() => keyer.Sent.Contains("[host open]") && keyer.Sent.Contains("[60 WPM]"), 15000, keyer);
+                    string settings = File.ReadAllText(MainWorker.userPathSettings + "\\" + MainWorker.SettingsFileName);
                     Assert.Contains("TEST !", settings);
 
                     Variables.currentMode = "CW";
                     TypeEntry(form, "W1AW", "FN31");
                     KeyDown(form, Keys.F2);
-                    WaitFor(() => keyer.Sent.Contains("TEST"));
+                    WaitFor(() => keyer.Sent.Contains("TEST"), 15000, keyer);
                     Assert.Contains(QSOList.QSOlist, q => q.fldCall == "W1AW" && q.fldGridR == "FN31");
                     Assert.Equal("", Run(() => Get<TextBox>(form, "txtEntryCall").Text));
 
                     // F1 goes round again after the repeat delay until a key stops it.
                     KeyDown(form, Keys.F1);
-                    WaitFor(() => keyer.Sent.Split('\n').Count(l => l.Trim() == "CQ") >= 2);
+                    WaitFor(() => keyer.Sent.Split('\n').Count(l => l.Trim() == "CQ") >= 2, 15000, keyer);
                     KeyDown(form, Keys.Up);
                     Assert.Equal("WPM = 61", Run(() => Get<Label>(form, "lblSmallDialogue").Text));
-                    WaitFor(() => keyer.Sent.Contains("[61 WPM]"));
+                    WaitFor(() => keyer.Sent.Contains("[61 WPM]"), 15000, keyer);
                     KeyDown(form, Keys.Escape);
                     KeyPress(form, (char)27);
-                    Thread.Sleep(2500);
+                    Pause(2500);
                     int sent = keyer.Sent.Split('\n').Count(l => l.Trim() == "CQ");
-                    Thread.Sleep(2500);
+                    Pause(2500);
                     Assert.Equal(sent, keyer.Sent.Split('\n').Count(l => l.Trim() == "CQ"));
 
                     // F12: keyboard CW sends what is typed; Esc leaves it.
@@ -146,7 +158,7 @@ namespace ZalleDor.Tests
                     {
                         KeyPress(form, c);
                     }
-                    WaitFor(() => keyer.Sent.Contains("R TU"));
+                    WaitFor(() => keyer.Sent.Contains("R TU"), 15000, keyer);
                     KeyDown(form, Keys.Escape);
                     KeyPress(form, (char)27);
                     Assert.False(CW.keyboardSending);
@@ -181,18 +193,18 @@ namespace ZalleDor.Tests
                     frmCWMini mini = Run(() => new frmCWMini(call, small) { Owner = form });
                     Run(() => mini.Show());
                     Call(mini, "btnF_Click", Get<Button>(mini, "btnF3"), EventArgs.Empty);
-                    WaitFor(() => keyer.Sent.Contains("TU N0CALL"));
+                    WaitFor(() => keyer.Sent.Contains("TU N0CALL"), 15000, keyer);
 
                     frmCWKeyboardBuffer buffer = Run(() => { frmCWKeyboardBuffer b = new frmCWKeyboardBuffer(small); b.Show(); return b; });
                     Run(() => Get<TextBox>(buffer, "txtBuffer").Text = "5NN FN20");
                     Call(buffer, "txtBuffer_KeyDown", buffer, new KeyEventArgs(Keys.Enter));
-                    WaitFor(() => keyer.Sent.Contains("5NN FN20"));
+                    WaitFor(() => keyer.Sent.Contains("5NN FN20"), 15000, keyer);
 
                     Label dialogue = Get<Label>(form, "lblDialogue");
                     Run(() => MainWorker.GoAutoCWToggle(dialogue));
                     Assert.StartsWith("Auto CW on", Run(() => dialogue.Text));
                     Run(() => { call.Text = "K"; call.Text = "K9"; call.Text = "K9X"; });
-                    WaitFor(() => keyer.Sent.Contains("K9X"));
+                    WaitFor(() => keyer.Sent.Contains("K9X"), 15000, keyer);
                     Run(() => MainWorker.GoAutoCWToggle(dialogue));
                     Assert.Equal("Auto CW off.", Run(() => dialogue.Text));
                     Run(() => { mini.Close(); buffer.Close(); });
