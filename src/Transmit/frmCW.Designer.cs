@@ -344,7 +344,7 @@ namespace ZalleDor
             this.lblMacros.Name = "lblMacros";
             this.lblMacros.Size = new System.Drawing.Size(348, 42);
             this.lblMacros.TabIndex = 31;
-            this.lblMacros.Text = "In a message: * my call, @ the call in the call box, % my grid, # the RST sent, ! logs the contact. A message that begins with RI: is sent to the rig as CAT commands.";
+            this.lblMacros.Text = "In a message: * my call, @ the call in the call box, % my grid, # the RST sent, ! logs the contact.";
             // 
             // btnOK
             // 

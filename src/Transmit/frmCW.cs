@@ -11,7 +11,7 @@ namespace ZalleDor
         {
             InitializeComponent();
             cboPort.Items.AddRange(SerialPort.GetPortNames());
-            cboKeying.SelectedIndex = Math.Max(0, Math.Min(cboKeying.Items.Count - 1, CW.KeyingOption));
+            cboKeying.SelectedIndex = CW.KeyingOption < cboKeying.Items.Count ? CW.KeyingOption : 0;
             cboPort.Text = CW.comPortName ?? "";
             nudWPM.Value = Math.Max(nudWPM.Minimum, Math.Min(nudWPM.Maximum, CW.WordsPerMinute));
             nudRepeat.Value = Math.Max(nudRepeat.Minimum, Math.Min(nudRepeat.Maximum, (decimal)CW.RepeatDelay));
@@ -35,7 +35,7 @@ namespace ZalleDor
             CW.StopSendingNow();
             CW.ClosePort();
             Winkey.CloseWinkey();
-            CW.KeyingOption = cboKeying.SelectedIndex;
+            CW.KeyingOption = Math.Max(0, cboKeying.SelectedIndex);
             CW.comPortName = cboPort.Text.Trim().Length > 0 ? cboPort.Text.Trim() : null;
             CW.WordsPerMinute = (int)nudWPM.Value;
             CW.RepeatDelay = (double)nudRepeat.Value;
