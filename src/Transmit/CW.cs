@@ -9,7 +9,7 @@ namespace ZalleDor
 {
     /// <summary>
     ///     Sends the CW messages of the F-keys and the keyboard: by a serial port's DTR or RTS line keyed in
-    ///     Morse timing, by a Winkey keyer, or by the rig's own keyer over the rig interface. In a message,
+    ///     Morse timing, or by a Winkey keyer. In a message,
     ///     * is my call, @ the call in the call box, % my grid, # the RST sent, and ! logs the contact.
     /// </summary>
     public static class CW

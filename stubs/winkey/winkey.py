@@ -3,8 +3,9 @@
 
 Run it behind a pseudo-terminal made with socat; the logger opens the link as its CW port:
 
-    socat PTY,link=/tmp/winkey,raw,echo=0 EXEC:"python3 stubs/winkey/winkey.py"
+    socat PTY,link=/tmp/zalledor-winkey,raw,echo=0 EXEC:"python3 stubs/winkey/winkey.py"
 
+and sets Settings > Transmit > CW Setup to Keying "Winkey", Port /tmp/zalledor-winkey.
 It reads the host's bytes on its standard input and answers on its standard output, as the keyer
 answers on its serial line: host open (00 02) answers the version byte, host close (00 03),
 speed (02 nn), speed-pot set-up (05 min range x), mode register (0E nn; bit 2 echoes each
