@@ -111,12 +111,18 @@ namespace ZalleDor.Tests
             return result;
         }
 
-        /// <summary>A fresh HOME folder, so that My Documents (and the settings folder) start empty.</summary>
+        /// <summary>
+        ///     Empties the test host's own HOME (set by the test project's run settings: Mono reads HOME once
+        ///     per process), so that My Documents and the settings folder start empty.
+        /// </summary>
         public static string NewHome()
         {
-            string home = Path.Combine(Path.GetTempPath(), "zalledor-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(home);
-            Environment.SetEnvironmentVariable("HOME", home);
+            string home = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
+            Assert.True(home.EndsWith("/bin/home"), "the tests run with the HOME of tests/ZalleDor.Tests/bin/home, not " + home);
+            foreach (string folder in Directory.GetDirectories(home))
+            {
+                Directory.Delete(folder, true);
+            }
             return home;
         }
 

@@ -11,7 +11,7 @@ namespace ZalleDor.Tests
     {
         private static string SettingsFolder()
         {
-            return Path.Combine(Environment.GetEnvironmentVariable("HOME"), "FENVIDEX", "Stew-Perry");
+            return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "FENVIDEX", "Stew-Perry");
         }
 
         [Fact]
