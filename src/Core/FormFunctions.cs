@@ -115,6 +115,22 @@ namespace ZalleDor
             }
         }
 
+        /// <summary>
+        ///     Mono maps a hidden window again when it recreates its handle (as a change of ShowInTaskbar
+        ///     does): a window started hidden is hidden again once its new handle exists.
+        /// </summary>
+        public static void KeepHiddenWhenHandleIsRecreated(Form f)
+        {
+            f.HandleCreated += (sender, e) => f.BeginInvoke(new Action(() =>
+            {
+                if (!f.Visible)
+                {
+                    f.Show();
+                    f.Hide();
+                }
+            }));
+        }
+
         public static void Beep()
         {
             System.Media.SystemSounds.Beep.Play();
