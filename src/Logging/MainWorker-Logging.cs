@@ -10,9 +10,6 @@ namespace ZalleDor
 {
     public static partial class MainWorker
     {
-        /// <summary>Mode that Ctrl+Shift+M set to be logged instead of the rig's or the menu's ("" = none).</summary>
-        public static string ModeOverride = "";
-
         /// <summary>The call the duplicate check last ran for when the operator left the call box.</summary>
         private static string lastCheckedCall = "";
 
