@@ -140,6 +140,7 @@ namespace ZalleDor
             LastLoadedPrimaryKey = records.Count > 0 ? records[records.Count - 1].fldPrimaryKey : 0;
             LastLoadedPrimaryKeyNumberIncrement = LastLoadedPrimaryKey;
             GetEditDeleteDateFromFileAttibute(path);
+            ScoreTotalsRefreshFromRam();
         }
 
         /// <summary>
@@ -160,6 +161,7 @@ namespace ZalleDor
                 LastLoadedPrimaryKey = records[records.Count - 1].fldPrimaryKey;
             }
             LastLoadedPrimaryKeyNumberIncrement = LastLoadedPrimaryKey;
+            ScoreTotalsRefreshFromRam();
         }
 
         /// <summary>The number of contacts in the file; -1 when the file is busy, -2 when it can't be reached.</summary>

@@ -2,15 +2,307 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.ComponentModel;
+using System.Windows.Forms;
 using Xunit;
 
 namespace ZalleDor.Tests
 {
     public class LoggingTests
     {
+        /// <summary>Starts the program with a fresh HOME whose settings give the station the grid FN42.</summary>
+        private static Form1 Start(bool newHome = true)
+        {
+            if (newHome)
+            {
+                string dir = Path.Combine(ProgramHost.NewHome(), "FENVIDEX", "Stew-Perry");
+                Directory.CreateDirectory(dir);
+                File.WriteAllText(Path.Combine(dir, "Settings.xml"), "<Preferences><Item Key=\"userCall\" Value=\"K1TST\"/><Item Key=\"userGrid\" Value=\"FN42\"/></Preferences>");
+            }
+            return ProgramHost.StartForm1(false);
+        }
+
+        private static T Ctl<T>(Form1 f, string name) => ProgramHost.Get<T>(f, name);
+
+        private static string Text(Form1 f, string name) => ProgramHost.Run(() => Ctl<Control>(f, name).Text);
+
+        /// <summary>Types a call and a grid and presses Enter, then waits until the contact is saved.</summary>
+        private static void Log(Form1 f, string call, string grid)
+        {
+            ProgramHost.Run(() =>
+            {
+                Ctl<TextBox>(f, "txtEntryCall").Text = call;
+                Ctl<TextBox>(f, "txtEntryGrid").Text = grid;
+                f.LogTheContact();
+            });
+            ProgramHost.Pump(() => !Ctl<BackgroundWorker>(f, "backgroundWorker1").IsBusy && !f.accessingDatabase);
+        }
+
+        private static string[] Rows(Form1 f, int column) => ProgramHost.Run(() => Ctl<ListView>(f, "listView1").Items.Cast<ListViewItem>().Select(i => i.SubItems[column].Text).ToArray());
+
+        /// <summary>Answers the next modal windows whose caption holds the text, in turn.</summary>
+        private static void Answer(params (string caption, Action<Form> act)[] answers)
+        {
+            ProgramHost.Answer = f =>
+            {
+                var a = answers.FirstOrDefault(x => f.Text.Contains(x.caption));
+                if (a.act == null) return false;
+                a.act(f);
+                return true;
+            };
+        }
+
+        private static Action<Form> Result(DialogResult r) => f => { f.DialogResult = r; f.Close(); };
+
+        private static Action<Form> Type(string text) => f => { f.Controls.OfType<TextBox>().First().Text = text; f.DialogResult = DialogResult.OK; f.Close(); };
+
+        private static void Done(Form1 f)
+        {
+            ProgramHost.Answer = null;
+            ProgramHost.Close(f);
+        }
+
+        [Fact]
+        public void ContactsAreLoggedWithPointsAndScoreAndSurviveARestart()
+        {
+            Form1 f = Start();
+            try
+            {
+                Log(f, "W1AW", "FN31");
+                Log(f, "DL1ABC", "JO62");
+                Log(f, "VE3XYZ", "FN03");
+                Assert.Equal(new[] { "W1AW", "DL1ABC", "VE3XYZ" }, Rows(f, 4));
+                // 1 + km / 500: FN42-FN31 about 190 km, FN42-JO62 about 6100 km, FN42-FN03 about 690 km.
+                Assert.Equal(new[] { "1", "13", "2" }, Rows(f, 42));
+                Assert.Equal(new[] { "3", "16", "3" }, new[] { Text(f, "lblQSO1"), Text(f, "lblQSO2"), Text(f, "lblQSO3") });
+                Assert.Equal("004", Text(f, "lblSerialNext"));
+                Assert.Equal(3, MainWorker.CheckQSOCount(MainWorker.userPathFile));
+                Assert.Equal(new[] { "FN03", "FN31", "JO62" }, ProgramHost.Run(() => Ctl<ListBox>(f, "lstGridW6").Items.Cast<string>().ToArray()));
+
+                Log(f, "K1ABC", "FN4");
+                Assert.StartsWith("Please enter the Grid received", Text(f, "lblDialogue"));
+                Log(f, "K1A#C", "FN42");
+                Assert.Contains("characters that a call sign can't have", Text(f, "lblDialogue"));
+                Assert.Equal(3, Rows(f, 4).Length);
+            }
+            finally
+            {
+                Done(f);
+            }
+            Form1 again = Start(newHome: false);
+            try
+            {
+                Assert.Equal(new[] { "W1AW", "DL1ABC", "VE3XYZ" }, Rows(again, 4));
+                Assert.Equal("16", Text(again, "lblQSO2"));
+            }
+            finally
+            {
+                Done(again);
+            }
+        }
+
         private static VariablesQSORecord Qso(int key, string call, string grid, double points, string mode = "CW")
         {
             return new VariablesQSORecord { fldPrimaryKey = key, fldCall = call, fldGridR = grid, fldGridS = "FN42", fldBand = "160", fldMode = mode, fldModeContest = mode, fldPoints = points, fldDateStr = "2026/12/18", fldTimeOnStr = "10:0" + key };
+        }
+
+        [Fact]
+        public void AWorkedCallIsRefusedUntilDuplicatesAreAllowed()
+        {
+            Form1 f = Start();
+            try
+            {
+                Log(f, "W1AW", "FN31");
+                ProgramHost.Run(() => Ctl<TextBox>(f, "txtEntryCall").Text = "W1");
+                Assert.Contains("W1AW ", Text(f, "lblPossibleDuplicates"));
+                Log(f, "W1AW", "FN31");
+                Assert.Contains("W1AW is a duplicate", Text(f, "lblDialogue"));
+                Assert.Equal("", Text(f, "txtEntryCall"));
+                Assert.Single(Rows(f, 4));
+
+                ProgramHost.Click(f, "allowDuplicatesToolStripMenuItem_Click");
+                Log(f, "W1AW", "FN31");
+                Assert.Equal(new[] { "W1AW", "W1AW" }, Rows(f, 4));
+                // The duplicate is logged but scores nothing.
+                Assert.Equal(new[] { "2", "1" }, new[] { Text(f, "lblQSO1"), Text(f, "lblQSO2") });
+            }
+            finally
+            {
+                Done(f);
+            }
+        }
+
+        [Fact]
+        public void TypingACallShowsItsCountryAndTheGridItsBearingAndPoints()
+        {
+            Form1 f = Start();
+            try
+            {
+                ProgramHost.Run(() => Ctl<TextBox>(f, "txtEntryCall").Text = "DL1ABC");
+                Assert.Equal(new[] { "Fed. Rep. of Germany", "EU", "14", "28", "DL1" },
+                    new[] { "txtEntryCountryWorked", "txtEntryContinent", "txtEntryCQZone", "txtEntryITUz", "txtEntryPrefix" }.Select(n => Text(f, n)));
+                ProgramHost.Run(() => Ctl<TextBox>(f, "txtEntryGrid").Text = "JO62");
+                Assert.Equal("Points: 13", Text(f, "lblFormPoints"));
+                Assert.Equal("Bearing: 48", Text(f, "lblFormBearing"));
+                ProgramHost.Click(f, "lblFormBearing_Click");
+                Assert.Equal("Bearing: 228", Text(f, "lblFormBearing"));
+            }
+            finally
+            {
+                Done(f);
+            }
+        }
+
+        [Fact]
+        public void PreviousContactsAndFindListOnlyTheMatchingCalls()
+        {
+            Form1 f = Start();
+            try
+            {
+                Log(f, "W1AW", "FN31");
+                Log(f, "K1ABC", "FN42");
+                Log(f, "N2XY", "FN20");
+                ProgramHost.Click(f, "listPreviousContactsToolStripMenuItem_Click");
+                ProgramHost.Run(() => { Ctl<TextBox>(f, "txtEntryGrid").Focus(); Ctl<TextBox>(f, "txtEntryCall").Text = "K1ABC"; f.txtEntryCall_Leave(null, EventArgs.Empty); });
+                Assert.Equal(new[] { "K1ABC" }, Rows(f, 4));
+                Answer(("Call Sign Search", Type("1A")));
+                ProgramHost.Click(f, "btnFind_Click");
+                Assert.Equal(new[] { "W1AW", "K1ABC" }, Rows(f, 4));
+            }
+            finally
+            {
+                Done(f);
+            }
+        }
+
+        [Fact]
+        public void AContactIsEditedAndAnotherDeleted()
+        {
+            Form1 f = Start();
+            try
+            {
+                Log(f, "W1AW", "FN31");
+                Log(f, "K1ABC", "FN42");
+                Answer(("Edit Contact", e =>
+                {
+                    e.Controls.Find("txtfldGridR", true)[0].Text = "EM10";
+                    e.Controls.Find("txtfldPoints", true)[0].Text = "5";
+                    e.Controls.Find("btnSave", true)[0].Select();
+                    ((Button)e.Controls.Find("btnSave", true)[0]).PerformClick();
+                }));
+                ProgramHost.Run(() => Ctl<ListView>(f, "listView1").Items[0].Selected = true);
+                ProgramHost.Click(f, "btnEdit_Click");
+                Assert.Equal(new[] { "EM10", "FN42" }, Rows(f, 22));
+                Assert.Equal("6", Text(f, "lblQSO2"));
+                Assert.Equal("EM10", AccessDatabaseManager.Query(MainWorker.userPathFile, "select * from tblContacts where fldCall='W1AW'")[0].fldGridR);
+
+                Answer(("Confirm Delete", Result(DialogResult.Yes)), ("Resequence", Result(DialogResult.No)));
+                ProgramHost.Run(() => Ctl<ListView>(f, "listView1").Items[0].Selected = true);
+                ProgramHost.Click(f, "btnDelete_Click");
+                Assert.Equal(new[] { "K1ABC" }, Rows(f, 4));
+                Assert.Equal(1, MainWorker.CheckQSOCount(MainWorker.userPathFile));
+            }
+            finally
+            {
+                Done(f);
+            }
+        }
+
+        [Fact]
+        public void MaintenanceSortsRenumbersRemovesDuplicatesAndCopiesTheList()
+        {
+            Form1 f = Start();
+            try
+            {
+                ProgramHost.Click(f, "allowDuplicatesToolStripMenuItem_Click");
+                Log(f, "W1AW", "FN31");
+                Log(f, "W1AW", "FN31");
+                ProgramHost.Click(f, "postContestModeToolStripMenuItem_Click");
+                ProgramHost.Run(() => { Ctl<TextBox>(f, "txtEntryDate").Text = "2025/12/27"; Ctl<TextBox>(f, "txtEntryTimeOn").Text = "15:02"; });
+                Log(f, "K1ABC", "FN42");
+                Assert.Equal("2025/12/27 15:02", Rows(f, 17)[2]);
+
+                Answer(("Sort Log on Date", Result(DialogResult.OK)));
+                ProgramHost.Click(f, "sortLogOnDateToolStripMenuItem_Click");
+                Assert.Equal(new[] { "K1ABC", "W1AW", "W1AW" }, Rows(f, 4));
+                Assert.Equal(new[] { "1", "2", "3" }, Rows(f, 0));
+
+                Answer(("Confirm delete", Result(DialogResult.Yes)));
+                ProgramHost.Click(f, "mnuRemoveDuplicates_Click");
+                Assert.Equal(new[] { "K1ABC", "W1AW" }, Rows(f, 4));
+                Assert.Equal(2, MainWorker.CheckQSOCount(MainWorker.userPathFile));
+
+                ProgramHost.Run(() => Ctl<ListView>(f, "listView1").Items[0].Selected = true);
+                Answer(("Confirm Delete", Result(DialogResult.Yes)), ("Resequence", Result(DialogResult.Yes)), ("Reset Counter", Type("3")));
+                ProgramHost.Click(f, "btnDelete_Click");
+                Assert.Equal(new[] { "1" }, Rows(f, 0));
+
+                Answer(("Copy Successful", Result(DialogResult.OK)));
+                ProgramHost.Click(f, "copyListedItemsToClipboardToolStripMenuItem_Click");
+                Assert.Contains("W1AW", ProgramHost.Run(() => Clipboard.GetText()));
+            }
+            finally
+            {
+                Done(f);
+            }
+        }
+
+        [Fact]
+        public void OpTimeGridPanelsAndRefreshFromAnotherProgram()
+        {
+            Form1 f = Start();
+            try
+            {
+                Log(f, "W1AW", "FN31");
+                Assert.Equal("Stop tracking op time", Text(f, "btnOpTime"));
+                Answer(("Operating Time", Type("01:30:00")));
+                ProgramHost.Click(f, "lblOperatingTime_Click");
+                Assert.StartsWith("01:30:0", Text(f, "lblOperatingTime"));
+
+                // The grid panel centres on the station's grid; north moves it one square.
+                Label worked = ProgramHost.Run(() => MainWorker.lblSecCtl.Take(MainWorker.SectionCounter).First(l => l.Text == "FN31"));
+                Assert.Equal(OtherMultiplierLists.WorkedGridColor, ProgramHost.Run(() => worked.ForeColor));
+                Assert.Contains("QSOs: 1  (W1AW)", MainWorker.SectionContactTotals("FN31"));
+                string first = ProgramHost.Run(() => MainWorker.lblSecCtl[0].Text);
+                ProgramHost.Click(f, "btnNorth_Click");
+                Assert.NotEqual(first, ProgramHost.Run(() => MainWorker.lblSecCtl[0].Text));
+
+                // Another program adds a contact to the file; the refresh timer loads it.
+                AccessDatabaseManager.InsertRecord(MainWorker.userPathFile, Qso(0, "K2OTH", "FN20", 1));
+                ProgramHost.Click(f, "fileTimer_Tick");
+                Assert.Equal(new[] { "W1AW", "K2OTH" }, Rows(f, 4));
+                Assert.Equal("2", Text(f, "lblQSO2"));
+            }
+            finally
+            {
+                Done(f);
+            }
+        }
+
+        [Fact]
+        public void RstSettingsAreKeptAcrossARestart()
+        {
+            Form1 f = Start();
+            try
+            {
+                Answer(("CW RST Default", Type("579")));
+                ProgramHost.Click(f, "cWToolStripMenuItem_Click");
+                ProgramHost.Click(f, "recordRSTToolStripMenuItem_Click");
+            }
+            finally
+            {
+                Done(f);
+            }
+            Form1 again = Start(newHome: false);
+            try
+            {
+                Assert.Equal("579", Variables.RSTDefaultCW);
+                Assert.True(ProgramHost.Run(() => Ctl<ToolStripMenuItem>(again, "recordRSTToolStripMenuItem").Checked));
+            }
+            finally
+            {
+                Done(again);
+            }
         }
 
         [Fact]
