@@ -106,10 +106,10 @@ namespace ZalleDor
             e.Handled = true;
         }
 
-        /// <summary>Enter and Esc are handled by the forms themselves: the text box must not ding on them.</summary>
+        /// <summary>Esc is handled by the forms themselves; Enter goes on to the entry box, whose handler logs the contact.</summary>
         public static void formGlobalKeypressGeneric(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == '\r' || e.KeyChar == (char)27)
+            if (e.KeyChar == (char)27)
             {
                 e.Handled = true;
             }

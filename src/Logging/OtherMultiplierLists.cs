@@ -13,7 +13,7 @@ namespace ZalleDor
     public static class OtherMultiplierLists
     {
         /// <summary>Fore colour of a grid label whose grid has been worked.</summary>
-        public static readonly Color WorkedGridColor = Color.LightGray;
+        public static readonly Color WorkedGridColor = Color.Gray;
 
         public static void ClearMultiplierLists()
         {
