@@ -36,10 +36,12 @@ namespace ZalleDor
             }
         }
 
-        /// <summary>One row (name, text box) for each field of the record but the primary key.</summary>
+        /// <summary>One row (name, text box) for each field of the record but the primary key, the exchange first.</summary>
         private void AddFieldRows()
         {
-            FieldInfo[] fields = typeof(VariablesQSORecord).GetFields().Where(f => f.Name != "fldPrimaryKey").ToArray();
+            string[] first = { "fldCall", "fldGridR", "fldRstR", "fldRstS", "fldDateStr", "fldTimeOnStr", "fldBand", "fldMode", "fldPoints" };
+            FieldInfo[] fields = typeof(VariablesQSORecord).GetFields().Where(f => f.Name != "fldPrimaryKey")
+                .OrderBy(f => Array.IndexOf(first, f.Name) < 0 ? first.Length : Array.IndexOf(first, f.Name)).ToArray();
             tblFields.SuspendLayout();
             tblFields.RowCount = fields.Length;
             for (int i = 0; i < fields.Length; i++)
