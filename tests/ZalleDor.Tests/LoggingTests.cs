@@ -26,15 +26,11 @@ namespace ZalleDor.Tests
 
         private static string Text(Form1 f, string name) => ProgramHost.Run(() => Ctl<Control>(f, name).Text);
 
-        /// <summary>Types a call and a grid and presses Enter, then waits until the contact is saved.</summary>
+        /// <summary>Types a call and a grid, presses Enter in the grid box and waits until the contact is saved.</summary>
         private static void Log(Form1 f, string call, string grid)
         {
-            ProgramHost.Run(() =>
-            {
-                Ctl<TextBox>(f, "txtEntryCall").Text = call;
-                Ctl<TextBox>(f, "txtEntryGrid").Text = grid;
-                f.LogTheContact();
-            });
+            ProgramHost.Run(() => { Ctl<TextBox>(f, "txtEntryCall").Text = call; Ctl<TextBox>(f, "txtEntryGrid").Text = grid; });
+            ProgramHost.Call(f, "txtEntryGrid_KeyPress", Ctl<TextBox>(f, "txtEntryGrid"), new KeyPressEventArgs('\r'));
             ProgramHost.Pump(() => !Ctl<BackgroundWorker>(f, "backgroundWorker1").IsBusy && !f.accessingDatabase);
         }
 
@@ -101,10 +97,8 @@ namespace ZalleDor.Tests
             }
         }
 
-        private static VariablesQSORecord Qso(int key, string call, string grid, double points, string mode = "CW")
-        {
-            return new VariablesQSORecord { fldPrimaryKey = key, fldCall = call, fldGridR = grid, fldGridS = "FN42", fldBand = "160", fldMode = mode, fldModeContest = mode, fldPoints = points, fldDateStr = "2026/12/18", fldTimeOnStr = "10:0" + key };
-        }
+        private static VariablesQSORecord Qso(int key, string call, string grid, double points, string mode = "CW") => new VariablesQSORecord
+            { fldPrimaryKey = key, fldCall = call, fldGridR = grid, fldGridS = "FN42", fldBand = "160", fldMode = mode, fldModeContest = mode, fldPoints = points, fldDateStr = "2026/12/18", fldTimeOnStr = "10:0" + key };
 
         [Fact]
         public void AWorkedCallIsRefusedUntilDuplicatesAreAllowed()
