@@ -47,6 +47,52 @@ namespace ZalleDor.Tests
             };
         }
 
+        /// <summary>Answers Mono's open/save file dialog with a file name, as typing it and clicking the button does.</summary>
+        private static bool AnswerFileDialog(Form f, string path)
+        {
+            if (f.GetType().Name != "DialogForm")
+            {
+                return false;
+            }
+            FileDialog d = (FileDialog)f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+            ComboBox name = (ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(d);
+            name.Text = path;
+            typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(d, new object[] { null, EventArgs.Empty });
+            return true;
+        }
+
+        /// <summary>Answers the first dialog of type T with fill, then calls its handler (e.g. btnOK_Click).</summary>
+        private static Func<Form, bool> Fill<T>(Action<T> fill, string handler) where T : Form
+        {
+            return f =>
+            {
+                if (!(f is T))
+                    return false;
+                fill((T)f);
+                Call(f, handler, f, EventArgs.Empty);
+                return true;
+            };
+        }
+
+        /// <summary>Runs a menu handler with the dialogs it opens answered by answer (others cancelled).</summary>
+        private static void ClickAnswering(Form1 form, string handler, Func<Form, bool> answer)
+        {
+            Answer = answer;
+            try { Click(form, handler); }
+            finally { Answer = null; }
+        }
+
+        /// <summary>Puts contacts in the current log file, as another client does, and lets the refresh timer load them.</summary>
+        private static void LogContacts(Form1 form, params VariablesQSORecord[] contacts)
+        {
+            Run(() =>
+            {
+                foreach (VariablesQSORecord q in contacts)
+                    AccessDatabaseManager.InsertRecord(MainWorker.userPathFile, q);
+            });
+            Call(form, "fileTimer_Tick", null, EventArgs.Empty);
+        }
+
         private static List<VariablesQSORecord> ReadLog(string path)
         {
             return AccessDatabaseManager.Query(path, "select * from tblContacts order by fldPrimaryKey");
@@ -159,6 +205,175 @@ namespace ZalleDor.Tests
             AccessDatabaseManager.CloseMDBConnection();
             Assert.Equal("K1ABC", ReadLog(copy).Single().fldCall);
             Backup.BackupFolder = "";
+        }
+        [Fact]
+        public void ExportedAdifComesBackIntoANewContestWithItsPoints()
+        {
+            Form1 form = StartForm1();
+            try
+            {
+                LogContacts(form, Contact("K1ABC", "FN42", 2.5), Contact("DL1XX", "JO62", 13.2));
+                Assert.Equal(2, QSOList.QSOlist.Count);
+                string adif = Path.Combine(TempDir(), "STEW-PERRY.adi");
+                ClickAnswering(form, "mnuExportADIF_Click", f => AnswerFileDialog(f, adif));
+                Assert.True(File.Exists(adif));
+
+                ClickAnswering(form, "mnuStartANewContestUsingTheCurrentDatabaseToolStripMenuItem_Click", f =>
+                {
+                    if (f.Text != "Are you sure?")
+                        return false;
+                    f.Controls.OfType<TextBox>().Single().Text = "yes";
+                    f.DialogResult = DialogResult.OK;
+                    return true;
+                });
+                Assert.Empty(QSOList.QSOlist);
+                Assert.Empty(Run(() => ReadLog(MainWorker.userPathFile)));
+
+                ClickAnswering(form, "mnuImportAdif_Click", f => AnswerFileDialog(f, adif));
+                Assert.Equal(new[] { "K1ABC", "DL1XX" }, QSOList.QSOlist.Select(q => q.fldCall));
+                Assert.Equal(new[] { 2.5, 13.2 }, QSOList.QSOlist.Select(q => q.fldPoints));
+                Assert.Equal(2, Get<ListView>(form, "listView1").Items.Count);
+            }
+            finally { Close(form); }
+        }
+
+        [Fact]
+        public void SaveAsSwitchesToTheCopyOpenSwitchesBackNewFileStartsEmpty()
+        {
+            Form1 form = StartForm1();
+            try
+            {
+                string original = MainWorker.userPathFile;
+                LogContacts(form, Contact("K1ABC", "FN42", 2));
+                string dir = TempDir(), copy = Path.Combine(dir, "copy.mdb"), fresh = Path.Combine(dir, "fresh.mdb");
+
+                ClickAnswering(form, "archiveLogToolStripMenuItem_Click", f => AnswerFileDialog(f, copy));
+                Assert.Equal(copy, MainWorker.userPathFile);
+                LogContacts(form, Contact("W9XYZ", "EN52", 3));
+                Assert.Equal(2, Run(() => ReadLog(copy)).Count);
+
+                ClickAnswering(form, "openToolStripMenuItem_Click", f => AnswerFileDialog(f, original.Replace('\\', '/')));
+                Assert.Equal("K1ABC", QSOList.QSOlist.Single().fldCall);
+
+                ClickAnswering(form, "mnuStartANewContestWithANewDatabaseFileToolStripMenuItem_Click", f => AnswerFileDialog(f, fresh));
+                Assert.Equal(fresh, MainWorker.userPathFile);
+                Assert.Empty(QSOList.QSOlist);
+                Assert.Single(Run(() => ReadLog(original.Replace('\\', '/'))));
+            }
+            finally { Close(form); }
+        }
+
+        [Fact]
+        public void CabrilloFormWritesTheLog()
+        {
+            Form1 form = StartForm1();
+            try
+            {
+                Variables.userCall = "W1AW";
+                Variables.userGrid = "FN31PR";
+                LogContacts(form, Contact("K1ABC", "FN42", 2), Contact("DL1XX", "JO62", 13));
+                string file = Path.Combine(TempDir(), "w1aw.log");
+                ClickAnswering(form, "writeCabrilloFileToolStripMenuItem_Click", Fill<frmCabrillo>(d =>
+                {
+                    Get<ComboBox>(d, "cboPower").SelectedItem = "HIGH";
+                    Get<TextBox>(d, "txtName").Text = "Hiram";
+                    Get<TextBox>(d, "txtFile").Text = file;
+                }, "btnWrite_Click"));
+                string[] lines = File.ReadAllLines(file);
+                Assert.Contains("CATEGORY-POWER: HIGH", lines);
+                Assert.Contains("NAME: Hiram", lines);
+                Assert.Equal(2, lines.Count(l => l.StartsWith("QSO: ")));
+                Assert.Equal("HIGH", MainWorker.CabrilloCategoryPower);
+            }
+            finally { Close(form); }
+        }
+
+        [Fact]
+        public void BackupOptionsPutABackupWhereTheySayOnClose()
+        {
+            Form1 form = StartForm1();
+            string folder = Path.Combine(TempDir(), "backups");
+            try
+            {
+                LogContacts(form, Contact("K1ABC", "FN42", 2));
+                ClickAnswering(form, "mnuBackupOptionsToolStripMenuItem_Click", Fill<frmBackupOptions>(d =>
+                {
+                    Get<CheckBox>(d, "chkBackupOnClose").Checked = true;
+                    Get<TextBox>(d, "txtFolder").Text = folder;
+                }, "btnOK_Click"));
+                Assert.Contains(folder, File.ReadAllText(Path.Combine(Environment.GetEnvironmentVariable("HOME"), "FENVIDEX", "Stew-Perry", "Settings.xml")));
+            }
+            finally { Close(form); }
+            string backup = Directory.GetFiles(folder, "LogData_*.mdb").Single();
+            Assert.Equal("K1ABC", Run(() => ReadLog(backup)).Single().fldCall);
+            Backup.BackupOnCloseEnabled = false;
+            Backup.BackupFolder = "";
+        }
+
+        [Fact]
+        public void FileLocationsListTheLogAndSettings()
+        {
+            Form1 form = StartForm1();
+            try
+            {
+                List<string> rows = null;
+                ClickAnswering(form, "showFileLocationsToolStripMenuItem_Click", f =>
+                {
+                    if (!(f is frmFileLocations))
+                        return false;
+                    rows = Get<ListView>(f, "lvLocations").Items.Cast<ListViewItem>().Select(i => i.Text + "=" + i.SubItems[1].Text).ToList();
+                    f.Close();
+                    return true;
+                });
+                Assert.Contains("Log file=" + MainWorker.userPathFile, rows);
+                Assert.Contains("Settings file=" + MainWorker.userPathSettings + "\\Settings.xml", rows);
+            }
+            finally { Close(form); }
+        }
+
+        [Fact]
+        public void CountryFileIsDownloadedFromTheSiteAndListed()
+        {
+            string shared = TempDir();
+            File.WriteAllText(Path.Combine(shared, "cty.dat"),
+                "Testland:                 05:  08:  NA:   40.00:    75.00:     5.0:  T9X:\n    T9X,T9Y;\n" +
+                "Otherland:                14:  28:  EU:   50.00:   -10.00:    -1.0:  Q7:\n    Q7;\n");
+            int port;
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            string root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(root, "stubs")))
+                root = Path.GetDirectoryName(root.TrimEnd('/'));
+            Process site = Process.Start(new ProcessStartInfo("python3",
+                Path.Combine(root, "stubs", "webserver", "webserver.py") + " --port " + port + " --shared " + shared) { UseShellExecute = false });
+            Form1 form = StartForm1();
+            try
+            {
+                using (WebClient probeClient = new WebClient())
+                    for (int i = 0; i < 50; i++)
+                        try { probeClient.DownloadString("http://127.0.0.1:" + port + "/none"); }
+                        catch (WebException ex) when (ex.Response != null) { break; }
+                        catch (WebException) { Thread.Sleep(100); }
+                MainWorker.CountryFileURL = "http://127.0.0.1:" + port + "/cty.dat";
+                Click(form, "mnuDownloadCountryFiles_Click");
+                Assert.True(File.Exists(Path.Combine(Environment.GetEnvironmentVariable("HOME"), "FENVIDEX", "Stew-Perry", "cty.dat")));
+
+                Click(form, "countryListToolStripMenuItem_Click");
+                Form list = Run(() => Application.OpenForms.OfType<frmCountryList>().Single());
+                string[] rows = Run(() => Get<ListView>(list, "lvCountries").Items.Cast<ListViewItem>()
+                    .Select(i => i.Text + "|" + i.SubItems[1].Text + "|" + i.SubItems[2].Text).ToArray());
+                Run(() => list.Close());
+                Assert.Equal(2, rows.Length);
+                Assert.Contains(rows, r => r.StartsWith("Testland|NA|") && r.Contains("T9Y"));
+            }
+            finally
+            {
+                Close(form);
+                site.Kill();
+                MainWorker.CountryFileURL = MainWorker.DefaultCountryFileURL;
+            }
         }
     }
 }
