@@ -10,7 +10,6 @@ namespace ZalleDor
         /// <summary>Where File > Download Country Files fetches the country file (cty.dat) from.</summary>
         public static string CountryFileURL = DefaultCountryFileURL;
         public const string DefaultCountryFileURL = "http://127.0.0.1:8808/cty.dat";
-        public const string CountryFileName = "cty.dat";
 
         // The station data and category the Cabrillo form writes into the file's header.
         public static string CabrilloCategoryOperator = "SINGLE-OP";
@@ -87,9 +86,46 @@ namespace ZalleDor
             prefs.UpdateUserPreferences("CabrilloFolder", CabrilloFolder);
         }
 
+        /// <summary>
+        ///     Fetches the country file from CountryFileURL into the settings folder, where CountryList
+        ///     looks first, and reloads the country table from it. A failed download leaves the file
+        ///     that was there as it was; a file that is not a country file is removed again.
+        /// </summary>
         public static void DownloadCountryFilesFromAD1C()
         {
-            throw new NotImplementedException();
+            string target = userPathSettings + "\\" + CountryList.CountryFileName;
+            string partial = target + ".download";
+            try
+            {
+                using (WebClient client = new WebClient())
+                {
+                    client.DownloadFile(CountryFileURL, partial);
+                }
+                if (File.Exists(target))
+                {
+                    File.Delete(target);
+                }
+                File.Move(partial, target);
+                if (!CountryList.OpenCountryFile())
+                {
+                    // Not a country file: the shipped one is used again.
+                    File.Delete(target);
+                    CountryList.OpenCountryFile();
+                    throw new InvalidDataException("The file at " + CountryFileURL + " is not a country file.");
+                }
+                MessageBox.Show("The country file was downloaded from " + CountryFileURL + " to:\r\n\r\n" + target +
+                    "\r\n\r\n" + CountryList.countryCounterUnique.ToString("N0") + " countries are loaded.",
+                    "Country File Updated", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            catch (Exception ex)
+            {
+                if (File.Exists(partial))
+                {
+                    File.Delete(partial);
+                }
+                MessageBox.Show(ex.Message + "\r\n\r\nThe country file could not be downloaded from " + CountryFileURL + ".",
+                    "Download Failed", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
         }
     }
 }

@@ -14,7 +14,8 @@ namespace ZalleDor
 
         private void frmCountryList_Load(object sender, EventArgs e)
         {
-            // The prefix table has one row per prefix; a country's rows share its name.
+            // The prefix table has one row per prefix; a country's rows share its name. Rows that name
+            // a single call are not prefixes and are left out.
             Dictionary<string, List<string>> prefixes = new Dictionary<string, List<string>>();
             Dictionary<string, string> continents = new Dictionary<string, string>();
             int rows = CountryList.countryPrefix == null || CountryList.countryName == null ? 0
@@ -22,7 +23,8 @@ namespace ZalleDor
             for (int i = 0; i < rows; i++)
             {
                 string name = CountryList.countryName[i];
-                if (string.IsNullOrEmpty(name))
+                bool exactCall = CountryList.countryExactCall != null && i < CountryList.countryExactCall.Length && CountryList.countryExactCall[i];
+                if (string.IsNullOrEmpty(name) || exactCall)
                 {
                     continue;
                 }

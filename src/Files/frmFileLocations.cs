@@ -20,10 +20,10 @@ namespace ZalleDor
 
         private void frmFileLocations_Load(object sender, EventArgs e)
         {
-            string countryFile = MainWorker.userPathSettings + "\\" + MainWorker.CountryFileName;
+            string countryFile = MainWorker.userPathSettings + "\\" + CountryList.CountryFileName;
             if (!ApplicationPath.FileExists(countryFile))
             {
-                countryFile = MainWorker.userPathShared + "\\" + MainWorker.CountryFileName;
+                countryFile = MainWorker.userPathShared + "\\" + CountryList.CountryFileName;
             }
             AddLocation("Log file", MainWorker.userPathFile);
             AddLocation("Settings folder", MainWorker.userPathSettings);

@@ -69,7 +69,8 @@ namespace ZalleDor.Tests
                 if (!(f is T))
                     return false;
                 fill((T)f);
-                Call(f, handler, f, EventArgs.Empty);
+                // Already on the UI thread here, so the handler is called directly.
+                f.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { f, EventArgs.Empty });
                 return true;
             };
         }
@@ -89,6 +90,7 @@ namespace ZalleDor.Tests
             {
                 foreach (VariablesQSORecord q in contacts)
                     AccessDatabaseManager.InsertRecord(MainWorker.userPathFile, q);
+                Get<TextBox>(form, "txtEntryCall").Text = "";
             });
             Call(form, "fileTimer_Tick", null, EventArgs.Empty);
         }
@@ -301,7 +303,7 @@ namespace ZalleDor.Tests
                     Get<CheckBox>(d, "chkBackupOnClose").Checked = true;
                     Get<TextBox>(d, "txtFolder").Text = folder;
                 }, "btnOK_Click"));
-                Assert.Contains(folder, File.ReadAllText(Path.Combine(Environment.GetEnvironmentVariable("HOME"), "FENVIDEX", "Stew-Perry", "Settings.xml")));
+                Assert.Contains(folder, File.ReadAllText(MainWorker.userPathSettings.Replace('\\', '/') + "/Settings.xml"));
             }
             finally { Close(form); }
             string backup = Directory.GetFiles(folder, "LogData_*.mdb").Single();
@@ -358,7 +360,7 @@ namespace ZalleDor.Tests
                         catch (WebException) { Thread.Sleep(100); }
                 MainWorker.CountryFileURL = "http://127.0.0.1:" + port + "/cty.dat";
                 Click(form, "mnuDownloadCountryFiles_Click");
-                Assert.True(File.Exists(Path.Combine(Environment.GetEnvironmentVariable("HOME"), "FENVIDEX", "Stew-Perry", "cty.dat")));
+                Assert.True(File.Exists(MainWorker.userPathSettings.Replace('\\', '/') + "/cty.dat"));
 
                 Click(form, "countryListToolStripMenuItem_Click");
                 Form list = Run(() => Application.OpenForms.OfType<frmCountryList>().Single());
