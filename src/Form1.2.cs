@@ -252,7 +252,7 @@ namespace ZalleDor
                 Variables.FormColor = BackColor;
                 Variables.FormForeColor = lblScorePoints.ForeColor;
                 Variables.LabelBackColor = lblScore.BackColor;
-                Variables.LabelForeColor = lblScorePoints.ForeColor;
+                Variables.LabelForeColor = lblScore.ForeColor;
                 Variables.ActiveTextBoxBackColor = txtEntryCall.BackColor;
                 Variables.MainListFont = listView1.Font;
                 Variables.DXListFont = lvDXSpot.Font;

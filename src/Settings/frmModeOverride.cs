@@ -10,7 +10,7 @@ namespace ZalleDor
     /// </summary>
     public partial class frmModeOverride : Form
     {
-        private const string RecentContactsText = "Recent Contacts";
+        private const string OverrideText = " - Mode Override: ";
         private readonly Label dialogue;
         private readonly Label recentContacts;
 
@@ -32,16 +32,23 @@ namespace ZalleDor
             }
             MainWorker.ModeOverride = mode;
             dialogue.Text = "Mode override on: every contact is logged as " + mode + ". Press Ctrl+Shift+M to clear it.";
-            recentContacts.Text = RecentContactsText + " - Mode Override: " + mode;
+            recentContacts.Text = HeadingWithoutOverride() + OverrideText + mode;
             DialogResult = DialogResult.OK;
             Close();
+        }
+
+        // The heading as the list shows it ("Recent Contacts", "All Contacts"), without an override shown.
+        private string HeadingWithoutOverride()
+        {
+            int at = recentContacts.Text.IndexOf(OverrideText);
+            return at < 0 ? recentContacts.Text : recentContacts.Text.Substring(0, at);
         }
 
         private void btnClear_Click(object sender, EventArgs e)
         {
             MainWorker.ModeOverride = "";
             dialogue.Text = "Mode override off.";
-            recentContacts.Text = RecentContactsText;
+            recentContacts.Text = HeadingWithoutOverride();
             DialogResult = DialogResult.OK;
             Close();
         }
