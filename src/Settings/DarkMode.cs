@@ -32,6 +32,11 @@ namespace ZalleDor
             Font formTextReference = ReferenceFont(f, "lblScorePoints");
             Font textBoxReference = ReferenceFont(f, "txtEntryCall");
 
+            // Every control is sorted into its group before the form's colour changes.
+            foreach (Control c in f.Controls)
+            {
+                OriginalOf(f, c);
+            }
             f.SuspendLayout();
             f.BackColor = Variables.FormColor;
             foreach (Control c in f.Controls)
@@ -134,6 +139,12 @@ namespace ZalleDor
             if (c is TextBox)
             {
                 o.Group = Group.TextBox;
+            }
+            else if (c is Button && c.BackColor == f.BackColor)
+            {
+                // A button on the form's own background keeps its button colours whatever the form's.
+                c.BackColor = SystemColors.Control;
+                c.ForeColor = SystemColors.ControlText;
             }
             else if (c is Label || c is CheckBox || c is RadioButton)
             {

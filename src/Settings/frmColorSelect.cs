@@ -68,7 +68,7 @@ namespace ZalleDor
                 lblSample.BackColor = SystemColors.Window;
                 lblSample.ForeColor = SystemColors.WindowText;
                 lblSample.Font = font;
-                lblSample.Text = "W1AW FN31 " + font.Name + " " + font.SizeInPoints + " pt";
+                lblSample.Text = "W1AW FN31 " + font.Name + " " + font.SizeInPoints.ToString("0.##") + " pt";
             }
             else
             {
