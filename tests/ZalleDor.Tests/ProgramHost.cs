@@ -27,6 +27,9 @@ namespace ZalleDor.Tests
         /// </summary>
         public static Func<Form, bool> Answer;
 
+        /// <summary>The title and texts of every modal window that was cancelled by default, newest last.</summary>
+        public static readonly System.Collections.Generic.List<string> Cancelled = new System.Collections.Generic.List<string>();
+
         static ProgramHost()
         {
             System.Windows.Forms.Timer watcher = null;
@@ -61,8 +64,25 @@ namespace ZalleDor.Tests
                 {
                     continue;
                 }
+                Cancelled.Add(f.Text + ": " + string.Join(" ", Texts(f)));
                 f.DialogResult = DialogResult.Cancel;
                 f.Close();
+            }
+        }
+
+        private static System.Collections.Generic.IEnumerable<string> Texts(Control c)
+        {
+            if (c.GetType().Name.Contains("MessageBox"))
+            {
+                foreach (FieldInfo field in c.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
+                {
+                    if (field.FieldType == typeof(string)) yield return (string)field.GetValue(c);
+                }
+            }
+            foreach (Control child in c.Controls)
+            {
+                if (child.Text.Length > 0) yield return child.Text;
+                foreach (string t in Texts(child)) yield return t;
             }
         }
 
@@ -91,12 +111,18 @@ namespace ZalleDor.Tests
             return result;
         }
 
-        /// <summary>A fresh HOME folder, so that My Documents (and the settings folder) start empty.</summary>
+        /// <summary>
+        ///     Empties the test host's own HOME (set by the test project's run settings: Mono reads HOME once
+        ///     per process), so that My Documents and the settings folder start empty.
+        /// </summary>
         public static string NewHome()
         {
-            string home = Path.Combine(Path.GetTempPath(), "zalledor-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(home);
-            Environment.SetEnvironmentVariable("HOME", home);
+            string home = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
+            Assert.True(home.EndsWith("/bin/home"), "the tests run with the HOME of tests/ZalleDor.Tests/bin/home, not " + home);
+            foreach (string folder in Directory.GetDirectories(home))
+            {
+                Directory.Delete(folder, true);
+            }
             return home;
         }
 
@@ -107,12 +133,14 @@ namespace ZalleDor.Tests
             {
                 NewHome();
             }
+            Cancelled.Clear();
             Form1 form = Run(() =>
             {
                 Form1 f = new Form1();
                 f.Show();
                 return f;
             });
+            Assert.True(Get<System.Windows.Forms.Timer>(form, "tmrOnStartAfterLoad") != null, "Form1 did not start: " + string.Join(" | ", Cancelled));
             Pump(() => !Get<System.Windows.Forms.Timer>(form, "tmrOnStartAfterLoad").Enabled, 20000);
             return form;
         }
