@@ -17,8 +17,8 @@ namespace ZalleDor
         {
             Variables.userCall = prefs.GetUserPerferences("userCall", "");
             Variables.userGrid = prefs.GetUserPerferences("userGrid", "");
-            Variables.userLatitude = GridLatitude(Variables.userGrid);
-            Variables.userLongitude = GridLongitude(Variables.userGrid);
+            Variables.userLatitude = GridFunctions.ConvertGridToLatitude(Variables.userGrid);
+            Variables.userLongitude = GridFunctions.ConvertGridToLongitude(Variables.userGrid);
             Variables.userInitials = prefs.GetUserPerferences("userInitials", "");
             Variables.userOperator = prefs.GetUserPerferences("userOperator", "");
             Variables.userOther1 = prefs.GetUserPerferences("userOther1", "");
@@ -124,30 +124,7 @@ namespace ZalleDor
             return new Font(parts[0], size, style);
         }
 
-        // The latitude and longitude of the centre of a Maidenhead grid square (4 or 6 characters); 0 when
-        // the grid is not one. As in Form1's grid map, longitude counts positive to the west.
-        internal static double GridLatitude(string grid)
-        {
-            if (!ValidGrid(grid))
-            {
-                return 0;
-            }
-            grid = grid.ToUpper();
-            double lat = (grid[1] - 'A') * 10 + (grid[3] - '0') - 90;
-            return grid.Length >= 6 ? lat + (grid[5] - 'A') / 24.0 + 1 / 48.0 : lat + 0.5;
-        }
-
-        internal static double GridLongitude(string grid)
-        {
-            if (!ValidGrid(grid))
-            {
-                return 0;
-            }
-            grid = grid.ToUpper();
-            double lon = (grid[0] - 'A') * 20 + (grid[2] - '0') * 2 - 180;
-            return -(grid.Length >= 6 ? lon + (grid[4] - 'A') / 12.0 + 1 / 24.0 : lon + 1);
-        }
-
+        // A Maidenhead grid square of 4 or 6 characters, as the station's own grid must be.
         internal static bool ValidGrid(string grid)
         {
             if (grid == null || (grid.Length != 4 && grid.Length != 6))

@@ -31,7 +31,7 @@ namespace ZalleDor
         {
             string grid = txtGrid.Text.Trim();
             lblLocation.Text = MainWorker.ValidGrid(grid)
-                ? "Latitude, longitude: " + MainWorker.GridLatitude(grid).ToString("0.000", CultureInfo.InvariantCulture) + ", " + MainWorker.GridLongitude(grid).ToString("0.000", CultureInfo.InvariantCulture) + " (longitude west positive)"
+                ? "Latitude, longitude: " + GridFunctions.ConvertGridToLatitude(grid).ToString("0.000", CultureInfo.InvariantCulture) + ", " + GridFunctions.ConvertGridToLongitude(grid).ToString("0.000", CultureInfo.InvariantCulture) + " (longitude west positive)"
                 : "Latitude, longitude:";
         }
 
@@ -52,8 +52,8 @@ namespace ZalleDor
             }
             Variables.userCall = txtCall.Text.Trim().ToUpper();
             Variables.userGrid = grid;
-            Variables.userLatitude = MainWorker.GridLatitude(grid);
-            Variables.userLongitude = MainWorker.GridLongitude(grid);
+            Variables.userLatitude = GridFunctions.ConvertGridToLatitude(grid);
+            Variables.userLongitude = GridFunctions.ConvertGridToLongitude(grid);
             Variables.userOperator = txtOperator.Text.Trim();
             Variables.userInitials = txtInitials.Text.Trim();
             Variables.userTransmitterID = txtTransmitterID.Text.Trim();
