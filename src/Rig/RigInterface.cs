@@ -1,6 +1,5 @@
 using System;
 using System.Globalization;
-using System.IO.Ports;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -46,7 +45,7 @@ namespace ZalleDor
 
         private static RigInterface activeRig;
         private readonly object portLock = new object();
-        private SerialPort port;
+        private CatPort port;
         private Thread pollThread;
         private volatile bool polling;
         private SynchronizationContext context;
@@ -67,10 +66,7 @@ namespace ZalleDor
             }
             try
             {
-                SerialPort p = new SerialPort(RigPort, RigBaud, Parity.None, 8, StopBits.One);
-                p.ReadTimeout = 1000;
-                p.WriteTimeout = 1000;
-                p.Open();
+                CatPort p = CatPort.Open(RigPort, RigBaud);
                 lock (portLock)
                 {
                     port = p;
@@ -117,7 +113,7 @@ namespace ZalleDor
             {
                 if (port != null)
                 {
-                    try { port.Close(); } catch (Exception) { }
+                    port.Dispose();
                     port = null;
                 }
             }
@@ -163,24 +159,15 @@ namespace ZalleDor
         {
             lock (portLock)
             {
-                if (port == null || !port.IsOpen)
+                if (port == null)
                 {
                     return null;
                 }
                 try
                 {
-                    port.DiscardInBuffer();
+                    port.DiscardInput();
                     port.Write(command);
-                    string reply = "";
-                    while (true)
-                    {
-                        char c = (char)port.ReadChar();
-                        if (c == ';')
-                        {
-                            return reply;
-                        }
-                        reply += c;
-                    }
+                    return port.ReadUntil(';', 1000);
                 }
                 catch (Exception)
                 {
@@ -193,7 +180,7 @@ namespace ZalleDor
         {
             lock (portLock)
             {
-                if (port == null || !port.IsOpen)
+                if (port == null)
                 {
                     return;
                 }

@@ -34,6 +34,20 @@ namespace ZalleDor.Tests
             return Path.Combine(Path.GetTempPath(), "zalledor-rig-" + Guid.NewGuid().ToString("N").Substring(0, 8));
         }
 
+        /// <summary>Waits until the frequency box shows the text, and says what it shows when it does not.</summary>
+        private static void WaitForFrequency(TextBox frequency, string expected, int timeoutMs)
+        {
+            try
+            {
+                ProgramHost.Pump(() => frequency.Text == expected, timeoutMs);
+            }
+            catch (Exception)
+            {
+                Assert.Equal(expected, ProgramHost.Run(() => frequency.Text));
+                throw;
+            }
+        }
+
         [Fact]
         public void RigInterfaceTracksTheRigAndRetunesIt()
         {
@@ -52,22 +66,23 @@ namespace ZalleDor.Tests
                     ProgramHost.Get<NumericUpDown>(dialog, "numPolling").Value = 200;
                 });
                 ProgramHost.Click(dialog, "btnOpen_Click");
+                Assert.True(RigInterface.PollingRig, ProgramHost.Run(() => ProgramHost.Get<Label>(dialog, "lblStatus").Text));
                 TextBox frequency = ProgramHost.Get<TextBox>(form, "txtEntryFrequency");
-                ProgramHost.Pump(() => frequency.Text == "1.82500");
+                WaitForFrequency(frequency, "1.82500", 5000);
                 Assert.Equal("160", ProgramHost.Run(() => ProgramHost.Get<TextBox>(form, "txtEntryBand").Text));
                 Assert.Equal("CW", ProgramHost.Run(() => ProgramHost.Get<TextBox>(form, "txtEntryMode").Text));
 
                 // The knob turned on the rig shows within the polling interval.
                 rig.StandardInput.WriteLine("FA00001830000;");
                 rig.StandardInput.Flush();
-                ProgramHost.Pump(() => frequency.Text == "1.83000", 3000);
+                WaitForFrequency(frequency, "1.83000", 3000);
 
                 // Ctrl+F: a typed frequency retunes the rig.
                 ProgramHost.Run(() => MainWorker.DisplayFreqChangeForm(form, ProgramHost.Get<TextBox>(form, "txtEntryCall")));
                 frmFrequencyChange change = ProgramHost.Run(() => (frmFrequencyChange)Application.OpenForms["frmFrequencyChange"]);
                 ProgramHost.Run(() => ProgramHost.Get<TextBox>(change, "txtFrequency").Text = "1.810");
                 ProgramHost.Click(change, "btnGo_Click");
-                ProgramHost.Pump(() => frequency.Text == "1.81000", 3000);
+                WaitForFrequency(frequency, "1.81000", 3000);
 
                 // The settings are kept for the next start.
                 ProgramHost.Run(() => MainWorker.SaveSettings());
@@ -97,7 +112,7 @@ namespace ZalleDor.Tests
         public void IFReplyGivesFrequencyAndMode()
         {
             string frequency, mode;
-            Assert.True(RigInterface.ParseIF("IF00014025000000000+000000000020000000", out frequency, out mode));
+            Assert.True(RigInterface.ParseIF("IF" + "00014025000" + "00000" + "+0000" + "00" + "000" + "0" + "2" + "0000000", out frequency, out mode));
             Assert.Equal((14.025).ToString("N5"), frequency);
             Assert.Equal("USB", mode);
             Assert.False(RigInterface.ParseIF("?", out frequency, out mode));
