@@ -86,12 +86,14 @@ namespace ZalleDor.Tests
 
                 // The settings are kept for the next start.
                 ProgramHost.Run(() => MainWorker.SaveSettings());
-                Assert.Contains(link, File.ReadAllText(Path.Combine(Environment.GetEnvironmentVariable("HOME"), "FENVIDEX", "Stew-Perry", "Settings.xml")));
+                Assert.Contains(link, File.ReadAllText((MainWorker.userPathSettings + "\\" + MainWorker.SettingsFileName).Replace('\\', '/')));
             }
             finally
             {
                 ProgramHost.Close(form);
                 rig.Kill();
+                RigInterface.RigName = "None";
+                ProgramHost.Run(() => MainWorker.SaveSettings());
             }
             Assert.False(RigInterface.PollingRig);
         }
