@@ -37,6 +37,7 @@ namespace ZalleDor
                 left = 0;
                 right = f.ClientSize.Width;
             }
+            right = Math.Min(right, f.ClientSize.Width - left);
             int rowHeight = c.Font.Height + 6;
             c.SetBounds(left, bottom + 6, Math.Max(200, right - left), rowHeight * VisibleRows + 4);
             int neededHeight = c.Bottom + 6;

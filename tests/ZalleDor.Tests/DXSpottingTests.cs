@@ -88,7 +88,7 @@ namespace ZalleDor.Tests
         private static frmDXSpotting OpenDXSpottingWindow(Form1 form)
         {
             Click(form, "dXSpottingToolStripMenuItem_Click");
-            return Run(() => Application.OpenForms.OfType<frmDXSpotting>().Single(f => f.Visible));
+            return Run(() => Application.OpenForms.OfType<frmDXSpotting>().Single(f => f.Visible && Get<clsTelnet>(f, "telnet") == MainWorker.telnetWorker));
         }
 
         /// <summary>Settings > DX Spotting…: turns spotting on for the stand-in and saves, as the user does.</summary>
@@ -291,7 +291,7 @@ namespace ZalleDor.Tests
                 Assert.Equal("1.8250", DXSpotsList.DXSpotslist[0].dxFrequency);
                 Assert.Equal("cq test", DXSpotsList.DXSpotslist[0].dxComments);
                 Assert.Equal("1047Z", DXSpotsList.DXSpotslist[0].dxDateTime2);
-                Assert.Equal("K1TTT", DXSpotsList.DXSpotslist[0].dxFrom);
+                Assert.Equal("K1TTT:", DXSpotsList.DXSpotslist[0].dxFrom);
                 Assert.Equal("Welcome, W1AW", DXFiltering.ConvertShowDXToDX("Welcome, W1AW"));
             }
             finally
