@@ -79,10 +79,20 @@ namespace ZalleDor.Tests
             DXSpotsList.DXSpotslist.Clear();
             DXFiltering.SpotArray.Clear();
             Form1 form = StartForm1();
+            // The shipped country file, whatever an earlier test left in the settings folder.
+            CountryList.LoadCountryText(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Shared", CountryList.CountryFileName)));
             Variables.userCall = "W1AW";
             Variables.userLatitude = 41.7;
             Variables.userLongitude = -72.7;
             return form;
+        }
+
+        /// <summary>Turns DX spotting off again, so that the settings saved on closing leave it off for the next start.</summary>
+        private static void Stop(Form1 form)
+        {
+            clsTelnet.Enabled = false;
+            MainWorker.telnetWorker.CloseTelnet();
+            Close(form);
         }
 
         private static frmDXSpotting OpenDXSpottingWindow(Form1 form)
@@ -184,7 +194,7 @@ namespace ZalleDor.Tests
                 }
                 finally
                 {
-                    Close(form);
+                    Stop(form);
                 }
             }
         }
@@ -227,8 +237,8 @@ namespace ZalleDor.Tests
                 }
                 finally
                 {
-                    QSOList.QSOlist.Clear();
-                    Close(form);
+                    QSOList.QSOlist.RemoveAll(q => q.fldCall == "K9ZZ");
+                    Stop(form);
                 }
             }
         }
