@@ -222,12 +222,9 @@ namespace ZalleDor
             {
                 dxSpottingForm = new frmDXSpotting(this);
             }
-            dxSpottingForm.ShowInTaskbar = false;
-            dxSpottingForm.Opacity = 0;
-            dxSpottingForm.Show();
-            dxSpottingForm.Hide();
-            dxSpottingForm.Opacity = 1;
-            dxSpottingForm.ShowInTaskbar = true;
+            // Creating the window's handle is enough for it to take lines from the reading thread. (Under Mono,
+            // a Show/Hide with ShowInTaskbar switched off and on again leaves the window on the screen.)
+            IntPtr handle = dxSpottingForm.Handle;
         }
 
         private void ReadLoop(TcpClient connecting)
