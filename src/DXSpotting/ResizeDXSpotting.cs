@@ -4,48 +4,57 @@ using System.Windows.Forms;
 namespace ZalleDor
 {
     /// <summary>
-    ///     Makes room for the DX spot list when DX spotting is on: the list is placed across the form below all
-    ///     the other controls and the form grows to hold it.
+    ///     Makes room for the DX spot list when DX spotting is on. The main window fills the screen, so it keeps its
+    ///     size: the controls below the menu are drawn together vertically and the list takes the band freed at the
+    ///     bottom, across the width of the other controls.
     /// </summary>
     public static class ResizeDXSpotting
     {
         public static Form f;
         public static ListView c;
 
-        /// <summary>Rows of the spot list that the form makes room for.</summary>
-        private const int VisibleRows = 8;
+        /// <summary>Rows of the spot list that the room is made for.</summary>
+        private const int VisibleRows = 6;
 
         public static void ResizeForDXSpotting()
         {
-            if (f == null || c == null)
+            if (f == null || c == null || c.Visible)
             {
                 return;
             }
-            int left = int.MaxValue, right = 0, bottom = 0;
+            int top = 0, left = int.MaxValue, right = 0;
+            foreach (Control control in f.Controls)
+            {
+                if (control is MenuStrip)
+                {
+                    top = Math.Max(top, control.Bottom);
+                }
+                else if (control != c)
+                {
+                    left = Math.Min(left, control.Left);
+                    right = Math.Max(right, control.Right);
+                }
+            }
+            int height = f.ClientSize.Height - top;
+            int listHeight = (c.Font.Height + 6) * VisibleRows + 4;
+            if (left == int.MaxValue || height < listHeight * 2)
+            {
+                return;
+            }
+            right = Math.Min(right, f.ClientSize.Width - left);
+            double k = (double)(height - listHeight - 6) / height;
+            f.SuspendLayout();
             foreach (Control control in f.Controls)
             {
                 if (control == c || control is MenuStrip)
                 {
                     continue;
                 }
-                left = Math.Min(left, control.Left);
-                right = Math.Max(right, control.Right);
-                bottom = Math.Max(bottom, control.Bottom);
+                control.SetBounds(control.Left, top + (int)Math.Round((control.Top - top) * k), control.Width, Math.Max(1, (int)Math.Round(control.Height * k)));
             }
-            if (left == int.MaxValue)
-            {
-                left = 0;
-                right = f.ClientSize.Width;
-            }
-            right = Math.Min(right, f.ClientSize.Width - left);
-            int rowHeight = c.Font.Height + 6;
-            c.SetBounds(left, bottom + 6, Math.Max(200, right - left), rowHeight * VisibleRows + 4);
-            int neededHeight = c.Bottom + 6;
-            if (f.ClientSize.Height < neededHeight)
-            {
-                f.ClientSize = new System.Drawing.Size(f.ClientSize.Width, neededHeight);
-            }
+            c.SetBounds(left, f.ClientSize.Height - listHeight - 3, right - left, listHeight);
             c.Visible = true;
+            f.ResumeLayout();
         }
     }
 }

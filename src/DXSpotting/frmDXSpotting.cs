@@ -84,10 +84,7 @@ namespace ZalleDor
                 ShowStatus("DX spotting is off; the spot list goes at the next start.");
                 return;
             }
-            if (ResizeDXSpotting.c != null && !ResizeDXSpotting.c.Visible)
-            {
-                ResizeDXSpotting.ResizeForDXSpotting();
-            }
+            ResizeDXSpotting.ResizeForDXSpotting();
             if (clsTelnet.DataSource == 1)
             {
                 ShowStatus("Spots come from the network server.");
