@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace ZalleDor
@@ -50,7 +51,7 @@ namespace ZalleDor
             lvLarge.Items.Clear();
             foreach (ListViewItem item in dxSpots.Items)
             {
-                lvLarge.Items.Add((ListViewItem)item.Clone());
+                lvLarge.Items.Add(new ListViewItem(item.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(sub => sub.Text).ToArray()));
             }
             lvLarge.EndUpdate();
         }
