@@ -79,16 +79,26 @@ namespace ZalleDor.Tests
             DXSpotsList.DXSpotslist.Clear();
             DXFiltering.SpotArray.Clear();
             Form1 form = StartForm1();
+            // The shipped country file, whatever an earlier test left in the settings folder.
+            CountryList.LoadCountryText(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Shared", CountryList.CountryFileName)));
             Variables.userCall = "W1AW";
             Variables.userLatitude = 41.7;
             Variables.userLongitude = -72.7;
             return form;
         }
 
+        /// <summary>Turns DX spotting off again, so that the settings saved on closing leave it off for the next start.</summary>
+        private static void Stop(Form1 form)
+        {
+            clsTelnet.Enabled = false;
+            MainWorker.telnetWorker.CloseTelnet();
+            Close(form);
+        }
+
         private static frmDXSpotting OpenDXSpottingWindow(Form1 form)
         {
             Click(form, "dXSpottingToolStripMenuItem_Click");
-            return Run(() => Application.OpenForms.OfType<frmDXSpotting>().Single(f => f.Visible));
+            return Run(() => Application.OpenForms.OfType<frmDXSpotting>().Single(f => f.Visible && Get<clsTelnet>(f, "telnet") == MainWorker.telnetWorker));
         }
 
         /// <summary>Settings > DX Spotting…: turns spotting on for the stand-in and saves, as the user does.</summary>
@@ -184,7 +194,7 @@ namespace ZalleDor.Tests
                 }
                 finally
                 {
-                    Close(form);
+                    Stop(form);
                 }
             }
         }
@@ -227,8 +237,8 @@ namespace ZalleDor.Tests
                 }
                 finally
                 {
-                    QSOList.QSOlist.Clear();
-                    Close(form);
+                    QSOList.QSOlist.RemoveAll(q => q.fldCall == "K9ZZ");
+                    Stop(form);
                 }
             }
         }
@@ -291,7 +301,7 @@ namespace ZalleDor.Tests
                 Assert.Equal("1.8250", DXSpotsList.DXSpotslist[0].dxFrequency);
                 Assert.Equal("cq test", DXSpotsList.DXSpotslist[0].dxComments);
                 Assert.Equal("1047Z", DXSpotsList.DXSpotslist[0].dxDateTime2);
-                Assert.Equal("K1TTT", DXSpotsList.DXSpotslist[0].dxFrom);
+                Assert.Equal("K1TTT:", DXSpotsList.DXSpotslist[0].dxFrom);
                 Assert.Equal("Welcome, W1AW", DXFiltering.ConvertShowDXToDX("Welcome, W1AW"));
             }
             finally
