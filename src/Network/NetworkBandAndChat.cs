@@ -68,7 +68,7 @@ namespace ZalleDor
         private readonly SynchronizationContext context;
         private readonly List<Station> clients = new List<Station>();
         private TcpListener listener;
-        private Station server;
+        private volatile Station server;
         private volatile bool running;
 
         public NetworkBandAndChat()
