@@ -22,7 +22,7 @@ namespace ZalleDor.Tests
             return path;
         }
 
-        /// <summary>Answers the first dialog of type T with fill, then clicks its OK button.</summary>
+        /// <summary>Answers the dialog of type T with fill, then clicks its OK button (already on the UI thread).</summary>
         private static void AnswerWith<T>(Action<T> fill) where T : Form
         {
             Answer = f =>
@@ -30,7 +30,7 @@ namespace ZalleDor.Tests
                 if (!(f is T))
                     return false;
                 fill((T)f);
-                Call(f, "btnOK_Click", f, EventArgs.Empty);
+                f.GetType().GetMethod("btnOK_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { f, EventArgs.Empty });
                 return true;
             };
         }
@@ -74,6 +74,8 @@ namespace ZalleDor.Tests
             {
                 Answer = null;
                 Close(form);
+                HistoryFile.HistoryFileEnabled = false;
+                HistoryFile.OpenHistoryFile();
             }
         }
 
@@ -129,12 +131,10 @@ namespace ZalleDor.Tests
                 }
 
                 string serial = Run(() => Get<Label>(form, "lblSerialNext").Text);
-                Run(() =>
-                {
-                    HoldCtrlShift(true);
-                    try { Call(form, "Form1_KeyPress", form, new KeyPressEventArgs((char)19)); }
-                    finally { HoldCtrlShift(false); }
-                });
+                Assert.NotEmpty(serial.Trim());
+                Run(() => HoldCtrlShift(true));
+                try { Call(form, "Form1_KeyPress", form, new KeyPressEventArgs((char)19)); }
+                finally { Run(() => HoldCtrlShift(false)); }
                 Pump(() => File.Exists(spoken) && File.ReadAllText(spoken).Contains(serial), 5000);
             }
             finally
