@@ -16,6 +16,7 @@ namespace ZalleDor
         {
             this.telnet = telnet;
             InitializeComponent();
+            FormFunctions.KeepHiddenWhenHandleIsRecreated(this);
             LoadSettingsToControls();
         }
 
