@@ -106,13 +106,29 @@ namespace ZalleDor
             e.Handled = true;
         }
 
-        /// <summary>Enter and Esc are handled by the forms themselves: the text box must not ding on them.</summary>
+        /// <summary>Esc is handled by the forms themselves; Enter goes on to the entry box, whose handler logs the contact.</summary>
         public static void formGlobalKeypressGeneric(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == '\r' || e.KeyChar == (char)27)
+            if (e.KeyChar == (char)27)
             {
                 e.Handled = true;
             }
+        }
+
+        /// <summary>
+        ///     Mono maps a hidden window again when it recreates its handle (as a change of ShowInTaskbar
+        ///     does): a window started hidden is hidden again once its new handle exists.
+        /// </summary>
+        public static void KeepHiddenWhenHandleIsRecreated(Form f)
+        {
+            f.HandleCreated += (sender, e) => f.BeginInvoke(new Action(() =>
+            {
+                if (!f.Visible)
+                {
+                    f.Show();
+                    f.Hide();
+                }
+            }));
         }
 
         public static void Beep()

@@ -14,6 +14,7 @@ namespace ZalleDor
         public frmNetworkDisplay(NetworkBandAndChat nbac)
         {
             InitializeComponent();
+            FormFunctions.KeepHiddenWhenHandleIsRecreated(this);
             this.nbac = nbac;
             nbac.NewMessage += DisplayMessage;
             nbac.NetworkListChanged += DisplayStations;
@@ -27,6 +28,26 @@ namespace ZalleDor
             chkTCPLogging.Checked = NetworkLogging.TCPNetworkLogging;
             DisplayStations();
         }
+
+        /// <summary>
+        ///     Under Mono a change of ShowInTaskbar once the window exists makes a new window and leaves the old
+        ///     one on the screen, which put this hidden form in front of the main window at start. So the value
+        ///     is applied only before the window is made; a later change is only kept.
+        /// </summary>
+        public new bool ShowInTaskbar
+        {
+            get { return showInTaskbar; }
+            set
+            {
+                showInTaskbar = value;
+                if (!IsHandleCreated)
+                {
+                    base.ShowInTaskbar = value;
+                }
+            }
+        }
+
+        private bool showInTaskbar = true;
 
         private void frmNetworkDisplay_FormClosing(object sender, FormClosingEventArgs e)
         {
