@@ -18,10 +18,9 @@ namespace ZalleDor
         public static void Resize(Form f, int scaleFonts, int topOffset, int designWidth, int designHeight)
         {
             Rectangle area = Screen.FromControl(f).WorkingArea;
-            SizeF factor = new SizeF((float)area.Width / designWidth, (float)(area.Height - topOffset) / designHeight);
             f.StartPosition = FormStartPosition.Manual;
-            ScaleChildren(f, factor, scaleFonts == 1);
             f.Bounds = new Rectangle(area.Left, area.Top + topOffset, area.Width, area.Height - topOffset);
+            ScaleChildren(f, new SizeF((float)f.ClientSize.Width / designWidth, (float)f.ClientSize.Height / designHeight), scaleFonts == 1);
             lastSize[f] = f.ClientSize;
         }
 

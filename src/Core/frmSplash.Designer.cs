@@ -58,6 +58,7 @@ namespace ZalleDor
             //
             this.txtPassword.Location = new System.Drawing.Point(98, 95);
             this.txtPassword.Name = "txtPassword";
+            this.txtPassword.PasswordChar = '*';
             this.txtPassword.Size = new System.Drawing.Size(150, 20);
             this.txtPassword.TabIndex = 1;
             //
