@@ -14,7 +14,6 @@ namespace ZalleDor
         public frmNetworkDisplay(NetworkBandAndChat nbac)
         {
             InitializeComponent();
-            FormFunctions.KeepHiddenWhenHandleIsRecreated(this);
             this.nbac = nbac;
             nbac.NewMessage += DisplayMessage;
             nbac.NetworkListChanged += DisplayStations;
