@@ -82,7 +82,8 @@ namespace ZalleDor
                         FieldInfo f = typeof(VariablesQSORecord).GetField(reader.GetName(i));
                         if (f != null && !reader.IsDBNull(i))
                         {
-                            f.SetValue(q, Convert.ChangeType(reader.GetValue(i), f.FieldType));
+                            // Mono.Data.Sqlite gives a REAL column's value as a float: read doubles whole.
+                            f.SetValue(q, f.FieldType == typeof(double) ? reader.GetDouble(i) : Convert.ChangeType(reader.GetValue(i), f.FieldType));
                         }
                         else if (f != null && f.FieldType == typeof(string))
                         {

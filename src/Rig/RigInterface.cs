@@ -353,6 +353,16 @@ namespace ZalleDor
             }
         }
 
+        /// <summary>Sends CAT commands (each ending ";") to the rig that is being polled; does nothing when none is.</summary>
+        public static void SendCommand(string commands)
+        {
+            RigInterface rig = activeRig;
+            if (rig != null && PollingRig)
+            {
+                rig.Send(commands);
+            }
+        }
+
         /// <summary>
         ///     Ctrl+X: changes to the second rig (its settings and the first rig's change places), opens its port
         ///     and shows its frequency, band and mode at once. Tells in the dialogue label what happened.

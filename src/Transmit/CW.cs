@@ -386,7 +386,7 @@ namespace ZalleDor
         /// <summary>Sends an "RI:" message (its macros filled) to the rig polled by the rig interface as CAT commands.</summary>
         public static void APIProcessCWCommands(string commands)
         {
-            throw new NotImplementedException();
+            RigInterface.SendCommand(FillMacros(commands.StartsWith("RI:") ? commands.Substring(3) : commands));
         }
 
         /// <summary>

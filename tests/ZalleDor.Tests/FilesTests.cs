@@ -64,13 +64,17 @@ namespace ZalleDor.Tests
         /// <summary>Answers the first dialog of type T with fill, then calls its handler (e.g. btnOK_Click).</summary>
         private static Func<Form, bool> Fill<T>(Action<T> fill, string handler) where T : Form
         {
+            bool answered = false;
             return f =>
             {
                 if (!(f is T))
                     return false;
+                if (answered)
+                    return true;
+                answered = true;
                 fill((T)f);
-                // Already on the UI thread here, so the handler is called directly.
-                f.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { f, EventArgs.Empty });
+                // Posted, so that a message box the handler shows is answered by the next round of the watcher.
+                f.BeginInvoke((Action)(() => f.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { f, EventArgs.Empty })));
                 return true;
             };
         }
