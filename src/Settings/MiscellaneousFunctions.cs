@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using static StewPerry.Constants;
 
@@ -31,9 +32,16 @@ namespace ZalleDor
             return CompassPoints[(int)Math.Floor(degrees / 22.5 + 0.5) % 16];
         }
 
+        /// <summary>
+        ///     Pins a call on the open world map at a latitude and east longitude, labelled with the frequency, band
+        ///     and mode; the pin image is a file in the Shared folder. The flags and the number are not used here.
+        /// </summary>
         public static void PlotLocationOnWorldMap(double lat, double lon, string call, bool b1, int i1, bool b2, bool b3, bool b4, string pinImage, string frequency, string band, string mode)
         {
-            throw new NotImplementedException();
+            if (TelvalinExtensions.IsWorldMapActive && TelvalinExtensions.WorldMap != null && !TelvalinExtensions.WorldMap.IsDisposed)
+            {
+                TelvalinExtensions.WorldMap.AddPin(lat, lon, call, string.Join(" ", new[] { frequency, band, mode }.Where(s => !string.IsNullOrWhiteSpace(s))), pinImage);
+            }
         }
     }
 }

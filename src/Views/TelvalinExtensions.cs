@@ -9,15 +9,25 @@ namespace ZalleDor
         /// <summary>True while the world map window is open.</summary>
         public static bool IsWorldMapActive;
 
+        /// <summary>The open world map window, if any.</summary>
+        public static frmWorldMap WorldMap;
+
         public static void AppendMenuItems(ToolStripMenuItem viewMenu)
         {
             viewMenu.DropDownItems.Add(new ToolStripSeparator());
             viewMenu.DropDownItems.Add(new ToolStripMenuItem("&World Map...", null, (sender, e) => ShowWorldMap()));
         }
 
+        /// <summary>Opens the world map window, or brings the open one to the front.</summary>
         public static void ShowWorldMap()
         {
-            throw new NotImplementedException();
+            if (WorldMap == null || WorldMap.IsDisposed)
+            {
+                WorldMap = new frmWorldMap();
+                WorldMap.Show();
+            }
+            WorldMap.BringToFront();
+            IsWorldMapActive = true;
         }
     }
 }
