@@ -62,20 +62,17 @@ namespace ZalleDor
         public static void DrawGrid(Graphics g, Rectangle map, Font font)
         {
             g.FillRectangle(Brushes.LightCyan, map);
-            using (Pen pen = new Pen(Color.LightSteelBlue))
+            for (int lon = -180; lon <= 180; lon += 15)
             {
-                for (int lon = -180; lon <= 180; lon += 15)
-                {
-                    float x = map.Left + (lon + 180) / 360f * map.Width;
-                    g.DrawLine(lon == 0 ? Pens.SteelBlue : pen, x, map.Top, x, map.Bottom);
-                    if (lon % 30 == 0 && lon < 180) g.DrawString(Math.Abs(lon) + (lon < 0 ? "W" : lon > 0 ? "E" : ""), font, Brushes.DimGray, x + 1, map.Bottom - 14);
-                }
-                for (int lat = -90; lat <= 90; lat += 15)
-                {
-                    float y = map.Top + (90 - lat) / 180f * map.Height;
-                    g.DrawLine(lat == 0 ? Pens.SteelBlue : pen, map.Left, y, map.Right, y);
-                    if (lat % 30 == 0 && Math.Abs(lat) < 90) g.DrawString(Math.Abs(lat) + (lat < 0 ? "S" : lat > 0 ? "N" : ""), font, Brushes.DimGray, map.Left + 1, y + 1);
-                }
+                float x = map.Left + (lon + 180) / 360f * map.Width;
+                g.DrawLine(lon == 0 ? Pens.SteelBlue : Pens.LightSteelBlue, x, map.Top, x, map.Bottom);
+                if (lon % 30 == 0 && lon < 180) g.DrawString(Math.Abs(lon) + (lon < 0 ? "W" : lon > 0 ? "E" : ""), font, Brushes.DimGray, x + 1, map.Bottom - 14);
+            }
+            for (int lat = -90; lat <= 90; lat += 15)
+            {
+                float y = map.Top + (90 - lat) / 180f * map.Height;
+                g.DrawLine(lat == 0 ? Pens.SteelBlue : Pens.LightSteelBlue, map.Left, y, map.Right, y);
+                if (lat % 30 == 0 && Math.Abs(lat) < 90) g.DrawString(Math.Abs(lat) + (lat < 0 ? "S" : lat > 0 ? "N" : ""), font, Brushes.DimGray, map.Left + 1, y + 1);
             }
             g.DrawRectangle(Pens.SteelBlue, map);
         }
@@ -104,7 +101,6 @@ namespace ZalleDor
 
             PointF sun = ToPoint(map, dec, sunLon);
             g.FillEllipse(Brushes.Gold, sun.X - 6, sun.Y - 6, 12, 12);
-            g.DrawEllipse(Pens.DarkOrange, sun.X - 6, sun.Y - 6, 12, 12);
 
             // Variables.userLongitude is west positive.
             PointF station = ToPoint(map, Variables.userLatitude, -Variables.userLongitude);

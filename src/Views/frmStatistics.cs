@@ -2,12 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
-using System.Text;
 using System.Windows.Forms;
 
 namespace ZalleDor
 {
-    /// <summary>View > Statistics: the log counted — contacts, points, by hour, continent, country, operator and station.</summary>
+    /// <summary>View > Statistics: the log counted: contacts, points, by hour, continent, country, operator and station.</summary>
     public partial class frmStatistics : Form
     {
         public frmStatistics()
@@ -66,30 +65,31 @@ namespace ZalleDor
         /// <summary>The statistics text of a log.</summary>
         public static string Report(List<VariablesQSORecord> log)
         {
-            StringBuilder s = new StringBuilder();
-            s.AppendLine("Contacts:     " + log.Count.ToString("N0"));
-            s.AppendLine("Unique calls: " + log.Select(q => (q.fldCall ?? "").ToUpperInvariant()).Distinct().Count().ToString("N0"));
-            s.AppendLine("Points:       " + log.Sum(q => q.fldPoints).ToString("N0"));
-            s.AppendLine("Grids:        " + log.Select(q => (q.fldGridR ?? "").ToUpperInvariant()).Where(g => g.Length > 0).Distinct().Count().ToString("N0"));
-            s.AppendLine().AppendLine("By hour (UTC):");
+            List<string> s = new List<string>();
+            s.Add("Contacts:     " + log.Count.ToString("N0"));
+            s.Add("Unique calls: " + log.Select(q => (q.fldCall ?? "").ToUpperInvariant()).Distinct().Count().ToString("N0"));
+            s.Add("Points:       " + log.Sum(q => q.fldPoints).ToString("N0"));
+            s.Add("Grids:        " + log.Select(q => (q.fldGridR ?? "").ToUpperInvariant()).Where(g => g.Length > 0).Distinct().Count().ToString("N0"));
+            s.Add("");
+            s.Add("By hour (UTC):");
             foreach (KeyValuePair<DateTime, int> h in ContactsByHour(log))
             {
-                s.AppendLine(("  " + h.Key.ToString("yyyy/MM/dd HH", CultureInfo.InvariantCulture) + "00z").PadRight(26) + h.Value.ToString().PadLeft(6));
+                s.Add(("  " + h.Key.ToString("yyyy/MM/dd HH", CultureInfo.InvariantCulture) + "00z").PadRight(26) + h.Value.ToString().PadLeft(6));
             }
             Section(s, "By continent:", log, q => q.fldContinent);
             Section(s, "By country:", log, q => q.fldCountryWorked);
             Section(s, "By operator:", log, q => q.fldOperator);
             Section(s, "By station:", log, q => q.fldStation);
-            Section(s, "By computer:", log, q => q.fldComputerName);
-            return s.ToString();
+            return string.Join("\r\n", s);
         }
 
-        private static void Section(StringBuilder s, string title, List<VariablesQSORecord> log, Func<VariablesQSORecord, string> key)
+        private static void Section(List<string> s, string title, List<VariablesQSORecord> log, Func<VariablesQSORecord, string> key)
         {
-            s.AppendLine().AppendLine(title);
+            s.Add("");
+            s.Add(title);
             foreach (var g in log.GroupBy(q => string.IsNullOrWhiteSpace(key(q)) ? "(none)" : key(q).Trim()).OrderByDescending(g => g.Count()).ThenBy(g => g.Key))
             {
-                s.AppendLine("  " + g.Key.PadRight(24) + g.Count().ToString().PadLeft(6));
+                s.Add("  " + g.Key.PadRight(24) + g.Count().ToString().PadLeft(6));
             }
         }
     }
