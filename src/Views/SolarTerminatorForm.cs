@@ -31,13 +31,6 @@ namespace ZalleDor
             longitude = Wrap(rightAscension - siderealTime);
         }
 
-        /// <summary>True where the sun is below the horizon (east longitude) at the UTC time.</summary>
-        public static bool IsNight(double latitude, double longitude, DateTime utc)
-        {
-            SunPosition(utc, out double dec, out double sunLon);
-            return Math.Sin(Rad(latitude)) * Math.Sin(Rad(dec)) + Math.Cos(Rad(latitude)) * Math.Cos(Rad(dec)) * Math.Cos(Rad(longitude - sunLon)) < 0;
-        }
-
         /// <summary>The latitude where the sun is on the horizon at an east longitude.</summary>
         public static double TerminatorLatitude(double longitude, double declination, double sunLongitude)
         {

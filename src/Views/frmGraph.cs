@@ -67,7 +67,6 @@ namespace ZalleDor
                 {
                     float h = (float)bars[i].Value * height / max;
                     g.FillRectangle(Brushes.SteelBlue, left + i * barWidth + 2, top + height - h, Math.Max(1, barWidth - 4), h);
-                    if (bars[i].Value > 0 && barWidth >= 14) g.DrawString(bars[i].Value.ToString(), font, Brushes.Black, left + i * barWidth + 2, top + height - h - 13);
                     if (i % every == 0) g.DrawString(bars[i].Key.ToString("HH") + "z", font, Brushes.Black, left + i * barWidth, top + height + 4);
                 }
             }

@@ -66,10 +66,8 @@ namespace ZalleDor
         public static string Report(List<VariablesQSORecord> log)
         {
             List<string> s = new List<string>();
-            s.Add("Contacts:     " + log.Count.ToString("N0"));
-            s.Add("Unique calls: " + log.Select(q => (q.fldCall ?? "").ToUpperInvariant()).Distinct().Count().ToString("N0"));
-            s.Add("Points:       " + log.Sum(q => q.fldPoints).ToString("N0"));
-            s.Add("Grids:        " + log.Select(q => (q.fldGridR ?? "").ToUpperInvariant()).Where(g => g.Length > 0).Distinct().Count().ToString("N0"));
+            s.Add("Contacts: " + log.Count.ToString("N0"));
+            s.Add("Points:   " + log.Sum(q => q.fldPoints).ToString("N0"));
             s.Add("");
             s.Add("By hour (UTC):");
             foreach (KeyValuePair<DateTime, int> h in ContactsByHour(log))

@@ -39,8 +39,7 @@ namespace ZalleDor.Tests
             {
                 Answer = d => { text = d.Controls["txtStatistics"].Text; d.Close(); return true; };
                 Click(f, "statisticsToolStripMenuItem_Click");
-                Assert.Contains("Contacts:     2", text);
-                Assert.Contains("Points:       14", text);
+                Assert.Contains("Contacts: 2\r\nPoints:   14\r\n", text);
                 Assert.Matches(@"By hour \(UTC\):\r\n  2\d{3}/\d\d/\d\d \d\d00z +[12]\r\n", text);
                 Assert.Matches(@"By continent:\r\n  EU +1\r\n  NA +1", text);
                 Assert.Contains("Fed. Rep. of Germany", text);
@@ -95,19 +94,14 @@ namespace ZalleDor.Tests
             SolarTerminatorForm.SunPosition(new DateTime(2026, 6, 21, 12, 0, 0, DateTimeKind.Utc), out double dec, out double lon);
             Assert.InRange(dec, 23.3, 23.5);
             Assert.InRange(lon, -1.5, 0.5);
+            // The terminator crosses the midnight meridian at the Arctic Circle, the noon one at the Antarctic Circle,
+            // and the equator six hours from the sun.
+            Assert.InRange(SolarTerminatorForm.TerminatorLatitude(lon + 180, dec, lon), 66.4, 66.7);
+            Assert.InRange(SolarTerminatorForm.TerminatorLatitude(lon, dec, lon), -66.7, -66.4);
+            Assert.InRange(SolarTerminatorForm.TerminatorLatitude(lon - 90, dec, lon), -0.01, 0.01);
             SolarTerminatorForm.SunPosition(new DateTime(2026, 12, 21, 18, 0, 0, DateTimeKind.Utc), out dec, out lon);
             Assert.InRange(dec, -23.5, -23.3);
             Assert.InRange(lon, -91, -89);
-            // London: night at midnight, day at noon; midnight sun north of the Arctic Circle in June, polar night in December.
-            Assert.True(SolarTerminatorForm.IsNight(51.5, 0, new DateTime(2026, 3, 1, 0, 0, 0, DateTimeKind.Utc)));
-            Assert.False(SolarTerminatorForm.IsNight(51.5, 0, new DateTime(2026, 3, 1, 12, 0, 0, DateTimeKind.Utc)));
-            Assert.False(SolarTerminatorForm.IsNight(75, 0, new DateTime(2026, 6, 21, 0, 0, 0, DateTimeKind.Utc)));
-            Assert.True(SolarTerminatorForm.IsNight(75, 0, new DateTime(2026, 12, 21, 12, 0, 0, DateTimeKind.Utc)));
-            // On the terminator the sun is on the horizon: a degree off it, one side is day and the other night.
-            DateTime t = new DateTime(2026, 12, 18, 13, 0, 0, DateTimeKind.Utc);
-            SolarTerminatorForm.SunPosition(t, out dec, out lon);
-            double edge = SolarTerminatorForm.TerminatorLatitude(100, dec, lon);
-            Assert.NotEqual(SolarTerminatorForm.IsNight(edge + 1, 100, t), SolarTerminatorForm.IsNight(edge - 1, 100, t));
         }
 
         [Fact]
