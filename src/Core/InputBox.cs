@@ -10,13 +10,15 @@ namespace ZalleDor
         {
             using (Form form = new Form())
             {
-                Label label = new Label { Text = prompt, Location = new Point(9, 9), Size = new Size(372, 80) };
-                TextBox textBox = new TextBox { Text = value, Location = new Point(12, 95), Size = new Size(372, 20) };
-                Button buttonOk = new Button { Text = "OK", DialogResult = DialogResult.OK, Location = new Point(228, 125) };
-                Button buttonCancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel, Location = new Point(309, 125) };
+                Label label = new Label { Text = prompt, Location = new Point(9, 9) };
+                int h = System.Math.Max(80, TextRenderer.MeasureText(prompt, label.Font, new Size(372, 0), TextFormatFlags.WordBreak).Height);
+                label.Size = new Size(372, h);
+                TextBox textBox = new TextBox { Text = value, Location = new Point(12, h + 15), Size = new Size(372, 20) };
+                Button buttonOk = new Button { Text = "OK", DialogResult = DialogResult.OK, Location = new Point(228, h + 45) };
+                Button buttonCancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel, Location = new Point(309, h + 45) };
 
                 form.Text = title;
-                form.ClientSize = new Size(396, 160);
+                form.ClientSize = new Size(396, h + 80);
                 form.Controls.AddRange(new Control[] { label, textBox, buttonOk, buttonCancel });
                 form.FormBorderStyle = FormBorderStyle.FixedDialog;
                 form.StartPosition = FormStartPosition.CenterScreen;
