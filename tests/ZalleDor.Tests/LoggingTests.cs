@@ -227,9 +227,16 @@ namespace ZalleDor.Tests
                 Assert.Equal(2, MainWorker.CheckQSOCount(MainWorker.userPathFile));
 
                 ProgramHost.Run(() => Ctl<ListView>(f, "listView1").Items[0].Selected = true);
-                Answer(("Confirm Delete", Result(DialogResult.Yes)), ("Resequence", Result(DialogResult.Yes)), ("Reset Counter", Type("3")));
+                bool whole = false; // the Reset Counter prompt shows its whole warning
+                Answer(("Confirm Delete", Result(DialogResult.Yes)), ("Resequence", Result(DialogResult.Yes)), ("Reset Counter", d =>
+                {
+                    Label l = d.Controls.OfType<Label>().First();
+                    whole = l.Text.Contains("WILL BE DELETED") && TextRenderer.MeasureText(l.Text, l.Font, new System.Drawing.Size(l.Width, 0), TextFormatFlags.WordBreak).Height <= l.Height;
+                    Type("3")(d);
+                }));
                 ProgramHost.Click(f, "btnDelete_Click");
                 Assert.Equal(new[] { "1" }, Rows(f, 0));
+                Assert.True(whole, "prompt cut");
 
                 Answer(("Copy Successful", Result(DialogResult.OK)));
                 ProgramHost.Click(f, "copyListedItemsToClipboardToolStripMenuItem_Click");
