@@ -6,7 +6,7 @@ namespace ZalleDor
     /// <summary>
     ///     Makes room for the DX spot list when DX spotting is on. The main window fills the screen, so it keeps its
     ///     size: the controls below the menu are drawn together vertically and the list takes the band freed at the
-    ///     bottom, across the width of the other controls.
+    ///     bottom, across the width of the other controls, its columns narrowed to fit it.
     /// </summary>
     public static class ResizeDXSpotting
     {
@@ -53,6 +53,13 @@ namespace ZalleDor
                 control.SetBounds(control.Left, top + (int)Math.Round((control.Top - top) * k), control.Width, Math.Max(1, (int)Math.Round(control.Height * k)));
             }
             c.SetBounds(left, f.ClientSize.Height - listHeight - 3, right - left, listHeight);
+            // On a screen narrower than the columns, they shrink together so continent, bearing and distance stay in view.
+            int columnsWidth = 0;
+            foreach (ColumnHeader column in c.Columns) { columnsWidth += column.Width; }
+            if (columnsWidth > c.ClientSize.Width - 4)
+            {
+                foreach (ColumnHeader column in c.Columns) { column.Width = column.Width * (c.ClientSize.Width - 4) / columnsWidth; }
+            }
             c.Visible = true;
             f.ResumeLayout();
         }

@@ -168,6 +168,8 @@ namespace ZalleDor.Tests
                     Assert.False(Run(() => SpotList(form).Visible));
                     frmDXSpotting window = ConnectTo(form, cluster);
                     Assert.True(Run(() => SpotList(form).Visible));
+                    // All columns, continent, bearing and distance too, fit the list's width on this screen.
+                    Assert.True(Run(() => SpotList(form).Columns.Cast<ColumnHeader>().Sum(c => c.Width) <= SpotList(form).ClientSize.Width));
 
                     cluster.Send("DX 1825.0 G3ABC cq test");
                     WaitForSpot(form, "G3ABC");
