@@ -4,7 +4,8 @@ Makes a pseudo-terminal pair with socat; the program opens the LINK end (Setting
 port = LINK), this script answers on the other end and keeps the rig's frequency and mode:
   FA; / FB;  -> FA<11-digit Hz>;      FA<11 digits>; / FB<11 digits>;  sets VFO A / B
   MD;        -> MD<digit>;            MD<digit>;  sets the mode (1 LSB, 2 USB, 3 CW, 4 FM, 5 AM, 6 FSK, 7 CW-R, 9 FSK-R)
-  IF;        -> IF<11-digit Hz><step><RIT><flags><mode digit>...;   ID; -> ID019;   anything else -> ?;
+  IF;        -> IF<11-digit Hz><step><RIT><flags><mode digit>...;   ID; -> ID019;
+  KY <text>; sends the text in CW with the rig's keyer (printed);   anything else -> ?;
 The same commands typed on this script's standard input (one a line) turn the "knob" by hand.
 Every change is printed.
 Usage: python3 rig.py [--link /tmp/zalledor-rig] [--freq 1825000] [--mode 3]"""
@@ -58,6 +59,9 @@ def answer(cmd):
         return "IF%011d%05d%+05d%d%d%03d%d%s%d%d%d%d%02d%d;" % (state["FA"], 0, 0, 0, 0, 0, 0, state["MD"], 0, 0, 0, 0, 0, 0)
     if name == "ID" and value == "":
         return "ID019;"
+    if name == "KY" and value.strip():
+        print("CW " + value.strip(), flush=True)
+        return None
     return "?;"
 
 show()
