@@ -38,7 +38,7 @@ namespace ZalleDor
         /// </summary>
         public static void PlotLocationOnWorldMap(double lat, double lon, string call, bool b1, int i1, bool b2, bool b3, bool b4, string pinImage, string frequency, string band, string mode)
         {
-            if (TelvalinExtensions.IsWorldMapActive && TelvalinExtensions.WorldMap != null && !TelvalinExtensions.WorldMap.IsDisposed)
+            if (TelvalinExtensions.IsWorldMapActive)
             {
                 TelvalinExtensions.WorldMap.AddPin(lat, lon, call, string.Join(" ", new[] { frequency, band, mode }.Where(s => !string.IsNullOrWhiteSpace(s))), pinImage);
             }

@@ -7,7 +7,7 @@ namespace ZalleDor
     public static class TelvalinExtensions
     {
         /// <summary>True while the world map window is open.</summary>
-        public static bool IsWorldMapActive;
+        public static bool IsWorldMapActive => WorldMap != null && !WorldMap.IsDisposed;
 
         /// <summary>The open world map window, if any.</summary>
         public static frmWorldMap WorldMap;
@@ -27,7 +27,6 @@ namespace ZalleDor
                 WorldMap.Show();
             }
             WorldMap.BringToFront();
-            IsWorldMapActive = true;
         }
     }
 }

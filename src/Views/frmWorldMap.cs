@@ -76,7 +76,6 @@ namespace ZalleDor
 
         private void frmWorldMap_FormClosed(object sender, FormClosedEventArgs e)
         {
-            TelvalinExtensions.IsWorldMapActive = false;
             foreach (Image image in images.Values.Where(i => i != null))
             {
                 image.Dispose();
