@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.IO.Ports;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -45,7 +46,7 @@ namespace ZalleDor
 
         private static RigInterface activeRig;
         private readonly object portLock = new object();
-        private CatPort port;
+        private SerialLine port;
         private Thread pollThread;
         private volatile bool polling;
         private SynchronizationContext context;
@@ -66,7 +67,7 @@ namespace ZalleDor
             }
             try
             {
-                CatPort p = CatPort.Open(RigPort, RigBaud);
+                SerialLine p = SerialLine.Open(RigPort, RigBaud, StopBits.One, false);
                 lock (portLock)
                 {
                     port = p;
@@ -113,7 +114,7 @@ namespace ZalleDor
             {
                 if (port != null)
                 {
-                    port.Dispose();
+                    port.Close();
                     port = null;
                 }
             }

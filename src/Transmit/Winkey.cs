@@ -27,7 +27,7 @@ namespace ZalleDor
         /// <summary>The speed (WPM) of the speed pot turned fully down; the pot spans 31 WPM above it.</summary>
         public const int PotMinimum = 5;
         public const int PotRange = 31;
-        private static KeyerLine port;
+        private static SerialLine port;
         private static Thread reader;
         private static System.Threading.Timer completeTimer;
         private static readonly object portLock = new object();
@@ -40,10 +40,10 @@ namespace ZalleDor
             {
                 return false;
             }
-            KeyerLine p = null;
+            SerialLine p = null;
             try
             {
-                p = KeyerLine.Open(portName, 1200, StopBits.Two);
+                p = SerialLine.Open(portName, 1200, StopBits.Two, true);
                 p.DiscardInput();
                 p.Write(new byte[] { 0x00, 0x02 }); // host open; the keyer answers its version
                 if (p.ReadByte(1000) < 0)
@@ -74,7 +74,7 @@ namespace ZalleDor
         /// <summary>Reads the keyer's bytes and turns them into WKStatus and the events, until the port is closed.</summary>
         private static void ReadLoop()
         {
-            KeyerLine p = port;
+            SerialLine p = port;
             while (WinkeyOpen && port == p)
             {
                 int b;
