@@ -2,8 +2,8 @@ namespace ZalleDor
 {
     public static class BandSectionStateLookup
     {
-        // Band name and its edges in MHz.
-        private static readonly string[] bandNames =
+        /// <summary>The band names, lowest band first; bandEdges holds each one's edges in MHz.</summary>
+        public static readonly string[] BandNames =
         {
             "160", "80", "60", "40", "30", "20", "17", "15", "12", "10",
             "6", "2", "1.25", "70", "33", "23", "13", "9", "6cm", "3"
@@ -24,11 +24,11 @@ namespace ZalleDor
             {
                 return "";
             }
-            for (int i = 0; i < bandNames.Length; i++)
+            for (int i = 0; i < BandNames.Length; i++)
             {
                 if (mhz >= bandEdges[i, 0] && mhz <= bandEdges[i, 1])
                 {
-                    return bandNames[i];
+                    return BandNames[i];
                 }
             }
             return "";

@@ -7,12 +7,6 @@ namespace ZalleDor
     /// <summary>Ctrl+I: the license classes' privileges (US amateur rules) for the current band, or a band chosen.</summary>
     public partial class frmFrequencyPrivileges : Form
     {
-        private static readonly string[] bands =
-        {
-            "160", "80", "60", "40", "30", "20", "17", "15", "12", "10",
-            "6", "2", "1.25", "70", "33", "23", "13", "9", "6cm", "3"
-        };
-
         // band | classes (E Extra, A Advanced, G General, T Technician, N Novice) | from | to | modes
         private static readonly string[] privileges =
         {
@@ -56,8 +50,8 @@ namespace ZalleDor
         public frmFrequencyPrivileges()
         {
             InitializeComponent();
-            cboBand.Items.AddRange(bands);
-            cboBand.SelectedItem = Array.IndexOf(bands, Variables.currentBand) >= 0 ? Variables.currentBand : "160";
+            cboBand.Items.AddRange(BandSectionStateLookup.BandNames);
+            cboBand.SelectedItem = Array.IndexOf(BandSectionStateLookup.BandNames, Variables.currentBand) >= 0 ? Variables.currentBand : "160";
         }
 
         /// <summary>The rows for a band: class name, from, to, modes, ordered by class.</summary>
