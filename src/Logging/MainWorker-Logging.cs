@@ -312,8 +312,7 @@ namespace ZalleDor
         /// <summary>Asks the operator for the operating time (hh:mm:ss) and sets the op-time clock to it.</summary>
         public static void UpdateOpTimeClockToRobotQuestion()
         {
-            TimeSpan current = new TimeSpan(0, 0, ContestSecondsElapsed);
-            string value = ((int)current.TotalHours).ToString("00") + ":" + current.Minutes.ToString("00") + ":" + current.Seconds.ToString("00");
+            string value = StringFunctions.FormatElapsedTime(new TimeSpan(0, 0, ContestSecondsElapsed));
             if (InputBox.Display("Operating Time", "Please enter your total operating time so far as hours:minutes:seconds, such as 05:30:00.", ref value) != DialogResult.OK)
             {
                 return;
