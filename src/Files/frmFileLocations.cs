@@ -20,16 +20,11 @@ namespace ZalleDor
 
         private void frmFileLocations_Load(object sender, EventArgs e)
         {
-            string countryFile = MainWorker.userPathSettings + "\\" + CountryList.CountryFileName;
-            if (!ApplicationPath.FileExists(countryFile))
-            {
-                countryFile = MainWorker.userPathShared + "\\" + CountryList.CountryFileName;
-            }
             AddLocation("Log file", MainWorker.userPathFile);
             AddLocation("Settings folder", MainWorker.userPathSettings);
             AddLocation("Settings file", MainWorker.userPathSettings + "\\" + MainWorker.SettingsFileName);
             AddLocation("Backup folder", Backup.Folder());
-            AddLocation("Country file", countryFile);
+            AddLocation("Country file", CountryList.CountryFilePath());
             AddLocation("Shared data folder", MainWorker.userPathShared);
 
             string[] listed = lvLocations.Items.Cast<ListViewItem>().Select(i => Path.GetFullPath(ToLocalPath(i.SubItems[1].Text))).ToArray();

@@ -23,14 +23,9 @@ namespace ZalleDor
         /// </summary>
         public static bool OpenCountryFile()
         {
-            string path = MainWorker.userPathSettings + "\\" + CountryFileName;
-            if (!ApplicationPath.FileExists(path))
-            {
-                path = MainWorker.userPathShared + "\\" + CountryFileName;
-            }
             try
             {
-                LoadCountryText(File.ReadAllText(path));
+                LoadCountryText(File.ReadAllText(CountryFilePath()));
                 return countryCounter > 0;
             }
             catch (Exception)
@@ -38,6 +33,13 @@ namespace ZalleDor
                 LoadCountryText("");
                 return false;
             }
+        }
+
+        /// <summary>The country file in use: the downloaded one in the settings folder if there is one, else the shipped one.</summary>
+        public static string CountryFilePath()
+        {
+            string path = MainWorker.userPathSettings + "\\" + CountryFileName;
+            return ApplicationPath.FileExists(path) ? path : MainWorker.userPathShared + "\\" + CountryFileName;
         }
 
         /// <summary>Fills the arrays from the text of a country file.</summary>
