@@ -101,10 +101,7 @@ namespace ZalleDor
                 {
                     client.DownloadFile(CountryFileURL, partial);
                 }
-                if (File.Exists(target))
-                {
-                    File.Delete(target);
-                }
+                ApplicationPath.DeleteFile(target);
                 File.Move(partial, target);
                 if (!CountryList.OpenCountryFile())
                 {
@@ -119,10 +116,7 @@ namespace ZalleDor
             }
             catch (Exception ex)
             {
-                if (File.Exists(partial))
-                {
-                    File.Delete(partial);
-                }
+                ApplicationPath.DeleteFile(partial);
                 MessageBox.Show(ex.Message + "\r\n\r\nThe country file could not be downloaded from " + CountryFileURL + ".",
                     "Download Failed", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
