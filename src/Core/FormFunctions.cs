@@ -9,9 +9,10 @@ namespace ZalleDor
     /// </summary>
     public static class FormFunctions
     {
-        private static void OnFormThread(Form f, Action action)
+        /// <summary>Runs the action on the form's thread (at once when already there, or when there is no form).</summary>
+        public static void OnFormThread(Form f, Action action)
         {
-            if (f.InvokeRequired)
+            if (f != null && f.InvokeRequired)
             {
                 f.Invoke(action);
             }

@@ -268,14 +268,7 @@ namespace ZalleDor
             lastCheckedCall = "";
             if (DXFiltering.JumpToNextDXSpotOnEntry && f != null)
             {
-                if (f.InvokeRequired)
-                {
-                    f.Invoke((Action)(() => DXFiltering.JumpToNextSpot(f, call, frequency)));
-                }
-                else
-                {
-                    DXFiltering.JumpToNextSpot(f, call, frequency);
-                }
+                FormFunctions.OnFormThread(f, () => DXFiltering.JumpToNextSpot(f, call, frequency));
             }
         }
 

@@ -71,21 +71,13 @@ namespace ZalleDor
         {
             List<string> grids = ListForBand(band) ?? new List<string>();
             string[] sorted = grids.OrderBy(g => g, StringComparer.Ordinal).ToArray();
-            Action fill = () =>
+            FormFunctions.OnFormThread(f, () =>
             {
                 list.BeginUpdate();
                 list.Items.Clear();
                 list.Items.AddRange(sorted);
                 list.EndUpdate();
-            };
-            if (f != null && f.InvokeRequired)
-            {
-                f.Invoke(fill);
-            }
-            else
-            {
-                fill();
-            }
+            });
         }
 
         /// <summary>Colours the grid labels of the main window: worked grids dimmed, a grid no longer worked (after a delete) as still needed.</summary>
@@ -249,17 +241,9 @@ namespace ZalleDor
 
         private static void SetForeColor(Form f, Label label, Color color)
         {
-            if (label == null)
+            if (label != null)
             {
-                return;
-            }
-            if (f != null && f.InvokeRequired)
-            {
-                f.Invoke((Action)(() => label.ForeColor = color));
-            }
-            else
-            {
-                label.ForeColor = color;
+                FormFunctions.OnFormThread(f, () => label.ForeColor = color);
             }
         }
     }
