@@ -17,6 +17,9 @@ namespace ZalleDor
 
         public static readonly FieldInfo[] Fields = typeof(VariablesQSORecord).GetFields();
 
+        /// <summary>The fields a contact's row is written from: all but the primary key, which the file gives.</summary>
+        public static readonly FieldInfo[] Columns = Fields.Where(f => f.Name != "fldPrimaryKey").ToArray();
+
         public static void OpenAccessPersistentConnection(string mdbPath)
         {
             if (connection != null && connectionPath == mdbPath)
@@ -74,12 +77,13 @@ namespace ZalleDor
             using (SqliteCommand command = Command(mdbPath, sql, values))
             using (SqliteDataReader reader = command.ExecuteReader())
             {
+                FieldInfo[] target = Enumerable.Range(0, reader.FieldCount).Select(i => typeof(VariablesQSORecord).GetField(reader.GetName(i))).ToArray();
                 while (reader.Read())
                 {
                     VariablesQSORecord q = new VariablesQSORecord();
-                    for (int i = 0; i < reader.FieldCount; i++)
+                    for (int i = 0; i < target.Length; i++)
                     {
-                        FieldInfo f = typeof(VariablesQSORecord).GetField(reader.GetName(i));
+                        FieldInfo f = target[i];
                         if (f != null && !reader.IsDBNull(i))
                         {
                             // Mono.Data.Sqlite gives a REAL column's value as a float: read doubles whole.
@@ -99,17 +103,15 @@ namespace ZalleDor
         /// <summary>Adds a contact and returns the primary key the file gave it.</summary>
         public static int InsertRecord(string mdbPath, VariablesQSORecord q)
         {
-            FieldInfo[] columns = Fields.Where(f => f.Name != "fldPrimaryKey").ToArray();
-            NonQuery(mdbPath, "insert into tblContacts (" + string.Join(", ", columns.Select(f => f.Name)) + ") values ("
-                + string.Join(", ", columns.Select((f, i) => "@p" + i)) + ")", columns.Select(f => f.GetValue(q) ?? "").ToArray());
+            NonQuery(mdbPath, "insert into tblContacts (" + string.Join(", ", Columns.Select(f => f.Name)) + ") values ("
+                + string.Join(", ", Columns.Select((f, i) => "@p" + i)) + ")", Columns.Select(f => f.GetValue(q) ?? "").ToArray());
             return Convert.ToInt32(Scalar(mdbPath, "select last_insert_rowid()"));
         }
 
         public static int UpdateRecord(string mdbPath, VariablesQSORecord q, int primaryKey)
         {
-            FieldInfo[] columns = Fields.Where(f => f.Name != "fldPrimaryKey").ToArray();
-            return NonQuery(mdbPath, "update tblContacts set " + string.Join(", ", columns.Select((f, i) => f.Name + "=@p" + i))
-                + " where fldPrimaryKey=@p" + columns.Length, columns.Select(f => f.GetValue(q) ?? "").Concat(new object[] { primaryKey }).ToArray());
+            return NonQuery(mdbPath, "update tblContacts set " + string.Join(", ", Columns.Select((f, i) => f.Name + "=@p" + i))
+                + " where fldPrimaryKey=@p" + Columns.Length, Columns.Select(f => f.GetValue(q) ?? "").Concat(new object[] { primaryKey }).ToArray());
         }
 
         private static SqliteCommand Command(string mdbPath, string sql, object[] values)

@@ -247,12 +247,8 @@ namespace ZalleDor
             {
                 record.Append(Field("SUBMODE", q.fldMode));
             }
-            foreach (FieldInfo f in AccessDatabaseManager.Fields)
+            foreach (FieldInfo f in AccessDatabaseManager.Columns.Where(f => !standardFields.ContainsValue(f.Name)))
             {
-                if (f.Name == "fldPrimaryKey" || standardFields.ContainsValue(f.Name))
-                {
-                    continue;
-                }
                 object value = f.GetValue(q);
                 string text = value is double ? ((double)value).ToString("R", CultureInfo.InvariantCulture) : (string)value ?? "";
                 record.Append(Field(AppPrefix + f.Name.Substring(3).ToUpperInvariant(), text));

@@ -40,7 +40,7 @@ namespace ZalleDor
         private void AddFieldRows()
         {
             string[] first = { "fldCall", "fldGridR", "fldRstR", "fldRstS", "fldDateStr", "fldTimeOnStr", "fldBand", "fldMode", "fldPoints" };
-            FieldInfo[] fields = typeof(VariablesQSORecord).GetFields().Where(f => f.Name != "fldPrimaryKey")
+            FieldInfo[] fields = AccessDatabaseManager.Columns
                 .OrderBy(f => Array.IndexOf(first, f.Name) < 0 ? first.Length : Array.IndexOf(first, f.Name)).ToArray();
             tblFields.SuspendLayout();
             tblFields.RowCount = fields.Length;
