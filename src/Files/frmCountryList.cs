@@ -18,25 +18,22 @@ namespace ZalleDor
             // a single call are not prefixes and are left out.
             Dictionary<string, List<string>> prefixes = new Dictionary<string, List<string>>();
             Dictionary<string, string> continents = new Dictionary<string, string>();
-            int rows = CountryList.countryPrefix == null || CountryList.countryName == null ? 0
-                : Math.Min(CountryList.countryCounter, Math.Min(CountryList.countryPrefix.Length, CountryList.countryName.Length));
-            for (int i = 0; i < rows; i++)
+            for (int i = 0; i < CountryList.countryCounter; i++)
             {
                 string name = CountryList.countryName[i];
-                bool exactCall = CountryList.countryExactCall != null && i < CountryList.countryExactCall.Length && CountryList.countryExactCall[i];
-                if (string.IsNullOrEmpty(name) || exactCall)
+                if (string.IsNullOrEmpty(name) || CountryList.countryExactCall[i])
                 {
                     continue;
                 }
                 if (!prefixes.ContainsKey(name))
                 {
                     prefixes[name] = new List<string>();
-                    continents[name] = CountryList.countryContinent != null && i < CountryList.countryContinent.Length ? CountryList.countryContinent[i] : "";
+                    continents[name] = CountryList.countryContinent[i];
                 }
                 prefixes[name].Add(CountryList.countryPrefix[i]);
             }
 
-            int countries = CountryList.countryNameUnique == null ? 0 : Math.Min(CountryList.countryCounterUnique, CountryList.countryNameUnique.Length);
+            int countries = CountryList.countryCounterUnique;
             lvCountries.BeginUpdate();
             for (int i = 0; i < countries; i++)
             {
