@@ -268,14 +268,7 @@ namespace ZalleDor
             lastCheckedCall = "";
             if (DXFiltering.JumpToNextDXSpotOnEntry && f != null)
             {
-                if (f.InvokeRequired)
-                {
-                    f.Invoke((Action)(() => DXFiltering.JumpToNextSpot(f, call, frequency)));
-                }
-                else
-                {
-                    DXFiltering.JumpToNextSpot(f, call, frequency);
-                }
+                FormFunctions.OnFormThread(f, () => DXFiltering.JumpToNextSpot(f, call, frequency));
             }
         }
 
@@ -312,8 +305,7 @@ namespace ZalleDor
         /// <summary>Asks the operator for the operating time (hh:mm:ss) and sets the op-time clock to it.</summary>
         public static void UpdateOpTimeClockToRobotQuestion()
         {
-            TimeSpan current = new TimeSpan(0, 0, ContestSecondsElapsed);
-            string value = ((int)current.TotalHours).ToString("00") + ":" + current.Minutes.ToString("00") + ":" + current.Seconds.ToString("00");
+            string value = StringFunctions.FormatElapsedTime(new TimeSpan(0, 0, ContestSecondsElapsed));
             if (InputBox.Display("Operating Time", "Please enter your total operating time so far as hours:minutes:seconds, such as 05:30:00.", ref value) != DialogResult.OK)
             {
                 return;
