@@ -68,7 +68,7 @@ namespace ZalleDor
             return "" + (char)('A' + fieldLon) + (char)('A' + fieldLat) + squareLon + squareLat;
         }
 
-        private static bool IsValidGrid(string grid)
+        internal static bool IsValidGrid(string grid)
         {
             if (grid.Length < 4 || grid[0] < 'A' || grid[0] > 'R' || grid[1] < 'A' || grid[1] > 'R' || !char.IsDigit(grid[2]) || !char.IsDigit(grid[3]))
             {
@@ -77,7 +77,7 @@ namespace ZalleDor
             return true;
         }
 
-        private static bool HasSubsquare(string grid)
+        internal static bool HasSubsquare(string grid)
         {
             return grid.Length >= 6 && grid[4] >= 'A' && grid[4] <= 'X' && grid[5] >= 'A' && grid[5] <= 'X';
         }

@@ -132,9 +132,7 @@ namespace ZalleDor
                 return false;
             }
             grid = grid.ToUpper();
-            return grid[0] >= 'A' && grid[0] <= 'R' && grid[1] >= 'A' && grid[1] <= 'R'
-                && char.IsDigit(grid[2]) && char.IsDigit(grid[3])
-                && (grid.Length == 4 || (grid[4] >= 'A' && grid[4] <= 'X' && grid[5] >= 'A' && grid[5] <= 'X'));
+            return GridFunctions.IsValidGrid(grid) && (grid.Length == 4 || GridFunctions.HasSubsquare(grid));
         }
 
         /// <summary>Shows the contact list's Frequency column, or hides it (width 0) when it is shown.</summary>
