@@ -156,11 +156,16 @@ namespace ZalleDor
         }
 
         /// <summary>
-        ///     Fills the entry fields from a spot the way a click on the spot list does: call, frequency, band and
-        ///     mode (CW, or SSB for any other), retunes a polled rig, then raises CompletedClicking.
+        ///     Fills the entry fields from a spot the way a click on the spot list does: empties the boxes given in
+        ///     cleared, fills call, frequency, band and mode (CW, or SSB for any other), retunes a polled rig, then
+        ///     raises CompletedClicking.
         /// </summary>
-        public static void FillFromSpot(string spotCall, string frequencyMHz, TextBox call, TextBox frequency, TextBox band, TextBox mode)
+        public static void FillFromSpot(string spotCall, string frequencyMHz, TextBox call, TextBox frequency, TextBox band, TextBox mode, params TextBox[] cleared)
         {
+            foreach (TextBox box in cleared)
+            {
+                box.Text = "";
+            }
             double mhz = 0;
             double.TryParse(frequencyMHz, out mhz);
             call.Text = spotCall;

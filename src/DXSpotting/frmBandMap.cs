@@ -11,7 +11,9 @@ namespace ZalleDor
     /// </summary>
     public partial class frmBandMap : Form
     {
-        private readonly TextBox call, frequency, band, mode, nameR, comments, state, countyR;
+        private readonly TextBox call, frequency, band, mode;
+        /// <summary>The entry boxes a click on a spot empties.</summary>
+        private readonly TextBox[] cleared;
         private int shownCount = -1;
         private VariablesDXSpotRecord shownNewest;
 
@@ -21,10 +23,7 @@ namespace ZalleDor
             this.frequency = frequency;
             this.band = band;
             this.mode = mode;
-            this.nameR = nameR;
-            this.comments = comments;
-            this.state = state;
-            this.countyR = countyR;
+            cleared = new[] { nameR, comments, state, countyR };
             InitializeComponent();
             RefreshSpots();
         }
@@ -70,11 +69,7 @@ namespace ZalleDor
                 return;
             }
             ListViewItem item = lvBandMap.SelectedItems[0];
-            nameR.Text = "";
-            comments.Text = "";
-            state.Text = "";
-            countyR.Text = "";
-            DXFiltering.FillFromSpot(item.SubItems[1].Text, item.SubItems[0].Text, call, frequency, band, mode);
+            DXFiltering.FillFromSpot(item.SubItems[1].Text, item.SubItems[0].Text, call, frequency, band, mode, cleared);
             call.Focus();
         }
 

@@ -12,7 +12,9 @@ namespace ZalleDor
     public partial class frmDXSpotsLarge : Form
     {
         private readonly ListView dxSpots;
-        private readonly TextBox call, frequency, band, mode, nameR, comments, state, countyR, rstR, rstS;
+        private readonly TextBox call, frequency, band, mode;
+        /// <summary>The entry boxes a click on a spot empties.</summary>
+        private readonly TextBox[] cleared;
         private int shownCount = -1;
         private string shownTop;
 
@@ -23,12 +25,7 @@ namespace ZalleDor
             this.frequency = frequency;
             this.band = band;
             this.mode = mode;
-            this.nameR = nameR;
-            this.comments = comments;
-            this.state = state;
-            this.countyR = countyR;
-            this.rstR = rstR;
-            this.rstS = rstS;
+            cleared = new[] { nameR, comments, state, countyR, rstR, rstS };
             InitializeComponent();
             foreach (ColumnHeader column in dxSpots.Columns)
             {
@@ -68,13 +65,7 @@ namespace ZalleDor
                 return;
             }
             ListViewItem item = lvLarge.SelectedItems[0];
-            nameR.Text = "";
-            comments.Text = "";
-            state.Text = "";
-            countyR.Text = "";
-            rstR.Text = "";
-            rstS.Text = "";
-            DXFiltering.FillFromSpot(item.SubItems[1].Text, item.SubItems[2].Text, call, frequency, band, mode);
+            DXFiltering.FillFromSpot(item.SubItems[1].Text, item.SubItems[2].Text, call, frequency, band, mode, cleared);
             call.Focus();
         }
 
