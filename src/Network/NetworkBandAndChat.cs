@@ -411,7 +411,7 @@ namespace ZalleDor
             {
                 if (isServer && from != null)
                 {
-                    Send(from, "<BOR><NTWK><FROM>" + thisClientName + "</FROM><TRANSACTION>CHECK</TRANSACTION><XMLDATA><COUNT>" + MainWorker.CCounter + "</COUNT><LAST>" + MainWorker.LastLoadedPrimaryKeyNumberIncrement + "</LAST></XMLDATA><EOR>");
+                    Send(from, Transaction("CHECK", "<COUNT>" + MainWorker.CCounter + "</COUNT><LAST>" + MainWorker.LastLoadedPrimaryKeyNumberIncrement + "</LAST>"));
                 }
             }
             else if (message.StartsWith("<BOR><NTWK><OPEN>"))
