@@ -180,30 +180,14 @@ namespace ZalleDor
         /// <summary>Passes one cluster spot line on to the other PCs, whose DX source is the server.</summary>
         public void DistributeDXToOtherClients(string line)
         {
-            string message = "<BOR><DXSP><FROM>" + thisClientName + "</FROM><SPOT>" + line + "</SPOT><EOR>";
-            if (!NetworkLogging.TCPNetworkClient)
-            {
-                SendToClients(message, null);
-            }
-            else
-            {
-                SendFromClientToServer(message);
-            }
+            SendToOtherStations("<BOR><DXSP><FROM>" + thisClientName + "</FROM><SPOT>" + line + "</SPOT><EOR>");
         }
 
         /// <summary>Tells the other PCs this station's current band and mode.</summary>
         public void UpdateNetworkforBandAndMode()
         {
-            string message = "<BOR><BAND><FROM>" + thisClientName + "</FROM><BANDTXT>" + Variables.currentBand + "</BANDTXT><MODE>" + Variables.currentMode + "</MODE><EOR>";
             UpdateStation(thisClientName, Variables.currentBand);
-            if (!NetworkLogging.TCPNetworkClient)
-            {
-                SendToClients(message, null);
-            }
-            else
-            {
-                SendFromClientToServer(message);
-            }
+            SendToOtherStations(BandAndMode());
         }
 
         /// <summary>Sends a chat message to one station, or to all with AllStations.</summary>
@@ -245,7 +229,7 @@ namespace ZalleDor
                     s.Client = new TcpClient(ServerName, ServerPort);
                     s.Writer = new BinaryWriter(s.Client.GetStream(), Encoding.UTF8);
                     Send(s, "<BOR><HELO><FROM>" + thisClientName + "</FROM><EOR>");
-                    Send(s, "<BOR><BAND><FROM>" + thisClientName + "</FROM><BANDTXT>" + Variables.currentBand + "</BANDTXT><MODE>" + Variables.currentMode + "</MODE><EOR>");
+                    Send(s, BandAndMode());
                     server = s;
                     Post(() => SetStatus("Connected to " + ServerName + "."));
                     if (NetworkLogging.TCPNetworkLogging)
@@ -308,6 +292,25 @@ namespace ZalleDor
             {
                 s.Client.Close();
             }
+        }
+
+        /// <summary>The server sends the envelope to its clients, a client to the server (which relays it); neither applies it itself.</summary>
+        private void SendToOtherStations(string message)
+        {
+            if (!NetworkLogging.TCPNetworkClient)
+            {
+                SendToClients(message, null);
+            }
+            else
+            {
+                SendFromClientToServer(message);
+            }
+        }
+
+        /// <summary>The envelope that tells this station's current band and mode.</summary>
+        private static string BandAndMode()
+        {
+            return "<BOR><BAND><FROM>" + thisClientName + "</FROM><BANDTXT>" + Variables.currentBand + "</BANDTXT><MODE>" + Variables.currentMode + "</MODE><EOR>";
         }
 
         private void SendToClients(string message, Station except)
