@@ -37,20 +37,15 @@ namespace ZalleDor.Tests
         [Fact]
         public void I1_ApiTurnedOnInTheDialogSetsFieldsLogsAndReportsTyping()
         {
-            int port = NetworkTests.FreePort();
+            int port = ProgramHost.FreePort();
             Form1 form = NetworkTests.StartWith();
             try
             {
-                ProgramHost.Answer = f =>
+                ProgramHost.ClickAnswering(form, "applicationProgramInterfaceAPIToolStripMenuItem_Click", ProgramHost.Fill<frmN3FJPTCP>(d =>
                 {
-                    if (!(f is frmN3FJPTCP)) return false;
-                    ProgramHost.Get<CheckBox>(f, "chkEnabled").Checked = true;
-                    ProgramHost.Get<TextBox>(f, "txtPort").Text = port.ToString();
-                    f.GetType().GetMethod("btnOK_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { f, EventArgs.Empty });
-                    return true;
-                };
-                ProgramHost.Click(form, "applicationProgramInterfaceAPIToolStripMenuItem_Click");
-                ProgramHost.Answer = null;
+                    ProgramHost.Get<CheckBox>(d, "chkEnabled").Checked = true;
+                    ProgramHost.Get<TextBox>(d, "txtPort").Text = port.ToString();
+                }, "btnOK_Click"));
                 Assert.True(Variables.N3FJPTCPEnabled && N3FJPTCP.IsOpen);
 
                 using (TcpClient client = new TcpClient("127.0.0.1", port))
@@ -81,11 +76,9 @@ namespace ZalleDor.Tests
         [Fact]
         public void I2_TransferViaApiDeliversEveryContactToTheOtherLoggingProgram()
         {
-            int port = NetworkTests.FreePort();
-            string script = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..", "stubs", "otherlogger", "otherlogger.py");
+            int port = ProgramHost.FreePort();
             var lines = new BlockingCollection<string>();
-            Process stub = Process.Start(new ProcessStartInfo("python3", "\"" + script + "\" --port " + port)
-                { UseShellExecute = false, RedirectStandardOutput = true });
+            Process stub = ProgramHost.StartStandIn("otherlogger", "otherlogger.py", "--port " + port, redirectOutput: true);
             stub.OutputDataReceived += (s, e) => { if (e.Data != null) lines.Add(e.Data); };
             stub.BeginOutputReadLine();
             Form1 form = NetworkTests.StartWith("APIClientAddress", "127.0.0.1", "APIClientPort", port.ToString());

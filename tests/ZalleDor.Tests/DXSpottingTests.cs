@@ -25,21 +25,8 @@ namespace ZalleDor.Tests
 
             public Cluster()
             {
-                TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-                probe.Start();
-                Port = ((IPEndPoint)probe.LocalEndpoint).Port;
-                probe.Stop();
-                string dir = AppDomain.CurrentDomain.BaseDirectory;
-                while (!Directory.Exists(Path.Combine(dir, "stubs", "dxcluster")))
-                {
-                    dir = Path.GetDirectoryName(dir.TrimEnd('/'));
-                }
-                process = Process.Start(new ProcessStartInfo("python3", "-u " + Path.Combine(dir, "stubs", "dxcluster", "dxcluster.py") + " --port " + Port)
-                {
-                    UseShellExecute = false,
-                    RedirectStandardInput = true,
-                    RedirectStandardOutput = true
-                });
+                Port = FreePort();
+                process = StartStandIn("dxcluster", "dxcluster.py", "--port " + Port, redirectInput: true, redirectOutput: true);
                 process.OutputDataReceived += (s, e) => { lock (output) { output.AppendLine(e.Data); } };
                 process.BeginOutputReadLine();
                 WaitFor("listening");
@@ -139,20 +126,12 @@ namespace ZalleDor.Tests
             return head + kHz.PadLeft(25 - head.Length) + " " + call.PadRight(13) + comment.PadRight(31) + time;
         }
 
-        private static void HoldCtrlShift(bool down)
-        {
-            Type driver = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUIX11");
-            object keyboard = driver.GetField("Keyboard", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
-            byte[] state = (byte[])keyboard.GetType().GetField("key_state_table", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(keyboard);
-            state[(int)Keys.ShiftKey] = state[(int)Keys.ControlKey] = (byte)(down ? 0x80 : 0);
-        }
-
         private static void PressCtrlShift(Form1 form, char key)
         {
             Run(() =>
             {
                 HoldCtrlShift(true);
-                try { form.GetType().GetMethod("Form1_KeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, new KeyPressEventArgs(key) }); }
+                try { Press(form, "Form1_KeyPress", form, new KeyPressEventArgs(key)); }
                 finally { HoldCtrlShift(false); }
             });
         }

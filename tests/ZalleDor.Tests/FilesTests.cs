@@ -61,32 +61,6 @@ namespace ZalleDor.Tests
             return true;
         }
 
-        /// <summary>Answers the first dialog of type T with fill, then calls its handler (e.g. btnOK_Click).</summary>
-        private static Func<Form, bool> Fill<T>(Action<T> fill, string handler) where T : Form
-        {
-            bool answered = false;
-            return f =>
-            {
-                if (!(f is T))
-                    return false;
-                if (answered)
-                    return true;
-                answered = true;
-                fill((T)f);
-                // Posted, so that a message box the handler shows is answered by the next round of the watcher.
-                f.BeginInvoke((Action)(() => f.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { f, EventArgs.Empty })));
-                return true;
-            };
-        }
-
-        /// <summary>Runs a menu handler with the dialogs it opens answered by answer (others cancelled).</summary>
-        private static void ClickAnswering(Form1 form, string handler, Func<Form, bool> answer)
-        {
-            Answer = answer;
-            try { Click(form, handler); }
-            finally { Answer = null; }
-        }
-
         /// <summary>Puts contacts in the current log file, as another client does, and lets the refresh timer load them.</summary>
         private static void LogContacts(Form1 form, params VariablesQSORecord[] contacts)
         {
@@ -344,16 +318,8 @@ namespace ZalleDor.Tests
             File.WriteAllText(Path.Combine(shared, "cty.dat"),
                 "Testland:                 05:  08:  NA:   40.00:    75.00:     5.0:  T9X:\n    T9X,T9Y;\n" +
                 "Otherland:                14:  28:  EU:   50.00:   -10.00:    -1.0:  Q7:\n    Q7;\n");
-            int port;
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            string root = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(root, "stubs")))
-                root = Path.GetDirectoryName(root.TrimEnd('/'));
-            Process site = Process.Start(new ProcessStartInfo("python3",
-                Path.Combine(root, "stubs", "webserver", "webserver.py") + " --port " + port + " --shared " + shared) { UseShellExecute = false });
+            int port = FreePort();
+            Process site = StartStandIn("webserver", "webserver.py", "--port " + port + " --shared " + shared);
             Form1 form = StartForm1();
             try
             {

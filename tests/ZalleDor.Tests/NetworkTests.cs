@@ -56,15 +56,6 @@ namespace ZalleDor.Tests
             public void Dispose() { client.Close(); }
         }
 
-        internal static int FreePort()
-        {
-            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return port;
-        }
-
         /// <summary>
         ///     Starts Form1 with only the given settings and an empty log. Mono reads My Documents from the HOME
         ///     the test run started with, so the files are written where the program will look for them.
@@ -116,7 +107,7 @@ namespace ZalleDor.Tests
         [Fact]
         public void H1_ChatMessagesTravelBothWaysThroughTheNetworkForm()
         {
-            int port = FreePort();
+            int port = ProgramHost.FreePort();
             Form1 form = StartServer(port, false);
             try
             {
@@ -145,7 +136,7 @@ namespace ZalleDor.Tests
         [Fact]
         public void H1_StationOnTheSameBandRaisesTheOverlapAlert()
         {
-            int port = FreePort();
+            int port = ProgramHost.FreePort();
             Form1 form = StartServer(port, false);
             try
             {
@@ -164,7 +155,7 @@ namespace ZalleDor.Tests
         [Fact]
         public void H2_ServerSavesAClientsContactRelaysEditsAndDeletesAndResendsTheWholeLog()
         {
-            int port = FreePort();
+            int port = ProgramHost.FreePort();
             Form1 form = StartServer(port, true);
             try
             {
@@ -206,7 +197,7 @@ namespace ZalleDor.Tests
         [Fact]
         public void H2_ClientStartedLateAsksForAndReceivesTheServersWholeLog()
         {
-            int port = FreePort();
+            int port = ProgramHost.FreePort();
             TcpListener server = new TcpListener(IPAddress.Loopback, port);
             server.Start();
             // The server answers the client's request for the log at once, while the client is still starting.

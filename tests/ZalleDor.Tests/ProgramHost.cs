@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Concurrent;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -177,6 +180,80 @@ namespace ZalleDor.Tests
         public static void Click(object target, string handler)
         {
             Call(target, handler, target, EventArgs.Empty);
+        }
+
+        /// <summary>Calls a window's private method from inside an Answer (already on the UI thread); with no arguments given, as its Click handler.</summary>
+        public static void Press(Form f, string method, params object[] args)
+        {
+            f.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, args.Length == 0 ? new object[] { f, EventArgs.Empty } : args);
+        }
+
+        /// <summary>Answers the first dialog of type T with fill, then calls its handler (e.g. btnOK_Click).</summary>
+        public static Func<Form, bool> Fill<T>(Action<T> fill, string handler) where T : Form
+        {
+            bool answered = false;
+            return f =>
+            {
+                if (!(f is T))
+                    return false;
+                if (answered)
+                    return true;
+                answered = true;
+                fill((T)f);
+                // Posted, so that a message box the handler shows is answered by the next round of the watcher.
+                f.BeginInvoke((Action)(() => Press(f, handler)));
+                return true;
+            };
+        }
+
+        /// <summary>Runs a menu handler with the dialogs it opens answered by answer (others cancelled).</summary>
+        public static void ClickAnswering(object form, string handler, Func<Form, bool> answer)
+        {
+            Answer = answer;
+            try { Click(form, handler); }
+            finally { Answer = null; }
+        }
+
+        /// <summary>Holds Ctrl and Shift down in Mono's keyboard state, as a user pressing them does.</summary>
+        public static void HoldCtrlShift(bool down)
+        {
+            Type driver = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUIX11");
+            object keyboard = driver.GetField("Keyboard", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            byte[] state = (byte[])keyboard.GetType().GetField("key_state_table", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(keyboard);
+            state[(int)Keys.ShiftKey] = state[(int)Keys.ControlKey] = (byte)(down ? 0x80 : 0);
+        }
+
+        /// <summary>A TCP port on 127.0.0.1 that nothing listens on now.</summary>
+        public static int FreePort()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            return port;
+        }
+
+        /// <summary>The full path of a stand-in in the repository's stubs folder, e.g. StandIn("rig", "rig.py").</summary>
+        public static string StandIn(string folder, string script)
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(dir, "stubs")))
+            {
+                dir = Path.GetDirectoryName(dir.TrimEnd('/'));
+            }
+            return Path.Combine(dir, "stubs", folder, script);
+        }
+
+        /// <summary>Starts a python stand-in (StandIn(folder, script)) with the given arguments; its output unbuffered.</summary>
+        public static Process StartStandIn(string folder, string script, string args, bool redirectInput = false, bool redirectOutput = false, string workingDirectory = "")
+        {
+            return Process.Start(new ProcessStartInfo("python3", "-u \"" + StandIn(folder, script) + "\" " + args)
+            {
+                UseShellExecute = false,
+                RedirectStandardInput = redirectInput,
+                RedirectStandardOutput = redirectOutput,
+                WorkingDirectory = workingDirectory
+            });
         }
     }
 }

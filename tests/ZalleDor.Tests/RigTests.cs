@@ -12,19 +12,7 @@ namespace ZalleDor.Tests
         /// <summary>Starts the stand-in rig (stubs/rig/rig.py) on a fresh pseudo-terminal link.</summary>
         private static Process StartRig(string link, int hz, string mode)
         {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(dir, "stubs", "rig")))
-            {
-                dir = Path.GetDirectoryName(dir.TrimEnd('/'));
-            }
-            ProcessStartInfo info = new ProcessStartInfo("python3",
-                Path.Combine(dir, "stubs", "rig", "rig.py") + " --link " + link + " --freq " + hz + " --mode " + mode)
-            {
-                UseShellExecute = false,
-                RedirectStandardInput = true,
-                RedirectStandardOutput = true
-            };
-            Process rig = Process.Start(info);
+            Process rig = ProgramHost.StartStandIn("rig", "rig.py", "--link " + link + " --freq " + hz + " --mode " + mode, redirectInput: true, redirectOutput: true);
             rig.StandardOutput.ReadLine();
             return rig;
         }

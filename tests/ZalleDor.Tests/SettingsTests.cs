@@ -34,14 +34,6 @@ namespace ZalleDor.Tests
             return true;
         }
 
-        // Calls a private method of a window from inside an Answer (already on the UI thread); with no
-        // arguments given, as its Click handler.
-        private static void Press(Form f, string method, params object[] args)
-        {
-            f.GetType().GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .Invoke(f, args.Length == 0 ? new object[] { f, EventArgs.Empty } : args);
-        }
-
         // The text of a text box in the open window of this type (on the UI thread).
         private static string TextIn<T>(string textBox) where T : Form
         {

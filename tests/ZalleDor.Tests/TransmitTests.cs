@@ -21,14 +21,9 @@ namespace ZalleDor.Tests
 
             public WinkeyStandIn()
             {
-                string dir = AppDomain.CurrentDomain.BaseDirectory;
-                while (!File.Exists(Path.Combine(dir, "stubs", "winkey", "winkey.py")))
-                {
-                    dir = Path.GetDirectoryName(dir.TrimEnd('/'));
-                }
                 socat = new Process
                 {
-                    StartInfo = new ProcessStartInfo("socat", "PTY,link=" + Link + ",raw,echo=0 EXEC:\"python3 " + Path.Combine(dir, "stubs", "winkey", "winkey.py") + "\"")
+                    StartInfo = new ProcessStartInfo("socat", "PTY,link=" + Link + ",raw,echo=0 EXEC:\"python3 " + StandIn("winkey", "winkey.py") + "\"")
                     {
                         UseShellExecute = false,
                         RedirectStandardError = true

@@ -30,18 +30,9 @@ namespace ZalleDor.Tests
                 if (!(f is T))
                     return false;
                 fill((T)f);
-                f.GetType().GetMethod("btnOK_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { f, EventArgs.Empty });
+                Press(f, "btnOK_Click");
                 return true;
             };
-        }
-
-        /// <summary>Holds Ctrl and Shift down in Mono's keyboard state, as a user pressing them does.</summary>
-        private static void HoldCtrlShift(bool down)
-        {
-            Type driver = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUIX11");
-            object keyboard = driver.GetField("Keyboard", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
-            byte[] state = (byte[])keyboard.GetType().GetField("key_state_table", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(keyboard);
-            state[(int)Keys.ShiftKey] = state[(int)Keys.ControlKey] = (byte)(down ? 0x80 : 0);
         }
 
         [Fact]
@@ -149,14 +140,8 @@ namespace ZalleDor.Tests
         [Fact]
         public void AskJulietShowsTheChatbotAnswer()
         {
-            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            int port = ((IPEndPoint)free.LocalEndpoint).Port;
-            free.Stop();
-            string root = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(root, "stubs")))
-                root = Path.GetDirectoryName(root.TrimEnd('/'));
-            Process server = Process.Start(new ProcessStartInfo("python3", Path.Combine(root, "stubs", "webserver", "webserver.py") + " --port " + port) { UseShellExecute = false });
+            int port = FreePort();
+            Process server = StartStandIn("webserver", "webserver.py", "--port " + port);
             Form1 form = StartForm1();
             try
             {

@@ -20,23 +20,10 @@ namespace ZalleDor.Tests
 
             public ScoreServer()
             {
-                TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-                probe.Start();
-                int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-                probe.Stop();
-                string dir = AppDomain.CurrentDomain.BaseDirectory;
-                while (!Directory.Exists(Path.Combine(dir, "stubs", "webserver")))
-                {
-                    dir = Path.GetDirectoryName(dir.TrimEnd('/'));
-                }
+                int port = ProgramHost.FreePort();
                 string work = Path.Combine(Path.GetTempPath(), "zalledor-score-" + Guid.NewGuid().ToString("N"));
                 Directory.CreateDirectory(work);
-                process = Process.Start(new ProcessStartInfo("python3", Path.Combine(dir, "stubs", "webserver", "webserver.py") + " --port " + port)
-                {
-                    UseShellExecute = false,
-                    RedirectStandardOutput = true,
-                    WorkingDirectory = work
-                });
+                process = ProgramHost.StartStandIn("webserver", "webserver.py", "--port " + port, redirectOutput: true, workingDirectory: work);
                 process.OutputDataReceived += (s, e) => { if (e.Data != null && e.Data.StartsWith("upload ")) Uploads.Add(e.Data); };
                 process.BeginOutputReadLine();
                 Url = "http://127.0.0.1:" + port + "/upload";
@@ -92,9 +79,9 @@ namespace ZalleDor.Tests
                         ProgramHost.Get<TextBox>(d, "txtCall").Text = "W1AW";
                         ProgramHost.Get<NumericUpDown>(d, "numInterval").Value = 1;
                         ProgramHost.Get<CheckBox>(d, "chkEnabled").Checked = true;
-                        d.GetType().GetMethod("btnUploadNow_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(d, new object[] { d, EventArgs.Empty });
+                        ProgramHost.Press(d, "btnUploadNow_Click");
                         result = ProgramHost.Get<Label>(d, "lblResult").Text;
-                        d.GetType().GetMethod("btnOK_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(d, new object[] { d, EventArgs.Empty });
+                        ProgramHost.Press(d, "btnOK_Click");
                         return true;
                     };
                     ProgramHost.Click(form, "webUploadContestStatusToolStripMenuItem_Click");
