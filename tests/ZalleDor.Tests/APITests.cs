@@ -38,7 +38,7 @@ namespace ZalleDor.Tests
         public void I1_ApiTurnedOnInTheDialogSetsFieldsLogsAndReportsTyping()
         {
             int port = ProgramHost.FreePort();
-            Form1 form = NetworkTests.StartWith();
+            Form1 form = ProgramHost.StartForm1With();
             try
             {
                 ProgramHost.ClickAnswering(form, "applicationProgramInterfaceAPIToolStripMenuItem_Click", ProgramHost.Fill<frmN3FJPTCP>(d =>
@@ -81,7 +81,7 @@ namespace ZalleDor.Tests
             Process stub = ProgramHost.StartStandIn("otherlogger", "otherlogger.py", "--port " + port, redirectOutput: true);
             stub.OutputDataReceived += (s, e) => { if (e.Data != null) lines.Add(e.Data); };
             stub.BeginOutputReadLine();
-            Form1 form = NetworkTests.StartWith("APIClientAddress", "127.0.0.1", "APIClientPort", port.ToString());
+            Form1 form = ProgramHost.StartForm1With("APIClientAddress", "127.0.0.1", "APIClientPort", port.ToString());
             try
             {
                 string reply = null;

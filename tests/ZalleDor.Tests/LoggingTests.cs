@@ -13,13 +13,7 @@ namespace ZalleDor.Tests
         /// <summary>Starts the program with a fresh HOME whose settings give the station the grid FN42.</summary>
         private static Form1 Start(bool newHome = true)
         {
-            if (newHome)
-            {
-                string dir = Path.Combine(ProgramHost.NewHome(), "FENVIDEX", "Stew-Perry");
-                Directory.CreateDirectory(dir);
-                File.WriteAllText(Path.Combine(dir, "Settings.xml"), "<Preferences><Item Key=\"userCall\" Value=\"K1TST\"/><Item Key=\"userGrid\" Value=\"FN42\"/></Preferences>");
-            }
-            return ProgramHost.StartForm1(false);
+            return newHome ? ProgramHost.StartForm1With("userCall", "K1TST", "userGrid", "FN42") : ProgramHost.StartForm1(false);
         }
 
         private static T Ctl<T>(Form1 f, string name) => ProgramHost.Get<T>(f, name);

@@ -56,23 +56,6 @@ namespace ZalleDor.Tests
             public void Dispose() { client.Close(); }
         }
 
-        /// <summary>
-        ///     Starts Form1 with only the given settings and an empty log. Mono reads My Documents from the HOME
-        ///     the test run started with, so the files are written where the program will look for them.
-        /// </summary>
-        internal static Form1 StartWith(params string[] keyValues)
-        {
-            ProgramHost.NewHome();
-            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "FENVIDEX", "Stew-Perry");
-            Directory.CreateDirectory(folder);
-            File.Delete(Path.Combine(folder, "LogData.mdb"));
-            var items = new StringBuilder("<Preferences>");
-            for (int i = 0; i < keyValues.Length; i += 2)
-                items.Append("<Item Key=\"" + keyValues[i] + "\" Value=\"" + keyValues[i + 1] + "\"/>");
-            File.WriteAllText(Path.Combine(folder, "Settings.xml"), items + "</Preferences>");
-            return ProgramHost.StartForm1(false);
-        }
-
         /// <summary>Closes Form1 and drops the settings it saved, so that the next start has the defaults again.</summary>
         internal static void Stop(Form1 form)
         {
@@ -82,7 +65,7 @@ namespace ZalleDor.Tests
 
         private static Form1 StartServer(int port, bool tcpLogging)
         {
-            return StartWith("NetworkFunctionsEnabled", "True", "NetworkThisClientName", "RUN1", "NetworkServerName", "127.0.0.1",
+            return ProgramHost.StartForm1With("NetworkFunctionsEnabled", "True", "NetworkThisClientName", "RUN1", "NetworkServerName", "127.0.0.1",
                 "NetworkServerPort", port.ToString(), "TCPNetworkClient", "False", "TCPNetworkLogging", tcpLogging.ToString());
         }
 
@@ -211,7 +194,7 @@ namespace ZalleDor.Tests
                 p.Send(Ntwk("LIST", ""));
                 return p;
             });
-            Form1 form = StartWith("NetworkFunctionsEnabled", "True", "NetworkThisClientName", "MULT2", "NetworkServerName", "127.0.0.1",
+            Form1 form = ProgramHost.StartForm1With("NetworkFunctionsEnabled", "True", "NetworkThisClientName", "MULT2", "NetworkServerName", "127.0.0.1",
                 "NetworkServerPort", port.ToString(), "TCPNetworkClient", "True", "TCPNetworkLogging", "True");
             try
             {

@@ -148,6 +148,23 @@ namespace ZalleDor.Tests
             return form;
         }
 
+        /// <summary>
+        ///     Starts Form1 in a fresh HOME whose settings file holds only the given keys and values (key, value, key,
+        ///     value …), written by the program's own UserPreferencesGeneric.
+        /// </summary>
+        public static Form1 StartForm1With(params string[] keyValues)
+        {
+            string folder = Path.Combine(NewHome(), "FENVIDEX", "Stew-Perry");
+            Directory.CreateDirectory(folder);
+            UserPreferencesGeneric prefs = new UserPreferencesGeneric();
+            for (int i = 0; i < keyValues.Length; i += 2)
+            {
+                prefs.UpdateUserPreferences(keyValues[i], keyValues[i + 1]);
+            }
+            prefs.SaveSettingsFile(Path.Combine(folder, "Settings.xml"));
+            return StartForm1(false);
+        }
+
         /// <summary>Lets the UI thread handle its messages until the condition holds (or fails the test).</summary>
         public static void Pump(Func<bool> condition, int timeoutMs = 10000)
         {

@@ -15,10 +15,7 @@ namespace ZalleDor.Tests
         /// <summary>Starts the program as the station K1TST in FN42 and logs W1AW (FN31, 1 point) and DL1ABC (JO62, 13 points).</summary>
         private static Form1 StartWithTwoContacts()
         {
-            string dir = Path.Combine(NewHome(), "FENVIDEX", "Stew-Perry");
-            Directory.CreateDirectory(dir);
-            File.WriteAllText(Path.Combine(dir, "Settings.xml"), "<Preferences><Item Key=\"userCall\" Value=\"K1TST\"/><Item Key=\"userGrid\" Value=\"FN42\"/></Preferences>");
-            Form1 f = StartForm1(false);
+            Form1 f = StartForm1With("userCall", "K1TST", "userGrid", "FN42");
             foreach (string[] c in new[] { new[] { "W1AW", "FN31" }, new[] { "DL1ABC", "JO62" } })
             {
                 Type(f, c[0], c[1]);
