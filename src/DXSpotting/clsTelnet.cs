@@ -202,10 +202,7 @@ namespace ZalleDor
 
         public void ShowDXSpottingForm()
         {
-            if (dxSpottingForm == null || dxSpottingForm.IsDisposed)
-            {
-                dxSpottingForm = new frmDXSpotting(this);
-            }
+            CreateDXSpottingForm();
             dxSpottingForm.LoadSettingsToControls();
             dxSpottingForm.Show();
             dxSpottingForm.WindowState = FormWindowState.Normal;
@@ -218,13 +215,18 @@ namespace ZalleDor
         /// </summary>
         public void StartDXSpottingFormInvisibly()
         {
+            CreateDXSpottingForm();
+            // Creating the window's handle is enough for it to take lines from the reading thread. (Under Mono,
+            // a Show/Hide with ShowInTaskbar switched off and on again leaves the window on the screen.)
+            IntPtr handle = dxSpottingForm.Handle;
+        }
+
+        private void CreateDXSpottingForm()
+        {
             if (dxSpottingForm == null || dxSpottingForm.IsDisposed)
             {
                 dxSpottingForm = new frmDXSpotting(this);
             }
-            // Creating the window's handle is enough for it to take lines from the reading thread. (Under Mono,
-            // a Show/Hide with ShowInTaskbar switched off and on again leaves the window on the screen.)
-            IntPtr handle = dxSpottingForm.Handle;
         }
 
         private void ReadLoop(TcpClient connecting)
