@@ -16,9 +16,7 @@ namespace ZalleDor.Tests
         /// <summary>Reads the next reply line while the UI thread is pumped (it carries the commands out).</summary>
         private static string ReadLine(StreamReader reader)
         {
-            var task = System.Threading.Tasks.Task.Run(() => reader.ReadLine());
-            ProgramHost.Pump(() => task.IsCompleted);
-            return task.Result;
+            return ProgramHost.Pumping(() => reader.ReadLine());
         }
 
         private static string Next(StreamReader reader, string prefix)

@@ -42,9 +42,7 @@ namespace ZalleDor.Tests
             /// <summary>Reads while pumping the UI thread, which answers on it.</summary>
             public string Read()
             {
-                var task = System.Threading.Tasks.Task.Run(() => reader.ReadString());
-                ProgramHost.Pump(() => task.IsCompleted);
-                return task.Result;
+                return ProgramHost.Pumping(() => reader.ReadString());
             }
 
             /// <summary>Reads (without the UI thread) up to the envelope that starts with prefix.</summary>

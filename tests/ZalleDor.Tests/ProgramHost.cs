@@ -176,6 +176,14 @@ namespace ZalleDor.Tests
             }
         }
 
+        /// <summary>Runs a blocking call (e.g. a read of what the program answers) off the UI thread while pumping it.</summary>
+        public static T Pumping<T>(Func<T> call)
+        {
+            var task = System.Threading.Tasks.Task.Run(call);
+            Pump(() => task.IsCompleted);
+            return task.Result;
+        }
+
         public static void Close(Form1 form)
         {
             Run(() => { if (!form.IsDisposed) form.Close(); });
