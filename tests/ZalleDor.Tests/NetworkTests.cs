@@ -42,9 +42,7 @@ namespace ZalleDor.Tests
             /// <summary>Reads while pumping the UI thread, which answers on it.</summary>
             public string Read()
             {
-                var task = System.Threading.Tasks.Task.Run(() => reader.ReadString());
-                ProgramHost.Pump(() => task.IsCompleted);
-                return task.Result;
+                return ProgramHost.Pumping(() => reader.ReadString());
             }
 
             /// <summary>Reads (without the UI thread) up to the envelope that starts with prefix.</summary>
@@ -56,32 +54,6 @@ namespace ZalleDor.Tests
             public void Dispose() { client.Close(); }
         }
 
-        internal static int FreePort()
-        {
-            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return port;
-        }
-
-        /// <summary>
-        ///     Starts Form1 with only the given settings and an empty log. Mono reads My Documents from the HOME
-        ///     the test run started with, so the files are written where the program will look for them.
-        /// </summary>
-        internal static Form1 StartWith(params string[] keyValues)
-        {
-            ProgramHost.NewHome();
-            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "FENVIDEX", "Stew-Perry");
-            Directory.CreateDirectory(folder);
-            File.Delete(Path.Combine(folder, "LogData.mdb"));
-            var items = new StringBuilder("<Preferences>");
-            for (int i = 0; i < keyValues.Length; i += 2)
-                items.Append("<Item Key=\"" + keyValues[i] + "\" Value=\"" + keyValues[i + 1] + "\"/>");
-            File.WriteAllText(Path.Combine(folder, "Settings.xml"), items + "</Preferences>");
-            return ProgramHost.StartForm1(false);
-        }
-
         /// <summary>Closes Form1 and drops the settings it saved, so that the next start has the defaults again.</summary>
         internal static void Stop(Form1 form)
         {
@@ -91,7 +63,7 @@ namespace ZalleDor.Tests
 
         private static Form1 StartServer(int port, bool tcpLogging)
         {
-            return StartWith("NetworkFunctionsEnabled", "True", "NetworkThisClientName", "RUN1", "NetworkServerName", "127.0.0.1",
+            return ProgramHost.StartForm1With("NetworkFunctionsEnabled", "True", "NetworkThisClientName", "RUN1", "NetworkServerName", "127.0.0.1",
                 "NetworkServerPort", port.ToString(), "TCPNetworkClient", "False", "TCPNetworkLogging", tcpLogging.ToString());
         }
 
@@ -116,7 +88,7 @@ namespace ZalleDor.Tests
         [Fact]
         public void H1_ChatMessagesTravelBothWaysThroughTheNetworkForm()
         {
-            int port = FreePort();
+            int port = ProgramHost.FreePort();
             Form1 form = StartServer(port, false);
             try
             {
@@ -145,7 +117,7 @@ namespace ZalleDor.Tests
         [Fact]
         public void H1_StationOnTheSameBandRaisesTheOverlapAlert()
         {
-            int port = FreePort();
+            int port = ProgramHost.FreePort();
             Form1 form = StartServer(port, false);
             try
             {
@@ -164,7 +136,7 @@ namespace ZalleDor.Tests
         [Fact]
         public void H2_ServerSavesAClientsContactRelaysEditsAndDeletesAndResendsTheWholeLog()
         {
-            int port = FreePort();
+            int port = ProgramHost.FreePort();
             Form1 form = StartServer(port, true);
             try
             {
@@ -206,7 +178,7 @@ namespace ZalleDor.Tests
         [Fact]
         public void H2_ClientStartedLateAsksForAndReceivesTheServersWholeLog()
         {
-            int port = FreePort();
+            int port = ProgramHost.FreePort();
             TcpListener server = new TcpListener(IPAddress.Loopback, port);
             server.Start();
             // The server answers the client's request for the log at once, while the client is still starting.
@@ -220,7 +192,7 @@ namespace ZalleDor.Tests
                 p.Send(Ntwk("LIST", ""));
                 return p;
             });
-            Form1 form = StartWith("NetworkFunctionsEnabled", "True", "NetworkThisClientName", "MULT2", "NetworkServerName", "127.0.0.1",
+            Form1 form = ProgramHost.StartForm1With("NetworkFunctionsEnabled", "True", "NetworkThisClientName", "MULT2", "NetworkServerName", "127.0.0.1",
                 "NetworkServerPort", port.ToString(), "TCPNetworkClient", "True", "TCPNetworkLogging", "True");
             try
             {
