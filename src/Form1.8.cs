@@ -325,7 +325,7 @@ namespace ZalleDor
                 int i;
                 for (i = 0; (i <= (QSOList.QSOlist.Count - 1)); i++)
                 {
-                    QSOList.QSOlist[i].fldPoints = OtherMultiplierLists.ScoreContact(QSOList.QSOlist[i].fldBand);
+                    QSOList.QSOlist[i].fldPoints = OtherMultiplierLists.ScoreContact(QSOList.QSOlist[i].fldGridR, Variables.userGrid);
                 }
 
                 MainWorker.SaveCompleteQSOList();

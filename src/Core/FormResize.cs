@@ -20,7 +20,10 @@ namespace ZalleDor
             Rectangle area = Screen.FromControl(f).WorkingArea;
             f.StartPosition = FormStartPosition.Manual;
             f.Bounds = new Rectangle(area.Left, area.Top + topOffset, area.Width, area.Height - topOffset);
-            ScaleChildren(f, new SizeF((float)f.ClientSize.Width / designWidth, (float)f.ClientSize.Height / designHeight), scaleFonts == 1);
+            // List columns are designed, and kept by Form1.SaveColumnWidth, for the design's outer width: its client
+            // width and a 16 px Windows frame (1920 for 1904).
+            ScaleChildren(f, new SizeF((float)f.ClientSize.Width / designWidth, (float)f.ClientSize.Height / designHeight), scaleFonts == 1,
+                (float)f.Width / (designWidth + 16));
             lastSize[f] = f.ClientSize;
         }
 
@@ -156,18 +159,36 @@ namespace ZalleDor
             lastSize[f] = f.ClientSize;
         }
 
-        private static void ScaleChildren(Form f, SizeF factor, bool scaleFonts)
+        /// <summary>Scales the form's controls, and its lists' columns by columnFactor (0: the width factor).</summary>
+        private static void ScaleChildren(Form f, SizeF factor, bool scaleFonts, float columnFactor = 0)
         {
             f.SuspendLayout();
             foreach (Control c in f.Controls)
             {
                 c.Scale(factor);
+                ScaleColumns(c, columnFactor > 0 ? columnFactor : factor.Width);
                 if (scaleFonts)
                 {
                     ScaleFont(c, Math.Min(factor.Width, factor.Height));
                 }
             }
             f.ResumeLayout();
+        }
+
+        /// <summary>Control.Scale leaves a list's column widths as they are: they follow the width here.</summary>
+        private static void ScaleColumns(Control c, float factor)
+        {
+            if (c is ListView list)
+            {
+                foreach (ColumnHeader column in list.Columns)
+                {
+                    column.Width = (int)Math.Round(column.Width * factor);
+                }
+            }
+            foreach (Control child in c.Controls)
+            {
+                ScaleColumns(child, factor);
+            }
         }
 
         private static void ScaleFont(Control c, float factor)

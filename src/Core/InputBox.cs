@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace ZalleDor
 {
-    /// <summary>A modal prompt: a message, one text box, OK and Cancel.</summary>
+    /// <summary>A modal prompt: a message, one text box, OK and Cancel; Cancel empties the value, which callers take as cancel.</summary>
     public static class InputBox
     {
         public static DialogResult Display(string title, string prompt, ref string value)
@@ -28,10 +28,7 @@ namespace ZalleDor
                 form.CancelButton = buttonCancel;
 
                 DialogResult result = form.ShowDialog();
-                if (result == DialogResult.OK)
-                {
-                    value = textBox.Text;
-                }
+                value = result == DialogResult.OK ? textBox.Text : "";
                 return result;
             }
         }

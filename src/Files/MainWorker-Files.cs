@@ -88,8 +88,8 @@ namespace ZalleDor
 
         /// <summary>
         ///     Fetches the country file from CountryFileURL into the settings folder, where CountryList
-        ///     looks first, and reloads the country table from it. A failed download leaves the file
-        ///     that was there as it was; a file that is not a country file is removed again.
+        ///     looks first, and reloads the country table from it. A failed download, or a file that is not a
+        ///     country file, leaves the file that was there as it was.
         /// </summary>
         public static void DownloadCountryFilesFromAD1C()
         {
@@ -101,15 +101,15 @@ namespace ZalleDor
                 {
                     client.DownloadFile(CountryFileURL, partial);
                 }
-                ApplicationPath.DeleteFile(target);
-                File.Move(partial, target);
-                if (!CountryList.OpenCountryFile())
+                CountryList.LoadCountryText(File.ReadAllText(partial));
+                if (CountryList.countryCounter == 0)
                 {
-                    // Not a country file: the shipped one is used again.
-                    File.Delete(target);
+                    // Not a country file: the current one is loaded again.
                     CountryList.OpenCountryFile();
                     throw new InvalidDataException("The file at " + CountryFileURL + " is not a country file.");
                 }
+                ApplicationPath.DeleteFile(target);
+                File.Move(partial, target);
                 MessageBox.Show("The country file was downloaded from " + CountryFileURL + " to:\r\n\r\n" + target +
                     "\r\n\r\n" + CountryList.countryCounterUnique.ToString("N0") + " countries are loaded.",
                     "Country File Updated", MessageBoxButtons.OK, MessageBoxIcon.Information);

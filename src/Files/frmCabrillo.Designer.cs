@@ -327,6 +327,7 @@ namespace ZalleDor
             this.txtSoapbox.Size = new System.Drawing.Size(330, 60);
             this.txtSoapbox.TabIndex = 31;
             this.txtSoapbox.Multiline = true;
+            this.txtSoapbox.AcceptsReturn = true;
             this.txtSoapbox.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             // 
             // lblFile

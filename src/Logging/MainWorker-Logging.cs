@@ -218,12 +218,13 @@ namespace ZalleDor
 
         /// <summary>
         ///     Runs when the operator leaves the call box, after Form1's duplicate check: remembers the call
-        ///     checked, and takes the red colour of an earlier warning off the dialogue when this call is not a duplicate.
+        ///     checked, and takes the red colour of an earlier warning off the dialogue when this call is not a duplicate
+        ///     (an empty call box is the one the duplicate check has just cleared, so its warning stays).
         /// </summary>
         public static void CallTab(TextBox call, Label dialogue, Label possibleDupes, Label smallDialogue)
         {
             lastCheckedCall = call.Text;
-            if (dialogue.BackColor == Color.Red && DupeCheck.DupeCheckFromList(call.Text).Length == 0)
+            if (call.Text.Length > 0 && dialogue.BackColor == Color.Red && DupeCheck.DupeCheckFromList(call.Text).Length == 0)
             {
                 dialogue.BackColor = Color.FromArgb(0, 192, 192);
             }
@@ -260,22 +261,31 @@ namespace ZalleDor
         }
 
         /// <summary>
-        ///     The steps after a contact is saved (runs on the saving thread): the remembered call is forgotten
-        ///     and, with Jump To Next Spot On Entry, the next DX spot is taken.
+        ///     The steps after a contact this station logged is saved (runs on the saving thread): with Spot on
+        ///     Entry and a connected cluster, the contact is spotted as Spot Last spots it; then the steps of
+        ///     PostEnterProcessingTCP.
         /// </summary>
         public static void PostEnterProcessing(Form f, TextBox call, TextBox frequency)
+        {
+            if (Variables.SpotStationsOnEntry && telnetWorker.TelnetEnabled() && telnetWorker.Connected && QSOList.QSOlist.Count > 0)
+            {
+                VariablesQSORecord last = QSOList.QSOlist[QSOList.QSOlist.Count - 1];
+                telnetWorker.SendSpot(last.fldCall, last.fldFrequency, "");
+            }
+            PostEnterProcessingTCP(f, call, frequency);
+        }
+
+        /// <summary>
+        ///     The steps after any contact, also one that came back from the TCP server: the remembered call is
+        ///     forgotten and, with Jump To Next Spot On Entry, the next DX spot is taken.
+        /// </summary>
+        public static void PostEnterProcessingTCP(Form f, TextBox call, TextBox frequency)
         {
             lastCheckedCall = "";
             if (DXFiltering.JumpToNextDXSpotOnEntry && f != null)
             {
                 FormFunctions.OnFormThread(f, () => DXFiltering.JumpToNextSpot(f, call, frequency));
             }
-        }
-
-        /// <summary>The same steps when the contact came back from the TCP server.</summary>
-        public static void PostEnterProcessingTCP(Form f, TextBox call, TextBox frequency)
-        {
-            PostEnterProcessing(f, call, frequency);
         }
 
         /// <summary>
@@ -293,7 +303,7 @@ namespace ZalleDor
             TextBox frequency = main.Controls.Find("txtEntryFrequency", true).FirstOrDefault() as TextBox;
             if (call != null && frequency != null)
             {
-                PostEnterProcessing(main, call, frequency);
+                PostEnterProcessingTCP(main, call, frequency);
             }
         }
 

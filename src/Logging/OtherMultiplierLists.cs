@@ -131,27 +131,14 @@ namespace ZalleDor
         }
 
         /// <summary>
-        ///     The points a contact is worth on a band when they depend on the band alone: 1 on 6 and 2 m,
-        ///     2 on 1.25 m and 70 cm, 3 on 33 and 23 cm, 4 above; 1 on any other band.
+        ///     The points a contact is worth, as logging gives them: 1, plus 1 for each whole 500 km between the
+        ///     contact's grid and the station's grid.
         /// </summary>
-        public static double ScoreContact(string band)
+        public static double ScoreContact(string grid, string userGrid)
         {
-            switch (band)
-            {
-                case "1.25":
-                case "70":
-                    return 2;
-                case "33":
-                case "23":
-                    return 3;
-                case "13":
-                case "9":
-                case "6cm":
-                case "3":
-                    return 4;
-                default:
-                    return 1;
-            }
+            double km = MainWorker.CalculateDistance(GridFunctions.ConvertGridToLatitude(grid), GridFunctions.ConvertGridToLongitude(grid),
+                GridFunctions.ConvertGridToLatitude(userGrid), GridFunctions.ConvertGridToLongitude(userGrid)) * 1.609344;
+            return 1 + (int)km / 500;
         }
 
         public static List<string> RoverGridsActivated = new List<string>();

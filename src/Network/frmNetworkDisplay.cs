@@ -48,6 +48,9 @@ namespace ZalleDor
 
         private bool showInTaskbar = true;
 
+        /// <summary>Kept after the status once the logging method was changed, since a later status replaces the text.</summary>
+        private string restartNote = "";
+
         private void frmNetworkDisplay_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (e.CloseReason == CloseReason.UserClosing)
@@ -86,8 +89,9 @@ namespace ZalleDor
                 : nbac.Status;
             if (loggingChanged)
             {
-                lblStatus.Text += "  Restart the program for the new logging method to take effect.";
+                restartNote = "  Restart the program for the new logging method to take effect.";
             }
+            lblStatus.Text += restartNote;
         }
 
         private void btnSend_Click(object sender, EventArgs e)
@@ -125,7 +129,7 @@ namespace ZalleDor
             cboTo.Text = to.Length > 0 ? to : NetworkBandAndChat.AllStations;
             if (nbac.Status.Length > 0)
             {
-                lblStatus.Text = nbac.Status;
+                lblStatus.Text = nbac.Status + restartNote;
             }
         }
     }

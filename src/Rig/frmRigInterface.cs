@@ -78,9 +78,13 @@ namespace ZalleDor
             Close();
         }
 
+        /// <summary>Follows the polled rig; a message of Save &amp; Open Port stays until polling starts.</summary>
         private void tmrStatus_Tick(object sender, EventArgs e)
         {
-            ShowStatus();
+            if (RigInterface.PollingRig || lblStatus.Text.StartsWith("Polling"))
+            {
+                ShowStatus();
+            }
         }
 
         private void ShowStatus()

@@ -112,11 +112,16 @@ namespace ZalleDor
             string result;
             try
             {
+                Uri address = new Uri(url, UriKind.Absolute);
+                if (address.Scheme != Uri.UriSchemeHttp && address.Scheme != Uri.UriSchemeHttps)
+                {
+                    throw new WebException(url + " is not an http or https address.");
+                }
                 using (WebClient client = new WebClient())
                 {
                     client.Headers[HttpRequestHeader.ContentType] = "application/x-www-form-urlencoded";
                     client.Encoding = Encoding.UTF8;
-                    string reply = client.UploadString(url, "POST", body);
+                    string reply = client.UploadString(address, "POST", body);
                     result = "Uploaded " + DateTime.UtcNow.ToString("HH:mm") + "Z: " + reply.Trim();
                 }
             }

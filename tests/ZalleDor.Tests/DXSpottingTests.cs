@@ -211,14 +211,21 @@ namespace ZalleDor.Tests
                     PressCtrlShift(form, (char)26);
                     Assert.Equal("N2AA", Run(() => Get<TextBox>(form, "txtEntryCall").Text));
 
-                    // Ctrl+Shift+X removes the spot of the call in the call box.
+                    // Ctrl+Shift+X removes the spot of the call in the call box (and spots nothing, Spot on Entry or not).
+                    Click(form, "spotOnEntryDisableWhenRunningAFrequencyToolStripMenuItem_Click");
                     PressCtrlShift(form, (char)24);
                     Assert.DoesNotContain(DXSpotsList.DXSpotslist, s => s.dxCall == "N2AA");
                     Assert.DoesNotContain(Run(() => SpotList(form).Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToList()), c => c == "N2AA");
+
+                    // Spot on Entry: the contact logged here is spotted to the cluster.
+                    Run(() => { Get<TextBox>(form, "txtEntryCall").Text = "N3BB"; Get<TextBox>(form, "txtEntryFrequency").Text = "1.82300"; Get<TextBox>(form, "txtEntryGrid").Text = "FN42"; });
+                    Call(form, "txtEntryGrid_KeyPress", Get<TextBox>(form, "txtEntryGrid"), new KeyPressEventArgs('\r'));
+                    cluster.WaitFor("W1AW: DX 1823.0 N3BB");
+                    Assert.DoesNotContain("W1AW: DX 1822.0 N2AA", cluster.Output);
                 }
                 finally
                 {
-                    QSOList.QSOlist.RemoveAll(q => q.fldCall == "K9ZZ");
+                    QSOList.QSOlist.RemoveAll(q => q.fldCall == "K9ZZ" || q.fldCall == "N3BB");
                     Stop(form);
                 }
             }

@@ -253,12 +253,22 @@ namespace ZalleDor.Tests
                 Variables.userGrid = "FN31PR";
                 LogContacts(form, Contact("K1ABC", "FN42", 2), Contact("DL1XX", "JO62", 13));
                 string file = Path.Combine(TempDir(), "w1aw.log");
+                bool newLine = false;
                 ClickAnswering(form, "writeCabrilloFileToolStripMenuItem_Click", Fill<frmCabrillo>(d =>
                 {
                     Get<ComboBox>(d, "cboPower").SelectedItem = "HIGH";
                     Get<TextBox>(d, "txtName").Text = "Hiram";
                     Get<TextBox>(d, "txtFile").Text = file;
+                    // Return in the Soapbox is the box's own key (a new line) and does not write the file.
+                    TextBox soapbox = Get<TextBox>(d, "txtSoapbox");
+                    soapbox.Focus();
+                    d.BeginInvoke((Action)(() =>
+                    {
+                        Message enter = Message.Create(soapbox.Handle, 0x100, (IntPtr)Keys.Enter, IntPtr.Zero);
+                        newLine = !soapbox.PreProcessMessage(ref enter) && !File.Exists(file);
+                    }));
                 }, "btnWrite_Click"));
+                Assert.True(newLine, "Return in the Soapbox wrote the file");
                 string[] lines = File.ReadAllLines(file);
                 Assert.Contains("CATEGORY-POWER: HIGH", lines);
                 Assert.Contains("NAME: Hiram", lines);
@@ -339,6 +349,13 @@ namespace ZalleDor.Tests
                 Run(() => list.Close());
                 Assert.Equal(2, rows.Length);
                 Assert.Contains(rows, r => r.StartsWith("Testland|NA|") && r.Contains("T9Y"));
+
+                // A download that is not a country file keeps the one there.
+                File.WriteAllText(Path.Combine(shared, "bad.dat"), "not a country file");
+                MainWorker.CountryFileURL = "http://127.0.0.1:" + port + "/bad.dat";
+                Click(form, "mnuDownloadCountryFiles_Click");
+                Assert.Contains("Testland", File.ReadAllText(MainWorker.userPathSettings.Replace('\\', '/') + "/cty.dat"));
+                Assert.Equal(2, CountryList.countryCounterUnique);
             }
             finally
             {

@@ -74,6 +74,11 @@ namespace ZalleDor.Tests
                 Log(f, "K1A#C", "FN42");
                 Assert.Contains("characters that a call sign can't have", Text(f, "lblDialogue"));
                 Assert.Equal(3, Rows(f, 4).Length);
+
+                // Reset Points works each contact's points out again from the grids, as logging does.
+                Answer(("Are You Sure?", Result(DialogResult.Yes)));
+                ProgramHost.Click(f, "resetPointsForCurrentContestToolStripMenuItem_Click");
+                Assert.Equal(new[] { "1", "13", "2" }, Rows(f, 42));
             }
             finally
             {
@@ -107,6 +112,9 @@ namespace ZalleDor.Tests
                 Assert.Contains("W1AW is a duplicate", Text(f, "lblDialogue"));
                 Assert.Equal("", Text(f, "txtEntryCall"));
                 Assert.Single(Rows(f, 4));
+                // Tab from the worked call: the warning stays red.
+                ProgramHost.Run(() => { Ctl<TextBox>(f, "txtEntryGrid").Focus(); Ctl<TextBox>(f, "txtEntryCall").Text = "W1AW"; f.txtEntryCall_Leave(null, EventArgs.Empty); });
+                Assert.Equal(System.Drawing.Color.Red, ProgramHost.Run(() => Ctl<Label>(f, "lblDialogue").BackColor));
 
                 ProgramHost.Click(f, "allowDuplicatesToolStripMenuItem_Click");
                 Log(f, "W1AW", "FN31");
@@ -226,11 +234,15 @@ namespace ZalleDor.Tests
                 {
                     Label l = d.Controls.OfType<Label>().First();
                     whole = l.Text.Contains("WILL BE DELETED") && TextRenderer.MeasureText(l.Text, l.Font, new System.Drawing.Size(l.Width, 0), TextFormatFlags.WordBreak).Height <= l.Height;
-                    Type("3")(d);
+                    Result(DialogResult.Cancel)(d);
                 }));
                 ProgramHost.Click(f, "btnDelete_Click");
-                Assert.Equal(new[] { "1" }, Rows(f, 0));
+                // Cancel on the Reset Counter prompt leaves the numbers as they are.
+                Assert.Equal(new[] { "2" }, Rows(f, 0));
                 Assert.True(whole, "prompt cut");
+                Answer(("Reset Counter", Type("3")));
+                ProgramHost.Click(f, "resetCounterToolStripMenuItem_Click");
+                Assert.Equal(new[] { "1" }, Rows(f, 0));
 
                 Answer(("Copy Successful", Result(DialogResult.OK)));
                 ProgramHost.Click(f, "copyListedItemsToClipboardToolStripMenuItem_Click");

@@ -109,6 +109,13 @@ namespace ZalleDor.Tests
                     ProgramHost.Click(display, "btnSend_Click");
                     string mesg = peer.Next("<BOR><MESG>");
                     Assert.Contains("<TO>MULT2</TO><FROM>RUN1</FROM><MSGTXT>QSY to 80</MSGTXT>", mesg);
+
+                    // A change of logging method asks for a restart, and the status shown after it keeps saying so.
+                    ProgramHost.Run(() => ProgramHost.Get<CheckBox>(display, "chkTCPLogging").Checked = true);
+                    ProgramHost.Click(display, "btnSave_Click");
+                    DateTime until = DateTime.Now.AddSeconds(1);
+                    ProgramHost.Pump(() => DateTime.Now > until);
+                    Assert.Contains("Restart the program", ProgramHost.Run(() => ProgramHost.Get<Label>(display, "lblStatus").Text));
                 }
             }
             finally { Stop(form); }

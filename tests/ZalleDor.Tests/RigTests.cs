@@ -47,9 +47,18 @@ namespace ZalleDor.Tests
                 // Settings > Rig Interface: the stand-in rig on its port.
                 ProgramHost.Click(form, "mnuShowRigInterface_Click");
                 frmRigInterface dialog = ProgramHost.Get<frmRigInterface>(form, "formRigInterface");
+                // A wrong port: its message stays while the status timer runs.
                 ProgramHost.Run(() =>
                 {
                     ProgramHost.Get<ComboBox>(dialog, "cboRig1").SelectedItem = "Kenwood";
+                    ProgramHost.Get<ComboBox>(dialog, "cboPort1").Text = link + "-none";
+                });
+                ProgramHost.Click(dialog, "btnOpen_Click");
+                DateTime until = DateTime.Now.AddSeconds(1);
+                ProgramHost.Pump(() => DateTime.Now > until);
+                Assert.StartsWith("The rig does not answer", ProgramHost.Run(() => ProgramHost.Get<Label>(dialog, "lblStatus").Text));
+                ProgramHost.Run(() =>
+                {
                     ProgramHost.Get<ComboBox>(dialog, "cboPort1").Text = link;
                     ProgramHost.Get<NumericUpDown>(dialog, "numPolling").Value = 200;
                 });

@@ -82,6 +82,7 @@ namespace ZalleDor.Tests
             try
             {
                 ProgramHost.Click(form, "refreshRateToolStripMenuItem_Click");
+                ProgramHost.Run(() => ProgramHost.Get<ListView>(form, "listView1").Columns[4].Width = 161);
             }
             finally
             {
@@ -94,6 +95,8 @@ namespace ZalleDor.Tests
             try
             {
                 Assert.Equal(30000, ProgramHost.Run(() => ProgramHost.Get<Timer>(again, "fileTimer").Interval));
+                // The column keeps the width it had at exit.
+                Assert.Equal(161, ProgramHost.Run(() => ProgramHost.Get<ListView>(again, "listView1").Columns[4].Width));
             }
             finally
             {

@@ -71,10 +71,13 @@ namespace ZalleDor.Tests
                     ProgramHost.Call(form, "UpdateScoreLabels");
 
                     // Settings > Web Upload Contest Status: the stand-in, every minute, on; Upload Now, then OK.
-                    string result = null;
+                    string result = null, bad = null;
                     ProgramHost.Answer = d =>
                     {
                         if (!(d is frmWebContestUploaderOther)) return false;
+                        ProgramHost.Get<TextBox>(d, "txtURL").Text = "notaurl";
+                        ProgramHost.Press(d, "btnUploadNow_Click");
+                        bad = ProgramHost.Get<Label>(d, "lblResult").Text;
                         ProgramHost.Get<TextBox>(d, "txtURL").Text = server.Url;
                         ProgramHost.Get<TextBox>(d, "txtCall").Text = "W1AW";
                         ProgramHost.Get<NumericUpDown>(d, "numInterval").Value = 1;
@@ -87,6 +90,9 @@ namespace ZalleDor.Tests
                     ProgramHost.Click(form, "webUploadContestStatusToolStripMenuItem_Click");
                     ProgramHost.Answer = null;
                     Assert.StartsWith("Uploaded", result);
+                    // An address that is not an http(s) URL fails and writes no file.
+                    Assert.StartsWith("Upload failed", bad);
+                    Assert.False(File.Exists("notaurl"));
 
                     string now1 = server.Next(5000);
                     Assert.NotNull(now1);
