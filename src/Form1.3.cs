@@ -581,7 +581,7 @@ namespace ZalleDor
                 if (!MainWorker.AllowDuplicates)
                 {
                     ClearLocalAllEntryTextBoxes();
-                    txtEntryCall.Focus();
+                    BeginInvoke((Action)(() => txtEntryCall.Focus()));
 
                 }
                 return 1;

@@ -33,6 +33,7 @@ namespace ZalleDor
             // qrz" matches PSE and "NEEDED" matches NEED.
             string comments = dx.dxComments.ToUpper();
             string returnval = "";
+            OtherMultiplierLists.ColorSectionsSpotted(this, comments);
             if (comments.IndexOf("NEED") > -1 || comments.IndexOf("SPOT") > -1 || 
                 comments.IndexOf("POST") > -1 || comments.IndexOf("PSE") > -1 ||
                 comments.IndexOf("PLEASE") > -1)

@@ -565,7 +565,7 @@ namespace ZalleDor
 
             if (!Variables.RecordRST || (txtEntryRSTR.Text.Length > 0 && Variables.LeapOverRSTFields))
             {
-                System.Windows.Forms.SendKeys.Send("{tab}");
+                SelectNextControl(txtEntryRSTR, true, true, true, true);
                 return;
             }
             if (txtEntryRSTR.Text.Length == 0)
@@ -584,7 +584,7 @@ namespace ZalleDor
                 }
                 if (Variables.LeapOverRSTFields)
                 {
-                    System.Windows.Forms.SendKeys.Send("{tab}");
+                    SelectNextControl(txtEntryRSTR, true, true, true, true);
                 }
             }
             if (txtEntryRSTS.TextLength == 0)
@@ -608,7 +608,7 @@ namespace ZalleDor
         {
             if (!Variables.RecordRST || (txtEntryRSTS.Text.Length > 0 && Variables.LeapOverRSTFields))
             {
-                System.Windows.Forms.SendKeys.Send("{tab}");
+                SelectNextControl(txtEntryRSTS, true, true, true, true);
                 return;
             }
             if (txtEntryRSTS.Text.Length == 0)
@@ -627,7 +627,7 @@ namespace ZalleDor
                 }
                 if (Variables.LeapOverRSTFields)
                 {
-                    System.Windows.Forms.SendKeys.Send("{tab}");
+                    SelectNextControl(txtEntryRSTS, true, true, true, true);
                 }
             }
         }

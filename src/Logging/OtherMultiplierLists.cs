@@ -119,6 +119,18 @@ namespace ZalleDor
             }
         }
 
+        /// <summary>Colours the labels of the grids not yet worked that a spot's comment names as needed spots.</summary>
+        public static void ColorSectionsSpotted(Form f, string comments)
+        {
+            for (int n = 0; n < LabelCount(); n++)
+            {
+                if (StringFunctions.InStringSpaceBeginningEndCheck(comments.ToUpper(), MainWorker.lblSecAbbr[n]) && !IsWorked(MainWorker.lblSecAbbr[n]))
+                {
+                    SetForeColor(f, MainWorker.lblSecCtl[n], Variables.MultiplierColorNeededSpot);
+                }
+            }
+        }
+
         public static int TotalMultipliers()
         {
             return AllLists().Sum(l => l.Count);
@@ -132,10 +144,14 @@ namespace ZalleDor
 
         /// <summary>
         ///     The points a contact is worth, as logging gives them: 1, plus 1 for each whole 500 km between the
-        ///     contact's grid and the station's grid.
+        ///     contact's grid and the station's grid (just 1 when the contact has no valid grid).
         /// </summary>
         public static double ScoreContact(string grid, string userGrid)
         {
+            if (!GridFunctions.IsValidGrid(GridOfFour(grid)))
+            {
+                return 1;
+            }
             double km = MainWorker.CalculateDistance(GridFunctions.ConvertGridToLatitude(grid), GridFunctions.ConvertGridToLongitude(grid),
                 GridFunctions.ConvertGridToLatitude(userGrid), GridFunctions.ConvertGridToLongitude(userGrid)) * 1.609344;
             return 1 + (int)km / 500;

@@ -106,6 +106,7 @@ namespace ZalleDor
             }
             else
             {
+                Status = "Connecting to " + ServerName + ":" + ServerPort + "...";
                 new Thread(ConnectToServer) { IsBackground = true, Name = "Network client" }.Start();
             }
         }

@@ -84,9 +84,7 @@ namespace ZalleDor
             chkNetworkEnabled.Checked = NetworkBandAndChat.NetworkFunctionsEnabled;
             MainWorker.SaveSettings();
             nbac.StartService();
-            lblStatus.Text = !NetworkBandAndChat.NetworkFunctionsEnabled ? "Network functions are off."
-                : radClient.Checked ? "Connecting to " + NetworkBandAndChat.ServerName + ":" + port + "..."
-                : nbac.Status;
+            lblStatus.Text = !NetworkBandAndChat.NetworkFunctionsEnabled ? "Network functions are off." : nbac.Status;
             if (loggingChanged)
             {
                 restartNote = "  Restart the program for the new logging method to take effect.";

@@ -37,6 +37,10 @@ namespace ZalleDor
             Variables.DXListForecolor = ColorFromString(prefs.GetUserPerferences("DXListForecolor", ""));
             Variables.DXListBackcolor = ColorFromString(prefs.GetUserPerferences("DXListBackcolor", ""));
             Variables.MultiplierColorNeededSpot = ColorFromString(prefs.GetUserPerferences("MultiplierColorNeededSpot", ""));
+            if (Variables.MultiplierColorNeededSpot.IsEmpty)
+            {
+                Variables.MultiplierColorNeededSpot = Color.Blue;
+            }
             Variables.MultiplierColorRemaining = ColorFromString(prefs.GetUserPerferences("MultiplierColorRemaining", ""));
 
             // MainListFont stays null until a colour scheme has been saved once.

@@ -276,6 +276,37 @@ namespace ZalleDor.Tests
         }
 
         [Fact]
+        public void ASpottedGridNotYetWorkedTakesTheNeededSpotColourAndHoverShowsTheSpot()
+        {
+            Form1 form = Start();
+            try
+            {
+                string[] grids = Run(() => MainWorker.lblSecAbbr.Take(2).ToArray());
+                Label needed = MainWorker.lblSecCtl[0], worked = MainWorker.lblSecCtl[1];
+                Run(() => { Get<TextBox>(form, "txtEntryCall").Text = "K2AA"; Get<TextBox>(form, "txtEntryGrid").Text = grids[1]; });
+                Call(form, "txtEntryGrid_KeyPress", Get<TextBox>(form, "txtEntryGrid"), new KeyPressEventArgs('\r'));
+                Pump(() => worked.ForeColor == OtherMultiplierLists.WorkedGridColor);
+                Run(() =>
+                {
+                    form.TCPDataHasArrived(SpotLine("K1TTT", "1826.5", "K1XYZ", grids[0]));
+                    form.TCPDataHasArrived(SpotLine("K1TTT", "1829.5", "W2DEF", grids[1]));
+                });
+                Assert.Equal(new[] { Variables.MultiplierColorNeededSpot, OtherMultiplierLists.WorkedGridColor }, Run(() => new[] { needed.ForeColor, worked.ForeColor }));
+                Assert.NotEqual(Run(() => MainWorker.lblSecCtl[2].ForeColor), Variables.MultiplierColorNeededSpot);
+
+                Call(form, "SectionMouseHover", needed, EventArgs.Empty);
+                Assert.Equal("K1XYZ: " + grids[0] + " on 1.8265!", Run(() => Get<Label>(form, "lblPossibleDuplicates").Text));
+                Call(form, "SectionMouseHover", worked, EventArgs.Empty);
+                Assert.StartsWith(grids[1] + "   QSOs: 1", Run(() => Get<Label>(form, "lblPossibleDuplicates").Text));
+            }
+            finally
+            {
+                QSOList.QSOlist.RemoveAll(q => q.fldCall == "K2AA");
+                Close(form);
+            }
+        }
+
+        [Fact]
         public void ShowDXLinesAreReadLikeDXDeSpots()
         {
             string line = "  1825.0  G3ABC       18-Dec-2026 1047Z  cq test                     <K1TTT>";

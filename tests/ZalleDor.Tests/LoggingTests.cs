@@ -28,6 +28,21 @@ namespace ZalleDor.Tests
             ProgramHost.Pump(() => !Ctl<BackgroundWorker>(f, "backgroundWorker1").IsBusy && !f.accessingDatabase);
         }
 
+        /// <summary>Types the call, presses Tab in the call box as the keyboard does, and gives the box that then has the cursor.</summary>
+        private static string TabFrom(Form1 f, string call)
+        {
+            ProgramHost.Run(() => { Ctl<TextBox>(f, "txtEntryCall").Focus(); Ctl<TextBox>(f, "txtEntryCall").Text = call; });
+            return Tab(f);
+        }
+
+        private static string Tab(Form1 f) => ProgramHost.Run(() =>
+        {
+            Message tab = Message.Create(f.ActiveControl.Handle, 0x100, (IntPtr)Keys.Tab, IntPtr.Zero);
+            f.ActiveControl.PreProcessMessage(ref tab);
+            Application.DoEvents();
+            return f.ActiveControl.Name;
+        });
+
         private static string[] Rows(Form1 f, int column) => ProgramHost.Run(() => Ctl<ListView>(f, "listView1").Items.Cast<ListViewItem>().Select(i => i.SubItems[column].Text).ToArray());
 
         /// <summary>Answers the next modal windows whose caption holds the text, in turn.</summary>
@@ -75,10 +90,13 @@ namespace ZalleDor.Tests
                 Assert.Contains("characters that a call sign can't have", Text(f, "lblDialogue"));
                 Assert.Equal(3, Rows(f, 4).Length);
 
-                // Reset Points works each contact's points out again from the grids, as logging does.
+                // Reset Points works each contact's points out again from the grids, as logging does; one with no grid gets 1.
+                ProgramHost.Run(() => Ctl<TextBox>(f, "txtEntryCall").Clear());
+                AccessDatabaseManager.InsertRecord(MainWorker.userPathFile, Qso(0, "N0GRD", "", 0));
+                ProgramHost.Click(f, "fileTimer_Tick");
                 Answer(("Are You Sure?", Result(DialogResult.Yes)));
                 ProgramHost.Click(f, "resetPointsForCurrentContestToolStripMenuItem_Click");
-                Assert.Equal(new[] { "1", "13", "2" }, Rows(f, 42));
+                Assert.Equal(new[] { "1", "13", "2", "1" }, Rows(f, 42));
             }
             finally
             {
@@ -87,8 +105,8 @@ namespace ZalleDor.Tests
             Form1 again = Start(newHome: false);
             try
             {
-                Assert.Equal(new[] { "W1AW", "DL1ABC", "VE3XYZ" }, Rows(again, 4));
-                Assert.Equal("16", Text(again, "lblQSO2"));
+                Assert.Equal(new[] { "W1AW", "DL1ABC", "VE3XYZ", "N0GRD" }, Rows(again, 4));
+                Assert.Equal("17", Text(again, "lblQSO2"));
             }
             finally
             {
@@ -112,8 +130,8 @@ namespace ZalleDor.Tests
                 Assert.Contains("W1AW is a duplicate", Text(f, "lblDialogue"));
                 Assert.Equal("", Text(f, "txtEntryCall"));
                 Assert.Single(Rows(f, 4));
-                // Tab from the worked call: the warning stays red.
-                ProgramHost.Run(() => { Ctl<TextBox>(f, "txtEntryGrid").Focus(); Ctl<TextBox>(f, "txtEntryCall").Text = "W1AW"; f.txtEntryCall_Leave(null, EventArgs.Empty); });
+                // Tab from the worked call: the warning stays red and the cursor stays in the call box.
+                Assert.Equal("txtEntryCall", TabFrom(f, "W1AW"));
                 Assert.Equal(System.Drawing.Color.Red, ProgramHost.Run(() => Ctl<Label>(f, "lblDialogue").BackColor));
 
                 ProgramHost.Click(f, "allowDuplicatesToolStripMenuItem_Click");
@@ -294,7 +312,15 @@ namespace ZalleDor.Tests
             {
                 Answer(("CW RST Default", Type("579")));
                 ProgramHost.Click(f, "cWToolStripMenuItem_Click");
+                // RST not recorded: Tab from the call skips Rec.
+                Assert.Equal("txtEntryGrid", TabFrom(f, "W1AW"));
+                Assert.Equal("", Text(f, "txtEntryRSTR"));
+                // Recorded, and leapt over: the defaults are filled in, Tab from the call goes to Grid and Tab from Grid passes Snt.
                 ProgramHost.Click(f, "recordRSTToolStripMenuItem_Click");
+                ProgramHost.Click(f, "leapOverRSTFieldToolStripMenuItem_Click");
+                Assert.Equal("txtEntryGrid", TabFrom(f, "W1AW"));
+                Assert.Equal("txtEntryCall", Tab(f));
+                Assert.Equal(new[] { "579", "579" }, new[] { Text(f, "txtEntryRSTR"), Text(f, "txtEntryRSTS") });
             }
             finally
             {

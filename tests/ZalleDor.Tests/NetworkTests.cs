@@ -116,6 +116,13 @@ namespace ZalleDor.Tests
                     DateTime until = DateTime.Now.AddSeconds(1);
                     ProgramHost.Pump(() => DateTime.Now > until);
                     Assert.Contains("Restart the program", ProgramHost.Run(() => ProgramHost.Get<Label>(display, "lblStatus").Text));
+
+                    // Switched to client with nothing listening on the port: the status says it is connecting.
+                    ProgramHost.Run(() => ProgramHost.Get<RadioButton>(display, "radClient").Checked = true);
+                    ProgramHost.Click(display, "btnSave_Click");
+                    until = DateTime.Now.AddSeconds(1);
+                    ProgramHost.Pump(() => DateTime.Now > until);
+                    Assert.StartsWith("Connecting to 127.0.0.1:" + port + "...", ProgramHost.Run(() => ProgramHost.Get<Label>(display, "lblStatus").Text));
                 }
             }
             finally { Stop(form); }
