@@ -122,9 +122,10 @@ namespace ZalleDor
         /// <summary>Colours the labels of the grids not yet worked that a spot's comment names as needed spots.</summary>
         public static void ColorSectionsSpotted(Form f, string comments)
         {
+            comments = comments.ToUpper();
             for (int n = 0; n < LabelCount(); n++)
             {
-                if (StringFunctions.InStringSpaceBeginningEndCheck(comments.ToUpper(), MainWorker.lblSecAbbr[n]) && !IsWorked(MainWorker.lblSecAbbr[n]))
+                if (StringFunctions.InStringSpaceBeginningEndCheck(comments, MainWorker.lblSecAbbr[n]) && !IsWorked(MainWorker.lblSecAbbr[n]))
                 {
                     SetForeColor(f, MainWorker.lblSecCtl[n], Variables.MultiplierColorNeededSpot);
                 }
