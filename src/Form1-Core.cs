@@ -373,9 +373,13 @@ namespace ZalleDor
                         else { MainWorker.LastLoadedPrimaryKey = 0; MainWorker.LastLoadedPrimaryKeyNumberIncrement = 0; }
 
                         // Scores are reduced using the mode and points of the removed record, not
-                        // recomputed from the list.
-                        MainWorker.ReduceScoreTotalsForPartialUpdateFromFile(temp.fldModeContest);
-                        MainWorker.TotalContactPoints -= temp.fldPoints;
+                        // recomputed from the list. A key that is not in the list (a repeated or
+                        // late delete) removes nothing and reduces nothing.
+                        if (index > -1)
+                        {
+                            MainWorker.ReduceScoreTotalsForPartialUpdateFromFile(temp.fldModeContest);
+                            MainWorker.TotalContactPoints -= temp.fldPoints;
+                        }
                         UpdateMultiplierListsOnLoad();
                         ColorSectionsWorkedOnLoad();
                         UpdateScoreLabels();
@@ -528,7 +532,6 @@ namespace ZalleDor
             if (frequency.Length > 0 && !txtEntryFrequency.Text.Equals(frequency)) { FormFunctions.SetTextToControl(this, txtEntryFrequency, frequency); }
             if (RigInterface.ReturnMode && mode.Length > 0 && !txtEntryMode.Text.Equals(mode)) { FormFunctions.SetTextToControl(this, txtEntryMode, mode); }
             string band = BandSectionStateLookup.BandFromFrequency(frequency);
-            FormFunctions.SetTextToControl(this, txtEntryBand, Variables.currentBand);
             // Band change actions run only when the frequency maps to a band that differs from the
             // current one.
             if (band.Length > 0 && !band.Equals(Variables.currentBand))
@@ -537,6 +540,7 @@ namespace ZalleDor
                 mnuBandChangeActions();
                 mnuBandCheckOnStartup();
             }
+            FormFunctions.SetTextToControl(this, txtEntryBand, Variables.currentBand);
             if (RigInterface.ReturnMode && mode.Length > 0)
             {
                 // Modes are compared by category, so a change between two modes in the same

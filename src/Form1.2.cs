@@ -2,6 +2,7 @@ using ZalleDor;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -173,7 +174,7 @@ namespace ZalleDor
             listView1.Columns[53].DisplayIndex = 4;
             listView1.Columns[23].DisplayIndex = 5;
             listView1.Columns[17].DisplayIndex = 6;
-            listView1.Columns[33].DisplayIndex = 63;//Prefix to End
+            listView1.Columns[45].DisplayIndex = 63;//Prefix to End
 
             //Align Columns
             listView1.Columns[3].TextAlign = HorizontalAlignment.Right;
@@ -650,13 +651,13 @@ namespace ZalleDor
 
                         if (!PostContestMode)
                         {
-                            q.fldDateStr = dt.ToString("yyyy/MM/dd");
+                            q.fldDateStr = dt.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture);
                             q.fldTimeOnStr = lblTimeUTC.Text;
                         }
                         else
                         {
                             DateTime dt1 = Convert.ToDateTime(txtEntryDate.Text);
-                            q.fldDateStr = dt1.ToString("yyyy/MM/dd");
+                            q.fldDateStr = dt1.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture);
                             q.fldTimeOnStr = txtEntryTimeOn.Text;
                         }
 

@@ -18,8 +18,8 @@ namespace ZalleDor
                     !MainWorker.ListingNow && !this.btnDelete.Visible)
                 {
                     fileTimer.Enabled = false;
-                    MainWorker.ListCallsInMainList(this, this.listView1, -1);
-                    fileTimer.Enabled = true;
+                    try { MainWorker.ListCallsInMainList(this, this.listView1, -1); }
+                    finally { fileTimer.Enabled = true; }
                 }
 
                 if (this.TrackOperatingTime)

@@ -421,6 +421,8 @@ namespace ZalleDor
                 catch (Exception ex)
                 {
                     MainWorker.userPathFile = savedlastPath;
+                    // A zero counter makes the next file check reload the previous log in full.
+                    MainWorker.CCounter = 0;
                     MessageBox.Show(ex.Message + "\r\n\r\nError opening file.");
                 }
             }
@@ -547,7 +549,8 @@ namespace ZalleDor
             }
             catch
             {
-                //Do nothing
+                // A failed reload is tried again on the next tick.
+                fileTimer.Enabled = true;
             }
         }
 

@@ -770,7 +770,8 @@ MainWorker.userPathFile + ".\r\n\r\nOnce executed, this function can not be undo
         /// Adds the record passed as e.Argument and increments both counters. It then compares the
         /// primary key assigned here with the number the file holds for the same call, date and
         /// time. For example, with key 120, a lookup of 118 gives "Open" and 121 gives "Update". An
-        /// exception is swallowed, so e.Result may never be set.
+        /// exception before the record is saved is passed on as e.Result, for RunWorkerCompleted to
+        /// show; one after it leaves the result as it is.
         /// </summary>
         private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -797,19 +798,21 @@ MainWorker.userPathFile + ".\r\n\r\nOnce executed, this function can not be undo
                 }
                 MainWorker.PostEnterProcessing(this, txtEntryCall, this.txtEntryFrequency);
             }
-            catch { }
+            catch (Exception ex) { e.Result = e.Result ?? ex; }
         }
         /// <summary>
         /// "None" only re-enables the timer and clears accessingDatabase. Any other result,
-        /// including null left by a failed DoWork, reloads the log, "Open" by a full open and
-        /// everything else by UpdateLogFile, and then rebuilds multipliers, colors, scores and the
-        /// list.
+        /// including the error of a failed DoWork, which is shown first, reloads the log, "Open"
+        /// by a full open and everything else by UpdateLogFile, and then rebuilds multipliers,
+        /// colors, scores and the list. A failed reload is shown and left to the next file check,
+        /// and the timer and accessingDatabase are reset in every case.
         /// </summary>
         private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             try
             {
                 string result = e.Result as string;
+                if (e.Result is Exception) { MessageBox.Show(((Exception)e.Result).Message + "\r\n\r\nError saving " + LastEnteredCall + " to the log file."); }
                 if (result == "None")
                 {
                     fileTimer.Enabled = true;
@@ -828,10 +831,18 @@ MainWorker.userPathFile + ".\r\n\r\nOnce executed, this function can not be undo
                 ColorSectionsWorkedOnLoad();
                 UpdateScoreLabels();
                 MainWorker.ListCallsInMainList(this, this.listView1, -1);
+            }
+            catch (Exception ex)
+            {
+                // The list may now differ from the file: a zero counter makes the next file check reload it in full.
+                MainWorker.CCounter = 0;
+                MessageBox.Show(ex.Message + "\r\n\r\nError reloading the log file.");
+            }
+            finally
+            {
                 fileTimer.Enabled = true;
                 accessingDatabase = false;
             }
-            catch { }
         }
         private void listView1_MouseDown(object sender, MouseEventArgs e)
         {

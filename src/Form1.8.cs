@@ -511,6 +511,7 @@ namespace ZalleDor
         {
             var formAPI = new frmN3FJPTCP();
             formAPI.ShowDialog();
+            formAPI.Dispose();
         }
 
         private void historyFileToolStripMenuItem_Click(object sender, EventArgs e)

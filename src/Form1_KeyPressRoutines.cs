@@ -73,7 +73,8 @@ namespace ZalleDor
                 if (e.KeyChar == 13)
                 {
                     var newForm = new frmModeOverride(lblDialogue, lblRecentContacts);
-                    newForm.ShowDialog();                    
+                    newForm.ShowDialog();
+                    newForm.Dispose();
                 }
 
                 if (e.KeyChar == 18)

@@ -31,7 +31,7 @@ namespace ZalleDor
                         List<string> cdata = StringFunctions.ParseCommaDelimitedData(l);
 
                         ct.Call = cdata[0];
-                        ct.Description = cdata[1];
+                        ct.Description = cdata.Count > 1 ? cdata[1] : "";
 
                         WatchListRecords.WatchlistRecords.Add(ct);
 

@@ -97,6 +97,15 @@ namespace ZalleDor.Tests
                 Answer(("Are You Sure?", Result(DialogResult.Yes)));
                 ProgramHost.Click(f, "resetPointsForCurrentContestToolStripMenuItem_Click");
                 Assert.Equal(new[] { "1", "13", "2", "1" }, Rows(f, 42));
+
+                // With the log file moved away the save fails and says so; once it is back, the next contact is logged.
+                string file = MainWorker.userPathFile;
+                ProgramHost.Run(() => { AccessDatabaseManager.CloseMDBConnection(); File.Move(file, file + ".away"); });
+                Log(f, "N1NEW", "FN32");
+                Assert.Contains(ProgramHost.Cancelled, m => m.Contains("Error saving N1NEW to the log file."));
+                ProgramHost.Run(() => { AccessDatabaseManager.CloseMDBConnection(); File.Delete(file); File.Move(file + ".away", file); });
+                Log(f, "K2NEW", "FN32");
+                Assert.Equal(5, MainWorker.CheckQSOCount(file));
             }
             finally
             {
@@ -105,8 +114,8 @@ namespace ZalleDor.Tests
             Form1 again = Start(newHome: false);
             try
             {
-                Assert.Equal(new[] { "W1AW", "DL1ABC", "VE3XYZ", "N0GRD" }, Rows(again, 4));
-                Assert.Equal("17", Text(again, "lblQSO2"));
+                Assert.Equal(new[] { "W1AW", "DL1ABC", "VE3XYZ", "N0GRD", "K2NEW" }, Rows(again, 4));
+                Assert.Equal("18", Text(again, "lblQSO2"));
             }
             finally
             {

@@ -173,6 +173,11 @@ namespace ZalleDor.Tests
                     ProgramHost.Pump(() => QSOList.QSOlist.Count == 1 && QSOList.QSOlist[0].fldCall == "K1ABD");
                     Assert.Equal(new[] { "K1ABD" }, ProgramHost.Run(() =>
                         AccessDatabaseManager.Query(file, "select * from tblContacts").Select(q => q.fldCall).ToArray()));
+                    // A repeated delete removes nothing more, and the log keeps being checked.
+                    peer.Send(Ntwk("DELETE", "2"));
+                    peer.Next("<BOR><NTWK>");
+                    ProgramHost.Pump(() => ProgramHost.Get<Timer>(form, "fileTimer").Enabled && ProgramHost.Get<Timer>(form, "tmrTCPCheckRequest").Enabled);
+                    Assert.Equal(1, ProgramHost.Run(() => MainWorker.CWContactCount));
 
                     // A client that asks for the log gets CLEAR, one GET per record, then LIST.
                     peer.Send("<BOR><NTWK><OPEN>");
