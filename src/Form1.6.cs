@@ -815,8 +815,6 @@ MainWorker.userPathFile + ".\r\n\r\nOnce executed, this function can not be undo
                 if (e.Result is Exception) { MessageBox.Show(((Exception)e.Result).Message + "\r\n\r\nError saving " + LastEnteredCall + " to the log file."); }
                 if (result == "None")
                 {
-                    fileTimer.Enabled = true;
-                    accessingDatabase = false;
                     return;
                 }
                 if (result == "Open")
