@@ -22,7 +22,7 @@ namespace ZalleDor
             if (txtEntryCall.TextLength > 0)
             {
                 if (Variables.ListPreviousMatchesOnCallTab)
-                    DupeCheck.ListPrevousContacts(txtEntryCall.Text, this.listView1);
+                    DupeCheck.ListPreviousContacts(txtEntryCall.Text, this.listView1);
 
                 if (Variables.FillFieldsWhenTabbingFromCall == true)
                     FillFieldsWhenTabbingFromCallField();
@@ -62,7 +62,7 @@ namespace ZalleDor
             SystemSounds.Asterisk.Play();
             DialogResult result = InputBox.Display("Call Sign Search", "Please enter any part of the call sign you are searching for such as the suffix, prefix or whole call.  All partial matches will be returned.", ref q);
             if (result != DialogResult.Cancel && q.Length > 0)
-                DupeCheck.ListPrevousContactsIncludingPartials(q.ToUpper(), this.listView1);
+                DupeCheck.ListPreviousContactsIncludingPartials(q.ToUpper(), this.listView1);
             fileTimer.Enabled = true;
             txtEntryCall.Focus();
         }

@@ -14,7 +14,7 @@ namespace ZalleDor
                 prefs.LoadSettingsFile(MainWorker.userPathSettings + "\\MainListColumnOrder.xml");
                 for (int i = 0; i < this.listView1.Columns.Count; i++)
                 {
-                    string sNum = prefs.GetUserPerferences(this.listView1.Columns[i].Text, "");
+                    string sNum = prefs.GetUserPreferences(this.listView1.Columns[i].Text, "");
                     if (sNum.Length > 0)
                     {
                         int num2 = 0;
@@ -60,7 +60,7 @@ namespace ZalleDor
                 prefs.LoadSettingsFile(MainWorker.userPathSettings + "\\MainListColumnWidth.xml");
                 for (int i = 0; i < this.listView1.Columns.Count; i++)
                 {
-                    string sNum = prefs.GetUserPerferences(this.listView1.Columns[i].Text, "");
+                    string sNum = prefs.GetUserPreferences(this.listView1.Columns[i].Text, "");
                     if (sNum.Length > 0)
                     {
                         int num2 = 0;

@@ -415,7 +415,7 @@ namespace ZalleDor
                     // The edit/delete stamp is read from the newly opened file, so later
                     // CheckForEditDeleteUpdate tests in fileTimer_Tick work from this file rather
                     // than the previous one.
-                    MainWorker.GetEditDeleteDateFromFileAttibute(MainWorker.userPathFile);
+                    MainWorker.GetEditDeleteDateFromFileAttribute(MainWorker.userPathFile);
                     TellTCPClientsAboutFileChange();
                 }
                 catch (Exception ex)

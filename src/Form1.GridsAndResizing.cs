@@ -434,7 +434,7 @@ namespace ZalleDor
             var frmSCPSet = new frmSuperCPSettings();
             frmSCPSet.ShowDialog();
 
-            if (SuperCheckPartial.currentlyShowingForm == false && SuperCheckPartial.SCPEnabled && SuperCheckPartial.showResultsOnSeperateForm)
+            if (SuperCheckPartial.currentlyShowingForm == false && SuperCheckPartial.SCPEnabled && SuperCheckPartial.showResultsOnSeparateForm)
             {
                 var frmSCPTemp = new frmSCP(txtEntryCall) { Owner = this };
                 frmSCPTemp.Show();
@@ -558,7 +558,7 @@ namespace ZalleDor
 
         private void lblOperatingTime_Click(object sender, EventArgs e)
         {
-            MainWorker.UpdateOpTimeClockToRobotQuestion();
+            MainWorker.UpdateOpTimeClockFromQuestion();
             UpdateTotalOperatingTime();
             txtEntryCall.Focus();
         }
@@ -687,7 +687,7 @@ namespace ZalleDor
 
             if (Variables.userFormSize == 1)
             {
-                FormResize.ScaleDownFontToContrlSize(menuStrip1);
+                FormResize.ScaleDownFontToControlSize(menuStrip1);
             }
         }
 

@@ -279,7 +279,7 @@ namespace ZalleDor
             TuneToLastSpotAfterLblSectionClick(sec.Text);
         }
 
-        private void PopulaterMasterSectionList()
+        private void PopulateMasterSectionList()
         {
             LookupSectionAbbreviation[1] = "CT";
             LookupSectionName[1] = "Connecticut";
@@ -539,7 +539,7 @@ namespace ZalleDor
                 SuperCheckPartial.LoadSettings();
                 if (SuperCheckPartial.SCPEnabled)
                     SuperCheckPartial.OpenSCPFile();
-                if (SuperCheckPartial.SCPEnabled && SuperCheckPartial.showResultsOnSeperateForm)
+                if (SuperCheckPartial.SCPEnabled && SuperCheckPartial.showResultsOnSeparateForm)
                 {
                     frmSCP myfrmSCP = new frmSCP(this.txtEntryCall);
                     myfrmSCP.Owner = this;

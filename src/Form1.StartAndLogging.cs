@@ -282,8 +282,8 @@ namespace ZalleDor
             }
 
             //Get things ready if needed to display the DX Spotting List
-            ResizeDXSpotting.f = this;
-            ResizeDXSpotting.c = lvDXSpot;
+            ResizeDXSpotting.MainForm = this;
+            ResizeDXSpotting.SpotList = lvDXSpot;
             if (telnetWorker.TelnetEnabled())
             {
                 ResizeDXSpotting.ResizeForDXSpotting();
@@ -346,7 +346,7 @@ namespace ZalleDor
 
             AssignLabelsAndEventsOnLoad();
 
-            PopulaterMasterSectionList();
+            PopulateMasterSectionList();
 
             SetToolTips();
 

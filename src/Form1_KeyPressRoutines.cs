@@ -535,7 +535,7 @@ namespace ZalleDor
                 {
                     if (e.KeyData != Keys.F1 && e.KeyData != Keys.F2 && e.KeyData != Keys.F3 && e.KeyData != Keys.F4 && e.KeyData != Keys.F5 && e.KeyData != Keys.F6 && e.KeyData != Keys.F7 && e.KeyData != Keys.F8 && e.KeyData != Keys.F9 && e.KeyData != Keys.F10 && e.KeyData != Keys.F11 && e.KeyData != Keys.F12)
                     {
-                        PhoneWaves.NAudioStop();                    
+                        PhoneWaves.AudioStop();                    
                     }
                     // Marks Esc so the following KeyPress for the same key is consumed and does
                     // not also reset the entry.

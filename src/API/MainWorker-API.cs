@@ -5,11 +5,11 @@ namespace ZalleDor
         static partial void LoadSettingsAPI(UserPreferencesGeneric prefs)
         {
             int value;
-            Variables.N3FJPTCPEnabled = prefs.GetUserPerferences("APIEnabled", "False") == "True";
-            N3FJPTCP.Port = int.TryParse(prefs.GetUserPerferences("APIPort", "10501"), out value) ? value : 10501;
-            N3FJPTCP.SendKeypressValues = int.TryParse(prefs.GetUserPerferences("APISendKeypressValues", "0"), out value) ? value : 0;
-            N3FJPAPIClient.ServerAddress = prefs.GetUserPerferences("APIClientAddress", "127.0.0.1");
-            N3FJPAPIClient.ServerPort = int.TryParse(prefs.GetUserPerferences("APIClientPort", "10502"), out value) ? value : 10502;
+            Variables.N3FJPTCPEnabled = prefs.GetUserPreferences("APIEnabled", "False") == "True";
+            N3FJPTCP.Port = int.TryParse(prefs.GetUserPreferences("APIPort", "10501"), out value) ? value : 10501;
+            N3FJPTCP.SendKeypressValues = int.TryParse(prefs.GetUserPreferences("APISendKeypressValues", "0"), out value) ? value : 0;
+            N3FJPAPIClient.ServerAddress = prefs.GetUserPreferences("APIClientAddress", "127.0.0.1");
+            N3FJPAPIClient.ServerPort = int.TryParse(prefs.GetUserPreferences("APIClientPort", "10502"), out value) ? value : 10502;
         }
 
         static partial void SaveSettingsAPI(UserPreferencesGeneric prefs)

@@ -51,8 +51,8 @@ namespace ZalleDor
             UserPreferencesGeneric prefs = new UserPreferencesGeneric();
             prefs.LoadSettingsFile(xmlPath);
             int x, y, width, height;
-            if (!int.TryParse(prefs.GetUserPerferences("Left", ""), out x) || !int.TryParse(prefs.GetUserPerferences("Top", ""), out y)
-                || !int.TryParse(prefs.GetUserPerferences("Width", ""), out width) || !int.TryParse(prefs.GetUserPerferences("Height", ""), out height)
+            if (!int.TryParse(prefs.GetUserPreferences("Left", ""), out x) || !int.TryParse(prefs.GetUserPreferences("Top", ""), out y)
+                || !int.TryParse(prefs.GetUserPreferences("Width", ""), out width) || !int.TryParse(prefs.GetUserPreferences("Height", ""), out height)
                 || !OnAScreen(new Rectangle(x, y, width, height)))
             {
                 return false;
@@ -140,7 +140,7 @@ namespace ZalleDor
         }
 
         /// <summary>Makes the control's font smaller until its content fits its width.</summary>
-        public static void ScaleDownFontToContrlSize(Control c)
+        public static void ScaleDownFontToControlSize(Control c)
         {
             while (c.Font.Size > 6 && c.PreferredSize.Width > c.Width)
             {

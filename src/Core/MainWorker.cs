@@ -105,15 +105,15 @@ namespace ZalleDor
 
         private static void LoadSettingsCore(UserPreferencesGeneric prefs)
         {
-            userPathFile = prefs.GetUserPerferences("LogFile", userPathSettings + "\\LogData.mdb");
-            int.TryParse(prefs.GetUserPerferences("RefreshRate", "15000"), out RefreshRate);
-            double.TryParse(prefs.GetUserPerferences("FormSize", "1"), NumberStyles.Float, CultureInfo.InvariantCulture, out Variables.userFormSize);
-            int.TryParse(prefs.GetUserPerferences("FormLocationX", "0"), out Variables.FormLocationX);
-            int.TryParse(prefs.GetUserPerferences("FormLocationY", "0"), out Variables.FormLocationY);
-            int.TryParse(prefs.GetUserPerferences("FormWidth", "0"), out Variables.FormWidth);
-            int.TryParse(prefs.GetUserPerferences("FormHeight", "0"), out Variables.FormHeight);
-            int.TryParse(prefs.GetUserPerferences("ContestSecondsElapsed", "0"), out ContestSecondsElapsed);
-            Variables.RegistrationCall = prefs.GetUserPerferences("RegistrationCall", "");
+            userPathFile = prefs.GetUserPreferences("LogFile", userPathSettings + "\\LogData.mdb");
+            int.TryParse(prefs.GetUserPreferences("RefreshRate", "15000"), out RefreshRate);
+            double.TryParse(prefs.GetUserPreferences("FormSize", "1"), NumberStyles.Float, CultureInfo.InvariantCulture, out Variables.userFormSize);
+            int.TryParse(prefs.GetUserPreferences("FormLocationX", "0"), out Variables.FormLocationX);
+            int.TryParse(prefs.GetUserPreferences("FormLocationY", "0"), out Variables.FormLocationY);
+            int.TryParse(prefs.GetUserPreferences("FormWidth", "0"), out Variables.FormWidth);
+            int.TryParse(prefs.GetUserPreferences("FormHeight", "0"), out Variables.FormHeight);
+            int.TryParse(prefs.GetUserPreferences("ContestSecondsElapsed", "0"), out ContestSecondsElapsed);
+            Variables.RegistrationCall = prefs.GetUserPreferences("RegistrationCall", "");
             Variables.ResetFormWidthandHeight = false;
         }
 
@@ -139,7 +139,7 @@ namespace ZalleDor
             CCounter = records.Count;
             LastLoadedPrimaryKey = records.Count > 0 ? records[records.Count - 1].fldPrimaryKey : 0;
             LastLoadedPrimaryKeyNumberIncrement = LastLoadedPrimaryKey;
-            GetEditDeleteDateFromFileAttibute(path);
+            GetEditDeleteDateFromFileAttribute(path);
             ScoreTotalsRefreshFromRam();
         }
 
@@ -200,7 +200,7 @@ namespace ZalleDor
             File.WriteAllText(path + EditDeleteStampExtension, LastEditDeleteWriteDateString);
         }
 
-        public static void GetEditDeleteDateFromFileAttibute(string path)
+        public static void GetEditDeleteDateFromFileAttribute(string path)
         {
             LastEditDeleteWriteDateString = ReadEditDeleteStamp(path);
         }

@@ -31,7 +31,7 @@ namespace ZalleDor
                 .Save(xmlPath);
         }
 
-        public string GetUserPerferences(string key, string defaultValue)
+        public string GetUserPreferences(string key, string defaultValue)
         {
             string value;
             return preferences.TryGetValue(key, out value) ? value : defaultValue;

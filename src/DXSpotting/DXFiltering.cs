@@ -111,12 +111,12 @@ namespace ZalleDor
                 // The view shows the newest spot at row 0, so list index j is row Count-1-j.
                 int row = DXSpotsList.DXSpotslist.Count - 1 - j;
                 DXSpotsList.DXSpotslist.RemoveAt(j);
-                ListView lv = ResizeDXSpotting.c;
+                ListView lv = ResizeDXSpotting.SpotList;
                 if (lv != null && row < lv.Items.Count)
                 {
-                    if (ResizeDXSpotting.f != null)
+                    if (ResizeDXSpotting.MainForm != null)
                     {
-                        FormFunctions.SetRemoveTextListViewItem(ResizeDXSpotting.f, lv, row);
+                        FormFunctions.SetRemoveTextListViewItem(ResizeDXSpotting.MainForm, lv, row);
                     }
                     else
                     {

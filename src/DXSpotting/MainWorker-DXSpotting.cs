@@ -12,11 +12,11 @@ namespace ZalleDor
         static partial void LoadSettingsDXSpotting(UserPreferencesGeneric prefs)
         {
             clsTelnet.Enabled = ReadDXBool(prefs, "DXTelnetEnabled", false);
-            clsTelnet.Host = prefs.GetUserPerferences("DXTelnetHost", "127.0.0.1");
+            clsTelnet.Host = prefs.GetUserPreferences("DXTelnetHost", "127.0.0.1");
             int port;
-            clsTelnet.Port = int.TryParse(prefs.GetUserPerferences("DXTelnetPort", "7300"), out port) ? port : 7300;
-            clsTelnet.LoginCall = prefs.GetUserPerferences("DXTelnetLoginCall", "");
-            clsTelnet.DataSource = prefs.GetUserPerferences("DXDataSource", "0") == "1" ? 1 : 0;
+            clsTelnet.Port = int.TryParse(prefs.GetUserPreferences("DXTelnetPort", "7300"), out port) ? port : 7300;
+            clsTelnet.LoginCall = prefs.GetUserPreferences("DXTelnetLoginCall", "");
+            clsTelnet.DataSource = prefs.GetUserPreferences("DXDataSource", "0") == "1" ? 1 : 0;
             clsTelnet.KeepAlive = ReadDXBool(prefs, "DXTelnetKeepAlive", false);
             clsTelnet.ShowAF = ReadDXBool(prefs, "DXDisplayAF", true);
             clsTelnet.ShowAS = ReadDXBool(prefs, "DXDisplayAS", true);
@@ -53,7 +53,7 @@ namespace ZalleDor
         private static bool ReadDXBool(UserPreferencesGeneric prefs, string key, bool defaultValue)
         {
             bool value;
-            return bool.TryParse(prefs.GetUserPerferences(key, defaultValue.ToString()), out value) ? value : defaultValue;
+            return bool.TryParse(prefs.GetUserPreferences(key, defaultValue.ToString()), out value) ? value : defaultValue;
         }
 
         /// <summary>

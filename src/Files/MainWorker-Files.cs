@@ -31,30 +31,30 @@ namespace ZalleDor
 
         static partial void LoadSettingsFiles(UserPreferencesGeneric prefs)
         {
-            CountryFileURL = prefs.GetUserPerferences("CountryFileURL", DefaultCountryFileURL);
+            CountryFileURL = prefs.GetUserPreferences("CountryFileURL", DefaultCountryFileURL);
 
-            Backup.BackupEnabled = prefs.GetUserPerferences("BackupEnabled", "False") == "True";
+            Backup.BackupEnabled = prefs.GetUserPreferences("BackupEnabled", "False") == "True";
             int minutes;
-            Backup.BackupIntervalMinutes = int.TryParse(prefs.GetUserPerferences("BackupIntervalMinutes", "10"), out minutes) && minutes > 0 ? minutes : 10;
-            Backup.BackupOnCloseEnabled = prefs.GetUserPerferences("BackupOnClose", "False") == "True";
-            Backup.BackupFolder = prefs.GetUserPerferences("BackupFolder", "");
+            Backup.BackupIntervalMinutes = int.TryParse(prefs.GetUserPreferences("BackupIntervalMinutes", "10"), out minutes) && minutes > 0 ? minutes : 10;
+            Backup.BackupOnCloseEnabled = prefs.GetUserPreferences("BackupOnClose", "False") == "True";
+            Backup.BackupFolder = prefs.GetUserPreferences("BackupFolder", "");
 
-            CabrilloCategoryOperator = prefs.GetUserPerferences("CabrilloCategoryOperator", CabrilloCategoryOperator);
-            CabrilloCategoryAssisted = prefs.GetUserPerferences("CabrilloCategoryAssisted", CabrilloCategoryAssisted);
-            CabrilloCategoryPower = prefs.GetUserPerferences("CabrilloCategoryPower", CabrilloCategoryPower);
-            CabrilloCategoryStation = prefs.GetUserPerferences("CabrilloCategoryStation", CabrilloCategoryStation);
-            CabrilloCategoryTransmitter = prefs.GetUserPerferences("CabrilloCategoryTransmitter", CabrilloCategoryTransmitter);
-            CabrilloName = prefs.GetUserPerferences("CabrilloName", "");
-            CabrilloAddress = prefs.GetUserPerferences("CabrilloAddress", "");
-            CabrilloCity = prefs.GetUserPerferences("CabrilloCity", "");
-            CabrilloStateProvince = prefs.GetUserPerferences("CabrilloStateProvince", "");
-            CabrilloPostalCode = prefs.GetUserPerferences("CabrilloPostalCode", "");
-            CabrilloCountry = prefs.GetUserPerferences("CabrilloCountry", "");
-            CabrilloEmail = prefs.GetUserPerferences("CabrilloEmail", "");
-            CabrilloClub = prefs.GetUserPerferences("CabrilloClub", "");
-            CabrilloOperators = prefs.GetUserPerferences("CabrilloOperators", "");
-            CabrilloSoapbox = prefs.GetUserPerferences("CabrilloSoapbox", "");
-            CabrilloFolder = prefs.GetUserPerferences("CabrilloFolder", "");
+            CabrilloCategoryOperator = prefs.GetUserPreferences("CabrilloCategoryOperator", CabrilloCategoryOperator);
+            CabrilloCategoryAssisted = prefs.GetUserPreferences("CabrilloCategoryAssisted", CabrilloCategoryAssisted);
+            CabrilloCategoryPower = prefs.GetUserPreferences("CabrilloCategoryPower", CabrilloCategoryPower);
+            CabrilloCategoryStation = prefs.GetUserPreferences("CabrilloCategoryStation", CabrilloCategoryStation);
+            CabrilloCategoryTransmitter = prefs.GetUserPreferences("CabrilloCategoryTransmitter", CabrilloCategoryTransmitter);
+            CabrilloName = prefs.GetUserPreferences("CabrilloName", "");
+            CabrilloAddress = prefs.GetUserPreferences("CabrilloAddress", "");
+            CabrilloCity = prefs.GetUserPreferences("CabrilloCity", "");
+            CabrilloStateProvince = prefs.GetUserPreferences("CabrilloStateProvince", "");
+            CabrilloPostalCode = prefs.GetUserPreferences("CabrilloPostalCode", "");
+            CabrilloCountry = prefs.GetUserPreferences("CabrilloCountry", "");
+            CabrilloEmail = prefs.GetUserPreferences("CabrilloEmail", "");
+            CabrilloClub = prefs.GetUserPreferences("CabrilloClub", "");
+            CabrilloOperators = prefs.GetUserPreferences("CabrilloOperators", "");
+            CabrilloSoapbox = prefs.GetUserPreferences("CabrilloSoapbox", "");
+            CabrilloFolder = prefs.GetUserPreferences("CabrilloFolder", "");
 
             Backup.StartBackupTimer();
         }

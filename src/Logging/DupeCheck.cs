@@ -53,14 +53,14 @@ namespace ZalleDor
         }
 
         /// <summary>Shows in the list only the earlier contacts with this call.</summary>
-        public static void ListPrevousContacts(string call, ListView lv)
+        public static void ListPreviousContacts(string call, ListView lv)
         {
             string key = (call ?? "").Trim().ToUpper();
             ShowRecords(lv, r => DupeKey(r) == key);
         }
 
         /// <summary>Shows in the list the earlier contacts whose call holds the text anywhere.</summary>
-        public static void ListPrevousContactsIncludingPartials(string partialCall, ListView lv)
+        public static void ListPreviousContactsIncludingPartials(string partialCall, ListView lv)
         {
             string part = (partialCall ?? "").Trim().ToUpper();
             ShowRecords(lv, r => part.Length > 0 && DupeKey(r).Contains(part));

@@ -15,16 +15,16 @@ namespace ZalleDor
 
         static partial void LoadSettingsLogging(UserPreferencesGeneric prefs)
         {
-            Variables.ListPreviousMatchesOnCallTab = prefs.GetUserPerferences("ListPreviousMatchesOnCallTab", "False") == "True";
-            Variables.FillFieldsWhenTabbingFromCall = prefs.GetUserPerferences("FillFieldsWhenTabbingFromCall", "False") == "True";
-            Variables.LeapOverRSTFields = prefs.GetUserPerferences("LeapOverRSTFields", "False") == "True";
-            Variables.RecordRST = prefs.GetUserPerferences("RecordRST", "False") == "True";
-            Variables.RSTDefaultCW = prefs.GetUserPerferences("RSTDefaultCW", "599");
-            Variables.RSTDefaultPH = prefs.GetUserPerferences("RSTDefaultPH", "59");
-            Variables.RSTDefaultDIG = prefs.GetUserPerferences("RSTDefaultDIG", "599");
-            Variables.BearingAsCompassPoint = prefs.GetUserPerferences("BearingAsCompassPoint", "False") == "True";
-            Variables.PlayAudioAlertWhenMyCallSpotted = prefs.GetUserPerferences("PlayAudioAlertWhenMyCallSpotted", "False") == "True";
-            AllowDuplicates = prefs.GetUserPerferences("AllowDuplicates", "False") == "True";
+            Variables.ListPreviousMatchesOnCallTab = prefs.GetUserPreferences("ListPreviousMatchesOnCallTab", "False") == "True";
+            Variables.FillFieldsWhenTabbingFromCall = prefs.GetUserPreferences("FillFieldsWhenTabbingFromCall", "False") == "True";
+            Variables.LeapOverRSTFields = prefs.GetUserPreferences("LeapOverRSTFields", "False") == "True";
+            Variables.RecordRST = prefs.GetUserPreferences("RecordRST", "False") == "True";
+            Variables.RSTDefaultCW = prefs.GetUserPreferences("RSTDefaultCW", "599");
+            Variables.RSTDefaultPH = prefs.GetUserPreferences("RSTDefaultPH", "59");
+            Variables.RSTDefaultDIG = prefs.GetUserPreferences("RSTDefaultDIG", "599");
+            Variables.BearingAsCompassPoint = prefs.GetUserPreferences("BearingAsCompassPoint", "False") == "True";
+            Variables.PlayAudioAlertWhenMyCallSpotted = prefs.GetUserPreferences("PlayAudioAlertWhenMyCallSpotted", "False") == "True";
+            AllowDuplicates = prefs.GetUserPreferences("AllowDuplicates", "False") == "True";
             CountryList.OpenCountryFile();
         }
 
@@ -313,7 +313,7 @@ namespace ZalleDor
         }
 
         /// <summary>Asks the operator for the operating time (hh:mm:ss) and sets the op-time clock to it.</summary>
-        public static void UpdateOpTimeClockToRobotQuestion()
+        public static void UpdateOpTimeClockFromQuestion()
         {
             string value = StringFunctions.FormatElapsedTime(new TimeSpan(0, 0, ContestSecondsElapsed));
             if (InputBox.Display("Operating Time", "Please enter your total operating time so far as hours:minutes:seconds, such as 05:30:00.", ref value) != DialogResult.OK)

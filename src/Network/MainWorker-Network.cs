@@ -6,13 +6,13 @@ namespace ZalleDor
     {
         static partial void LoadSettingsNetwork(UserPreferencesGeneric prefs)
         {
-            NetworkBandAndChat.NetworkFunctionsEnabled = prefs.GetUserPerferences("NetworkFunctionsEnabled", "False") == "True";
-            NetworkBandAndChat.thisClientName = prefs.GetUserPerferences("NetworkThisClientName", Dns.GetHostName());
-            NetworkBandAndChat.ServerName = prefs.GetUserPerferences("NetworkServerName", "127.0.0.1");
+            NetworkBandAndChat.NetworkFunctionsEnabled = prefs.GetUserPreferences("NetworkFunctionsEnabled", "False") == "True";
+            NetworkBandAndChat.thisClientName = prefs.GetUserPreferences("NetworkThisClientName", Dns.GetHostName());
+            NetworkBandAndChat.ServerName = prefs.GetUserPreferences("NetworkServerName", "127.0.0.1");
             int port;
-            NetworkBandAndChat.ServerPort = int.TryParse(prefs.GetUserPerferences("NetworkServerPort", "10500"), out port) ? port : 10500;
-            NetworkLogging.TCPNetworkLogging = prefs.GetUserPerferences("TCPNetworkLogging", "False") == "True";
-            NetworkLogging.TCPNetworkClient = prefs.GetUserPerferences("TCPNetworkClient", "False") == "True";
+            NetworkBandAndChat.ServerPort = int.TryParse(prefs.GetUserPreferences("NetworkServerPort", "10500"), out port) ? port : 10500;
+            NetworkLogging.TCPNetworkLogging = prefs.GetUserPreferences("TCPNetworkLogging", "False") == "True";
+            NetworkLogging.TCPNetworkClient = prefs.GetUserPreferences("TCPNetworkClient", "False") == "True";
         }
 
         static partial void SaveSettingsNetwork(UserPreferencesGeneric prefs)

@@ -24,14 +24,14 @@ namespace ZalleDor
 
         static partial void LoadSettingsRig(UserPreferencesGeneric prefs)
         {
-            RigInterface.RigName = prefs.GetUserPerferences("RigName", "None");
-            RigInterface.RigPort = prefs.GetUserPerferences("RigPort", "");
+            RigInterface.RigName = prefs.GetUserPreferences("RigName", "None");
+            RigInterface.RigPort = prefs.GetUserPreferences("RigPort", "");
             RigInterface.RigBaud = ReadIntRig(prefs, "RigBaud", 9600);
             RigInterface.PollingInterval = ReadIntRig(prefs, "RigPollingInterval", 500);
-            RigInterface.ReturnMode = prefs.GetUserPerferences("RigReturnMode", "True") == "True";
-            RigInterface.ChangeRigWhenChangingBandFromSoftware = prefs.GetUserPerferences("RigChangeWithBand", "False") == "True";
-            RigInterface.Rig2Name = prefs.GetUserPerferences("Rig2Name", "None");
-            RigInterface.Rig2Port = prefs.GetUserPerferences("Rig2Port", "");
+            RigInterface.ReturnMode = prefs.GetUserPreferences("RigReturnMode", "True") == "True";
+            RigInterface.ChangeRigWhenChangingBandFromSoftware = prefs.GetUserPreferences("RigChangeWithBand", "False") == "True";
+            RigInterface.Rig2Name = prefs.GetUserPreferences("Rig2Name", "None");
+            RigInterface.Rig2Port = prefs.GetUserPreferences("Rig2Port", "");
             RigInterface.Rig2Baud = ReadIntRig(prefs, "Rig2Baud", 9600);
         }
 
@@ -51,7 +51,7 @@ namespace ZalleDor
         private static int ReadIntRig(UserPreferencesGeneric prefs, string key, int defaultValue)
         {
             int value;
-            return int.TryParse(prefs.GetUserPerferences(key, defaultValue.ToString()), out value) ? value : defaultValue;
+            return int.TryParse(prefs.GetUserPreferences(key, defaultValue.ToString()), out value) ? value : defaultValue;
         }
     }
 }

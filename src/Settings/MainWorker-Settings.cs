@@ -15,40 +15,40 @@ namespace ZalleDor
 
         static partial void LoadSettingsSettings(UserPreferencesGeneric prefs)
         {
-            Variables.userCall = prefs.GetUserPerferences("userCall", "");
-            Variables.userGrid = prefs.GetUserPerferences("userGrid", "");
+            Variables.userCall = prefs.GetUserPreferences("userCall", "");
+            Variables.userGrid = prefs.GetUserPreferences("userGrid", "");
             Variables.userLatitude = GridFunctions.ConvertGridToLatitude(Variables.userGrid);
             Variables.userLongitude = GridFunctions.ConvertGridToLongitude(Variables.userGrid);
-            Variables.userInitials = prefs.GetUserPerferences("userInitials", "");
-            Variables.userOperator = prefs.GetUserPerferences("userOperator", "");
-            Variables.userOther1 = prefs.GetUserPerferences("userOther1", "");
-            Variables.userTransmitterID = prefs.GetUserPerferences("userTransmitterID", "");
-            Variables.userShowSettingsFormOnStartup = prefs.GetUserPerferences("userShowSettingsFormOnStartup", "False") == "True";
+            Variables.userInitials = prefs.GetUserPreferences("userInitials", "");
+            Variables.userOperator = prefs.GetUserPreferences("userOperator", "");
+            Variables.userOther1 = prefs.GetUserPreferences("userOther1", "");
+            Variables.userTransmitterID = prefs.GetUserPreferences("userTransmitterID", "");
+            Variables.userShowSettingsFormOnStartup = prefs.GetUserPreferences("userShowSettingsFormOnStartup", "False") == "True";
 
-            Variables.FormColor = ColorFromString(prefs.GetUserPerferences("FormColor", ""));
-            Variables.FormForeColor = ColorFromString(prefs.GetUserPerferences("FormForeColor", ""));
-            Variables.LabelBackColor = ColorFromString(prefs.GetUserPerferences("LabelBackColor", ""));
-            Variables.LabelForeColor = ColorFromString(prefs.GetUserPerferences("LabelForeColor", ""));
-            Variables.ActiveTextBoxBackColor = ColorFromString(prefs.GetUserPerferences("ActiveTextBoxBackColor", ""));
-            Variables.TextBoxBackColor = ColorFromString(prefs.GetUserPerferences("TextBoxBackColor", ""));
-            Variables.TextBoxForeColor = ColorFromString(prefs.GetUserPerferences("TextBoxForeColor", ""));
-            Variables.MainListForecolor = ColorFromString(prefs.GetUserPerferences("MainListForecolor", ""));
-            Variables.MainListBackcolor = ColorFromString(prefs.GetUserPerferences("MainListBackcolor", ""));
-            Variables.DXListForecolor = ColorFromString(prefs.GetUserPerferences("DXListForecolor", ""));
-            Variables.DXListBackcolor = ColorFromString(prefs.GetUserPerferences("DXListBackcolor", ""));
-            Variables.MultiplierColorNeededSpot = ColorFromString(prefs.GetUserPerferences("MultiplierColorNeededSpot", ""));
+            Variables.FormColor = ColorFromString(prefs.GetUserPreferences("FormColor", ""));
+            Variables.FormForeColor = ColorFromString(prefs.GetUserPreferences("FormForeColor", ""));
+            Variables.LabelBackColor = ColorFromString(prefs.GetUserPreferences("LabelBackColor", ""));
+            Variables.LabelForeColor = ColorFromString(prefs.GetUserPreferences("LabelForeColor", ""));
+            Variables.ActiveTextBoxBackColor = ColorFromString(prefs.GetUserPreferences("ActiveTextBoxBackColor", ""));
+            Variables.TextBoxBackColor = ColorFromString(prefs.GetUserPreferences("TextBoxBackColor", ""));
+            Variables.TextBoxForeColor = ColorFromString(prefs.GetUserPreferences("TextBoxForeColor", ""));
+            Variables.MainListForecolor = ColorFromString(prefs.GetUserPreferences("MainListForecolor", ""));
+            Variables.MainListBackcolor = ColorFromString(prefs.GetUserPreferences("MainListBackcolor", ""));
+            Variables.DXListForecolor = ColorFromString(prefs.GetUserPreferences("DXListForecolor", ""));
+            Variables.DXListBackcolor = ColorFromString(prefs.GetUserPreferences("DXListBackcolor", ""));
+            Variables.MultiplierColorNeededSpot = ColorFromString(prefs.GetUserPreferences("MultiplierColorNeededSpot", ""));
             if (Variables.MultiplierColorNeededSpot.IsEmpty)
             {
                 Variables.MultiplierColorNeededSpot = Color.Blue;
             }
-            Variables.MultiplierColorRemaining = ColorFromString(prefs.GetUserPerferences("MultiplierColorRemaining", ""));
+            Variables.MultiplierColorRemaining = ColorFromString(prefs.GetUserPreferences("MultiplierColorRemaining", ""));
 
             // MainListFont stays null until a colour scheme has been saved once.
-            Variables.MainListFont = FontFromString(prefs.GetUserPerferences("MainListFont", ""));
-            Variables.DXListFont = FontFromString(prefs.GetUserPerferences("DXListFont", ""));
-            Variables.FormFont = FontFromString(prefs.GetUserPerferences("FormFont", ""));
-            Variables.LabelFont = FontFromString(prefs.GetUserPerferences("LabelFont", ""));
-            Variables.TextBoxFont = FontFromString(prefs.GetUserPerferences("TextBoxFont", ""));
+            Variables.MainListFont = FontFromString(prefs.GetUserPreferences("MainListFont", ""));
+            Variables.DXListFont = FontFromString(prefs.GetUserPreferences("DXListFont", ""));
+            Variables.FormFont = FontFromString(prefs.GetUserPreferences("FormFont", ""));
+            Variables.LabelFont = FontFromString(prefs.GetUserPreferences("LabelFont", ""));
+            Variables.TextBoxFont = FontFromString(prefs.GetUserPreferences("TextBoxFont", ""));
         }
 
         static partial void SaveSettingsSettings(UserPreferencesGeneric prefs)

@@ -27,27 +27,27 @@ namespace ZalleDor
         /// <summary>CW and phone keying settings; keying, ports and messages are off/empty until set.</summary>
         static partial void LoadSettingsTransmit(UserPreferencesGeneric prefs)
         {
-            CW.KeyingOption = Convert.ToInt32(prefs.GetUserPerferences("CWKeyingOption", "0"), CultureInfo.InvariantCulture);
-            CW.comPortName = TransmitPortOrNull(prefs.GetUserPerferences("CWComPort", ""));
-            CW.WordsPerMinute = Convert.ToInt32(prefs.GetUserPerferences("CWWordsPerMinute", "20"), CultureInfo.InvariantCulture);
-            CW.RepeatDelay = Convert.ToDouble(prefs.GetUserPerferences("CWRepeatDelay", "0"), CultureInfo.InvariantCulture);
-            CW.ShowMiniOnStartup = prefs.GetUserPerferences("CWShowMiniOnStartup", "False") == "True";
-            CW.F1String = prefs.GetUserPerferences("CWF1", "");
-            CW.F2String = prefs.GetUserPerferences("CWF2", "");
-            CW.F3String = prefs.GetUserPerferences("CWF3", "");
-            CW.F4String = prefs.GetUserPerferences("CWF4", "");
-            CW.F5String = prefs.GetUserPerferences("CWF5", "");
-            CW.F6String = prefs.GetUserPerferences("CWF6", "");
-            CW.F7String = prefs.GetUserPerferences("CWF7", "");
-            CW.F8String = prefs.GetUserPerferences("CWF8", "");
-            CW.F9String = prefs.GetUserPerferences("CWF9", "");
-            CW.F10String = prefs.GetUserPerferences("CWF10", "");
-            CW.F11String = prefs.GetUserPerferences("CWF11", "");
-            PhoneWaves.comPortName = TransmitPortOrNull(prefs.GetUserPerferences("PhonePTTPort", ""));
-            PhoneWaves.RepeatDelay = Convert.ToDouble(prefs.GetUserPerferences("PhoneRepeatDelay", "0"), CultureInfo.InvariantCulture);
+            CW.KeyingOption = Convert.ToInt32(prefs.GetUserPreferences("CWKeyingOption", "0"), CultureInfo.InvariantCulture);
+            CW.comPortName = TransmitPortOrNull(prefs.GetUserPreferences("CWComPort", ""));
+            CW.WordsPerMinute = Convert.ToInt32(prefs.GetUserPreferences("CWWordsPerMinute", "20"), CultureInfo.InvariantCulture);
+            CW.RepeatDelay = Convert.ToDouble(prefs.GetUserPreferences("CWRepeatDelay", "0"), CultureInfo.InvariantCulture);
+            CW.ShowMiniOnStartup = prefs.GetUserPreferences("CWShowMiniOnStartup", "False") == "True";
+            CW.F1String = prefs.GetUserPreferences("CWF1", "");
+            CW.F2String = prefs.GetUserPreferences("CWF2", "");
+            CW.F3String = prefs.GetUserPreferences("CWF3", "");
+            CW.F4String = prefs.GetUserPreferences("CWF4", "");
+            CW.F5String = prefs.GetUserPreferences("CWF5", "");
+            CW.F6String = prefs.GetUserPreferences("CWF6", "");
+            CW.F7String = prefs.GetUserPreferences("CWF7", "");
+            CW.F8String = prefs.GetUserPreferences("CWF8", "");
+            CW.F9String = prefs.GetUserPreferences("CWF9", "");
+            CW.F10String = prefs.GetUserPreferences("CWF10", "");
+            CW.F11String = prefs.GetUserPreferences("CWF11", "");
+            PhoneWaves.comPortName = TransmitPortOrNull(prefs.GetUserPreferences("PhonePTTPort", ""));
+            PhoneWaves.RepeatDelay = Convert.ToDouble(prefs.GetUserPreferences("PhoneRepeatDelay", "0"), CultureInfo.InvariantCulture);
             for (int i = 0; i < PhoneWaves.SoundFiles.Length; i++)
             {
-                PhoneWaves.SoundFiles[i] = prefs.GetUserPerferences("PhoneF" + (i + 1), "");
+                PhoneWaves.SoundFiles[i] = prefs.GetUserPreferences("PhoneF" + (i + 1), "");
             }
         }
 

@@ -40,7 +40,7 @@ namespace ZalleDor
         }
 
         /// <summary>Stops the playing (and the repeats) and lets the PTT go.</summary>
-        public static void NAudioStop()
+        public static void AudioStop()
         {
             lock (playLock)
             {
@@ -68,7 +68,7 @@ namespace ZalleDor
             {
                 return;
             }
-            NAudioStop();
+            AudioStop();
             if (!File.Exists(file))
             {
                 ShowText(smallDialogue, "Sound file not found: " + file);

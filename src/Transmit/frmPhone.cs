@@ -36,7 +36,7 @@ namespace ZalleDor
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            PhoneWaves.NAudioStop();
+            PhoneWaves.AudioStop();
             PhoneWaves.ClosePort();
             for (int i = 0; i < fileBoxes.Length; i++)
             {

@@ -13,7 +13,7 @@ namespace ZalleDor
     public static class SuperCheckPartial
     {
         public static bool SCPEnabled;
-        public static bool showResultsOnSeperateForm;
+        public static bool showResultsOnSeparateForm;
         public static bool currentlyShowingForm;
         /// <summary>The call database file; empty means the one shipped in the Shared folder.</summary>
         public static string SCPFilePath = "";
@@ -44,9 +44,9 @@ namespace ZalleDor
 
         public static void LoadSettings(UserPreferencesGeneric prefs)
         {
-            SCPEnabled = prefs.GetUserPerferences("SCPEnabled", "False") == "True";
-            showResultsOnSeperateForm = prefs.GetUserPerferences("SCPShowResultsOnSeparateForm", "False") == "True";
-            SCPFilePath = prefs.GetUserPerferences("SCPFilePath", "");
+            SCPEnabled = prefs.GetUserPreferences("SCPEnabled", "False") == "True";
+            showResultsOnSeparateForm = prefs.GetUserPreferences("SCPShowResultsOnSeparateForm", "False") == "True";
+            SCPFilePath = prefs.GetUserPreferences("SCPFilePath", "");
         }
 
         /// <summary>Reads the call database; a missing file leaves it empty.</summary>
@@ -95,7 +95,7 @@ namespace ZalleDor
         /// </summary>
         public static void ListPartials(string call, RichTextBox results, Label possibleDupes, bool anyPortion, Label caption, Color backColor)
         {
-            if (!SCPEnabled || showResultsOnSeperateForm)
+            if (!SCPEnabled || showResultsOnSeparateForm)
             {
                 if (results.Visible)
                 {

@@ -11,7 +11,7 @@ namespace ZalleDor
         {
             InitializeComponent();
             chkEnabled.Checked = SuperCheckPartial.SCPEnabled;
-            chkSeparateForm.Checked = SuperCheckPartial.showResultsOnSeperateForm;
+            chkSeparateForm.Checked = SuperCheckPartial.showResultsOnSeparateForm;
             txtFile.Text = SuperCheckPartial.FilePath;
             ShowCount();
         }
@@ -36,7 +36,7 @@ namespace ZalleDor
             string shipped = MainWorker.userPathShared + "\\" + SuperCheckPartial.DefaultFileName;
             SuperCheckPartial.SCPFilePath = file == shipped ? "" : file;
             SuperCheckPartial.SCPEnabled = chkEnabled.Checked;
-            SuperCheckPartial.showResultsOnSeperateForm = chkSeparateForm.Checked;
+            SuperCheckPartial.showResultsOnSeparateForm = chkSeparateForm.Checked;
             MainWorker.SaveSettings();
 
             if (SuperCheckPartial.SCPEnabled)
@@ -45,7 +45,7 @@ namespace ZalleDor
                 if (SuperCheckPartial.Count == 0)
                     MessageBox.Show(this, "No calls were found in " + SuperCheckPartial.FilePath + ".", "Super Check Partial", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
-            if (!SuperCheckPartial.SCPEnabled || !SuperCheckPartial.showResultsOnSeperateForm)
+            if (!SuperCheckPartial.SCPEnabled || !SuperCheckPartial.showResultsOnSeparateForm)
             {
                 foreach (frmSCP open in Application.OpenForms.OfType<frmSCP>().ToList())
                     open.Close();

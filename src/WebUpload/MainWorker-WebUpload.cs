@@ -4,13 +4,13 @@ namespace ZalleDor
     {
         static partial void LoadSettingsWebUpload(UserPreferencesGeneric prefs)
         {
-            WebContestStatusUploader.UploadEnabled = prefs.GetUserPerferences("WebUploadEnabled", "False") == "True";
-            WebContestStatusUploader.ServerURL = prefs.GetUserPerferences("WebUploadURL", "http://127.0.0.1:8808/upload");
-            WebContestStatusUploader.UserName = prefs.GetUserPerferences("WebUploadUser", "");
-            WebContestStatusUploader.StationCall = prefs.GetUserPerferences("WebUploadCall", "");
-            WebContestStatusUploader.ContestName = prefs.GetUserPerferences("WebUploadContest", "Stew Perry");
+            WebContestStatusUploader.UploadEnabled = prefs.GetUserPreferences("WebUploadEnabled", "False") == "True";
+            WebContestStatusUploader.ServerURL = prefs.GetUserPreferences("WebUploadURL", "http://127.0.0.1:8808/upload");
+            WebContestStatusUploader.UserName = prefs.GetUserPreferences("WebUploadUser", "");
+            WebContestStatusUploader.StationCall = prefs.GetUserPreferences("WebUploadCall", "");
+            WebContestStatusUploader.ContestName = prefs.GetUserPreferences("WebUploadContest", "Stew Perry");
             int minutes;
-            WebContestStatusUploader.IntervalMinutes = int.TryParse(prefs.GetUserPerferences("WebUploadInterval", "5"), out minutes) && minutes > 0 ? minutes : 5;
+            WebContestStatusUploader.IntervalMinutes = int.TryParse(prefs.GetUserPreferences("WebUploadInterval", "5"), out minutes) && minutes > 0 ? minutes : 5;
         }
 
         static partial void SaveSettingsWebUpload(UserPreferencesGeneric prefs)

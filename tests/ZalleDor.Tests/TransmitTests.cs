@@ -98,7 +98,7 @@ namespace ZalleDor.Tests
                 CW.KeyingOption = 0;
                 CW.AutoCW = false;
                 CW.keyboardSending = false;
-                PhoneWaves.NAudioStop();
+                PhoneWaves.AudioStop();
             });
         }
 
