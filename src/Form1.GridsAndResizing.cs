@@ -7,7 +7,7 @@ namespace ZalleDor
     public partial class Form1 : Form
     {
         #region Miscellaneous Mouse Actions
-        private void CreateGridLabelControls() //[d489]
+        private void CreateGridLabelControls()
         {
             if (MapCenterLatitude == -999)
             {
@@ -35,7 +35,7 @@ namespace ZalleDor
             }
         }
 
-        private void UpdateGridLabels() //[d489]
+        private void UpdateGridLabels()
         {
             txtEntryCall.Focus();
 
@@ -64,28 +64,28 @@ namespace ZalleDor
             OtherMultiplierLists.ColorSectionsOnLoad(this);
         }
 
-        private void btnNorth_Click(object sender, EventArgs e) //[3806h]
+        private void btnNorth_Click(object sender, EventArgs e)
         {
             MapCenterLatitude += +1;
             UpdateGridLabels();
             txtEntryCall.Focus();
         }
 
-        private void btnWest_Click(object sender, EventArgs e) //[3806h]
+        private void btnWest_Click(object sender, EventArgs e)
         {
             MapCenterLongitude += 2;
             UpdateGridLabels();
             txtEntryCall.Focus();
         }
 
-        private void btnEast_Click(object sender, EventArgs e) //[3806h]
+        private void btnEast_Click(object sender, EventArgs e)
         {
             MapCenterLongitude += -2;
             UpdateGridLabels();
             txtEntryCall.Focus();
         }
 
-        private void btnSouth_Click(object sender, EventArgs e) //[3806h]
+        private void btnSouth_Click(object sender, EventArgs e)
         {
             MapCenterLatitude += -1;
             UpdateGridLabels();
@@ -94,7 +94,7 @@ namespace ZalleDor
         #endregion
 
         #region DisplayGridSquares
-        private void checkBox2_CheckedChanged(object sender, EventArgs e) //[3806i] //[3806a]
+        private void checkBox2_CheckedChanged(object sender, EventArgs e)
         {
             txtEntryCall.Focus();
 
@@ -345,7 +345,7 @@ namespace ZalleDor
         }
         #endregion
 
-        private void tmrTCPCheckRequest_Tick(object sender, EventArgs e) // 3250h
+        private void tmrTCPCheckRequest_Tick(object sender, EventArgs e)
         {
             if (!(NetworkLogging.TCPNetworkLogging && NetworkLogging.TCPNetworkClient))
                 return;
@@ -383,7 +383,7 @@ namespace ZalleDor
             }
         }
 
-        private void webUploadContestStatusToolStripMenuItem_Click(object sender, EventArgs e) //[4059]
+        private void webUploadContestStatusToolStripMenuItem_Click(object sender, EventArgs e)
         {
             fileTimer.Enabled = false;
 
@@ -468,12 +468,12 @@ namespace ZalleDor
             }
         }
 
-        private void Form1_ResizeBegin(object sender, EventArgs e) //[3321]
+        private void Form1_ResizeBegin(object sender, EventArgs e)
         {
             FormResize.UserManualResizeBegin(this);
         }
 
-        private void Form1_ResizeEnd(object sender, EventArgs e) //[3321]
+        private void Form1_ResizeEnd(object sender, EventArgs e)
         {
             if (Variables.userFormSize == 1)
             {
@@ -488,7 +488,7 @@ namespace ZalleDor
             NeedToSaveColumnWidth = false;
         }
 
-        private void btnSpotLast_Click(object sender, EventArgs e) //[3806d]
+        private void btnSpotLast_Click(object sender, EventArgs e)
         {
             MainWorker.SpotLast(lblDialogue);
             txtEntryCall.Focus();
@@ -525,7 +525,7 @@ namespace ZalleDor
             N3FJPAPIClient.AddDirect("TRUE");
         }
 
-        private void dXSpotsSummaryGraphToolStripMenuItem_Click(object sender, EventArgs e) //[3244]
+        private void dXSpotsSummaryGraphToolStripMenuItem_Click(object sender, EventArgs e)
         {
             frmDXSpottingGraph2 DXGraph = new frmDXSpottingGraph2();
             DXGraph.Show();
@@ -539,7 +539,7 @@ namespace ZalleDor
             }
         }
 
-        private void lblFormBearing_Click(object sender, EventArgs e) // 2090a
+        private void lblFormBearing_Click(object sender, EventArgs e)
         {
             MainWorker.LabelBearingLongPath(lblFormBearing);
         }
@@ -568,7 +568,7 @@ namespace ZalleDor
             webUploadContestStatusToolStripMenuItem_Click(sender, e);
         }
 
-        private void otherOnlineScoreSitesToolStripMenuItem_Click(object sender, EventArgs e) //[3889]
+        private void otherOnlineScoreSitesToolStripMenuItem_Click(object sender, EventArgs e)
         {
             fileTimer.Enabled = false;
 
@@ -595,7 +595,7 @@ namespace ZalleDor
             txtEntryCall.Focus();
         }
 
-        private void largeDXSpotsFormToolStripMenuItem_Click(object sender, EventArgs e) //[3249]
+        private void largeDXSpotsFormToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ShowSeparateDXForm();
         }
@@ -605,7 +605,7 @@ namespace ZalleDor
             MainWorker.DisplayShortcutListForm(this);
         }
 
-        private void Form1_Resize(object sender, EventArgs e) //[3321]
+        private void Form1_Resize(object sender, EventArgs e)
         {
             if (LoadingForm1 == false)
             {
@@ -622,7 +622,7 @@ namespace ZalleDor
             }
         }
 
-        protected override void WndProc(ref Message m) //[3321]
+        protected override void WndProc(ref Message m)
         {
             if (m.Msg == WM_NCLBUTTONDBLCLK)
             {
@@ -643,7 +643,7 @@ namespace ZalleDor
             base.WndProc(ref m);
         }
 
-        private bool CheckFormWidthAndHeight() //[3321]
+        private bool CheckFormWidthAndHeight()
         {
             if (Width != Screen.PrimaryScreen.WorkingArea.Width || Height != Screen.PrimaryScreen.WorkingArea.Height)
             {
@@ -676,7 +676,7 @@ namespace ZalleDor
             return true;
         }
 
-        private void ResizeCleanup() //[3321]
+        private void ResizeCleanup()
         {
             menuStrip1.Top = 0; // Stay on top during resize
             FormResize.PositionControlOnControlVerticalOffset(radioButtonLast20, lblRecentContacts, 0, true);

@@ -33,7 +33,7 @@ namespace ZalleDor.Tests
         }
 
         [Fact]
-        public void I1_ApiTurnedOnInTheDialogSetsFieldsLogsAndReportsTyping()
+        public void ApiTurnedOnInTheDialogSetsFieldsLogsAndReportsTyping()
         {
             int port = ProgramHost.FreePort();
             Form1 form = ProgramHost.StartForm1With();
@@ -72,7 +72,7 @@ namespace ZalleDor.Tests
         }
 
         [Fact]
-        public void I2_TransferViaApiDeliversEveryContactToTheOtherLoggingProgram()
+        public void TransferViaApiDeliversEveryContactToTheOtherLoggingProgram()
         {
             int port = ProgramHost.FreePort();
             var lines = new BlockingCollection<string>();

@@ -86,7 +86,7 @@ namespace ZalleDor.Tests
         }
 
         [Fact]
-        public void H1_ChatMessagesTravelBothWaysThroughTheNetworkForm()
+        public void ChatMessagesTravelBothWaysThroughTheNetworkForm()
         {
             int port = ProgramHost.FreePort();
             Form1 form = StartServer(port, false);
@@ -129,7 +129,7 @@ namespace ZalleDor.Tests
         }
 
         [Fact]
-        public void H1_StationOnTheSameBandRaisesTheOverlapAlert()
+        public void StationOnTheSameBandRaisesTheOverlapAlert()
         {
             int port = ProgramHost.FreePort();
             Form1 form = StartServer(port, false);
@@ -148,7 +148,7 @@ namespace ZalleDor.Tests
         }
 
         [Fact]
-        public void H2_ServerSavesAClientsContactRelaysEditsAndDeletesAndResendsTheWholeLog()
+        public void ServerSavesAClientsContactRelaysEditsAndDeletesAndResendsTheWholeLog()
         {
             int port = ProgramHost.FreePort();
             Form1 form = StartServer(port, true);
@@ -195,7 +195,7 @@ namespace ZalleDor.Tests
         }
 
         [Fact]
-        public void H2_ClientStartedLateAsksForAndReceivesTheServersWholeLog()
+        public void ClientStartedLateAsksForAndReceivesTheServersWholeLog()
         {
             int port = ProgramHost.FreePort();
             TcpListener server = new TcpListener(IPAddress.Loopback, port);

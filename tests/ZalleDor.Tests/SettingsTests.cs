@@ -7,7 +7,7 @@ using static ZalleDor.Tests.ProgramHost;
 
 namespace ZalleDor.Tests
 {
-    /// <summary>Settings and help windows (jobs D1, D2, D7, D8) through the main window.</summary>
+    /// <summary>Settings and help windows through the main window.</summary>
     public class SettingsTests : IDisposable
     {
         public void Dispose()
