@@ -1,4 +1,5 @@
 using System;
+using System.Net;
 using System.Windows.Forms;
 
 namespace ZalleDor
@@ -19,7 +20,7 @@ namespace ZalleDor
         private void btnOK_Click(object sender, EventArgs e)
         {
             int port, clientPort;
-            if (!int.TryParse(txtPort.Text, out port) || port < 1 || port > 65535 || !int.TryParse(txtClientPort.Text, out clientPort) || clientPort < 1 || clientPort > 65535)
+            if (!int.TryParse(txtPort.Text, out port) || port < 1 || port > IPEndPoint.MaxPort || !int.TryParse(txtClientPort.Text, out clientPort) || clientPort < 1 || clientPort > IPEndPoint.MaxPort)
             {
                 MessageBox.Show("Please type port numbers from 1 to 65535.", "API", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;

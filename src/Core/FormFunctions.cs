@@ -110,7 +110,7 @@ namespace ZalleDor
         /// <summary>Esc is handled by the forms themselves; Enter goes on to the entry box, whose handler logs the contact.</summary>
         public static void formGlobalKeypressGeneric(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)27)
+            if (e.KeyChar == (char)Keys.Escape)
             {
                 e.Handled = true;
             }

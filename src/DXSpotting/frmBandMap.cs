@@ -75,7 +75,7 @@ namespace ZalleDor
 
         private void lvBandMap_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 e.Handled = true;
                 lvBandMap_Click(sender, e);

@@ -71,7 +71,7 @@ namespace ZalleDor
 
         private void lvLarge_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 e.Handled = true;
                 lvLarge_Click(sender, e);

@@ -1,4 +1,5 @@
 using System;
+using System.Net;
 using System.Windows.Forms;
 
 namespace ZalleDor
@@ -57,7 +58,7 @@ namespace ZalleDor
         private void btnSave_Click(object sender, EventArgs e)
         {
             int port;
-            if (!int.TryParse(txtPort.Text.Trim(), out port) || port < 1 || port > 65535)
+            if (!int.TryParse(txtPort.Text.Trim(), out port) || port < 1 || port > IPEndPoint.MaxPort)
             {
                 MessageBox.Show("Please enter the cluster's port, a number from 1 to 65535.", "DX Spotting", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 txtPort.Focus();
@@ -112,7 +113,7 @@ namespace ZalleDor
 
         private void txtCommand_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 e.Handled = true;
                 btnSend_Click(sender, e);

@@ -1,4 +1,5 @@
 using System;
+using System.Net;
 using System.Windows.Forms;
 
 namespace ZalleDor
@@ -63,7 +64,7 @@ namespace ZalleDor
         private void btnSave_Click(object sender, EventArgs e)
         {
             int port;
-            if (!int.TryParse(txtPort.Text, out port) || port < 1 || port > 65535)
+            if (!int.TryParse(txtPort.Text, out port) || port < 1 || port > IPEndPoint.MaxPort)
             {
                 MessageBox.Show("Please type a port number from 1 to 65535.", "Network", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;

@@ -140,7 +140,7 @@ namespace ZalleDor.Tests
                     Assert.Equal("WPM = 61", Run(() => Get<Label>(form, "lblSmallDialogue").Text));
                     WaitFor(() => keyer.Sent.Contains("[61 WPM]"), 15000, keyer);
                     KeyDown(form, Keys.Escape);
-                    KeyPress(form, (char)27);
+                    KeyPress(form, (char)Keys.Escape);
                     Pause(2500);
                     int sent = keyer.Sent.Split('\n').Count(l => l.Trim() == "CQ");
                     Pause(2500);
@@ -155,7 +155,7 @@ namespace ZalleDor.Tests
                     }
                     WaitFor(() => keyer.Sent.Contains("R TU"), 15000, keyer);
                     KeyDown(form, Keys.Escape);
-                    KeyPress(form, (char)27);
+                    KeyPress(form, (char)Keys.Escape);
                     Assert.False(CW.keyboardSending);
                 }
                 finally
@@ -236,7 +236,7 @@ namespace ZalleDor.Tests
                 Assert.True(PhoneWaves.PlayingAudioNow);
                 Assert.Equal("Playing F1: cq.wav", Run(() => Get<Label>(form, "lblSmallDialogue").Text));
                 KeyDown(form, Keys.Escape);
-                KeyPress(form, (char)27);
+                KeyPress(form, (char)Keys.Escape);
                 Assert.False(PhoneWaves.PlayingAudioNow);
 
                 KeyDown(form, Keys.F1);
