@@ -103,16 +103,15 @@ namespace ZalleDor
                     // ..." the colon is at 11, so freqEnd is 12. The spotter is then characters
                     // 6-11 ("K1ABC:" before trimming), and the frequency is taken from columns
                     // 12-24. If there is no early colon, freqEnd is 16.
-                    int tempInt, freqEnd = 16;
-                    tempInt = t.IndexOf(':');
-                    if (tempInt > -1 && tempInt < 20) { freqEnd = tempInt + 1; }
+                    int freqEnd = 16;
+                    int colonIndex = t.IndexOf(':');
+                    if (colonIndex > -1 && colonIndex < 20) { freqEnd = colonIndex + 1; }
                     VariablesDXSpotRecord DXSpot = new VariablesDXSpotRecord();
                     DXSpot.dxCall = t.Substring(26, 13).ToUpper().Trim(); //dx index 26-38
                     DXSpot.dxComments = t.Substring(39, 31).Trim(); //dx index 39-69
                     DXSpot.dxDateTime2 = t.Substring(70, 5).Trim();
                     DXSpot.dxDateTimeUTC = DateTime.UtcNow;
-                    double parsedDouble = 0.0;
-                    parsedDouble = StringFunctions.TryParseStringToDouble(t.Substring(freqEnd, 25 - freqEnd).Trim());
+                    double parsedDouble = StringFunctions.TryParseStringToDouble(t.Substring(freqEnd, 25 - freqEnd).Trim());
                     // Cluster frequencies are in kHz. Dividing by 1000 and formatting with four
                     // decimals turns 14025.0 into "14.0250".
                     DXSpot.dxFrequency = (parsedDouble / 1000).ToString("N4");
@@ -236,8 +235,7 @@ namespace ZalleDor
                         // Every transaction that changes the log marks a backup as needed.
                         Backup.needToBackup = true;
                         FormFunctions.SetTimerEnableSafe(this, tmrTCPCheckRequest, false);
-                        VariablesQSORecord QSORecord = new VariablesQSORecord();
-                        QSORecord = NetworkLogging.CreateQSORecord(data);
+                        VariablesQSORecord QSORecord = NetworkLogging.CreateQSORecord(data);
                         // The record gets the next number from the local key counter, not a number
                         // from the message. For example, a counter of 41 makes this record's key
                         // 42.
@@ -295,8 +293,7 @@ namespace ZalleDor
                     // last key sent.
                     if (Transaction == "GET")
                     {
-                        VariablesQSORecord QSORecord = new VariablesQSORecord();
-                        QSORecord = NetworkLogging.CreateQSORecord(data);
+                        VariablesQSORecord QSORecord = NetworkLogging.CreateQSORecord(data);
                         QSOList.QSOlist.Add(QSORecord);
                         MainWorker.CCounter = QSOList.QSOlist.Count;
                         MainWorker.LastLoadedPrimaryKeyNumberIncrement = QSORecord.fldPrimaryKey;
@@ -355,11 +352,9 @@ namespace ZalleDor
                         FormFunctions.SetTimerEnableSafe(this, fileTimer, false);
                         FormFunctions.SetTimerEnableSafe(this, tmrTCPCheckRequest, false);
                         // The message body is the primary key of the record to remove, as text.
-                        string PK = data;
                         int deleteRecord = -1;
-                        int.TryParse(PK, out deleteRecord);
-                        VariablesQSORecord temp = new VariablesQSORecord();
-                        temp = QSOList.QSOlist.Find(c => c.fldPrimaryKey == deleteRecord);
+                        int.TryParse(data, out deleteRecord);
+                        VariablesQSORecord temp = QSOList.QSOlist.Find(c => c.fldPrimaryKey == deleteRecord);
                         int index = QSOList.QSOlist.IndexOf(temp);
                         if (index > -1) { QSOList.QSOlist.RemoveAt(index); }
                         MainWorker.CCounter = QSOList.QSOlist.Count;
@@ -403,11 +398,9 @@ namespace ZalleDor
                         Backup.needToBackup = true;
                         FormFunctions.SetTimerEnableSafe(this, fileTimer, false);
                         FormFunctions.SetTimerEnableSafe(this, tmrTCPCheckRequest, false);
-                        VariablesQSORecord qso = new VariablesQSORecord();
-                        qso = NetworkLogging.CreateQSORecord(data);
+                        VariablesQSORecord qso = NetworkLogging.CreateQSORecord(data);
                         if (!NetworkLogging.TCPNetworkClient) { MainWorker.EditExistingRecord(MainWorker.userPathFile, qso, qso.fldPrimaryKey); }
-                        VariablesQSORecord temp = new VariablesQSORecord();
-                        temp = QSOList.QSOlist.Find(c => c.fldPrimaryKey == qso.fldPrimaryKey);
+                        VariablesQSORecord temp = QSOList.QSOlist.Find(c => c.fldPrimaryKey == qso.fldPrimaryKey);
                         int index = QSOList.QSOlist.IndexOf(temp);
                         if (index > -1)
                         {
@@ -545,10 +538,10 @@ namespace ZalleDor
             {
                 // Modes are compared by category, so a change between two modes in the same
                 // category starts no actions. currentMode stores the category, not the raw mode.
-                string phorcw = RigInterface.PH_CWorDig(mode);
-                if (phorcw.Length > 0 && !phorcw.Equals(RigInterface.PH_CWorDig(Variables.currentMode)))
+                string modeCategory = RigInterface.PH_CWorDig(mode);
+                if (modeCategory.Length > 0 && !modeCategory.Equals(RigInterface.PH_CWorDig(Variables.currentMode)))
                 {
-                    Variables.currentMode = phorcw;
+                    Variables.currentMode = modeCategory;
                     mnuModeChangeActions();
                     mnuModeCheckOnStartup();
                 }

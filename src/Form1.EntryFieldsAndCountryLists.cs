@@ -17,10 +17,9 @@ namespace ZalleDor
                     string sNum = prefs.GetUserPreferences(this.listView1.Columns[i].Text, "");
                     if (sNum.Length > 0)
                     {
-                        int num2 = 0;
-                        if (int.TryParse(sNum, out num2))
+                        if (int.TryParse(sNum, out int displayIndex))
                         {
-                            this.listView1.Columns[i].DisplayIndex = num2;
+                            this.listView1.Columns[i].DisplayIndex = displayIndex;
                         }
                     }
                 }
@@ -41,12 +40,12 @@ namespace ZalleDor
             {
                 UserPreferencesGeneric prefs = new UserPreferencesGeneric();
 
-                double screenRewsolutionMultiplier = (float)1920 / System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Width;
+                double screenResolutionMultiplier = (float)1920 / System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Width;
                 double winFormWidth = (float)this.Width / System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Width;
 
                 for (int i = 0; i < this.listView1.Columns.Count; i++)
                 {
-                    prefs.UpdateUserPreferences(this.listView1.Columns[i].Text, (Math.Round((double)this.listView1.Columns[i].Width / winFormWidth * screenRewsolutionMultiplier, 0).ToString()));
+                    prefs.UpdateUserPreferences(this.listView1.Columns[i].Text, (Math.Round((double)this.listView1.Columns[i].Width / winFormWidth * screenResolutionMultiplier, 0).ToString()));
                 }
                 prefs.SaveSettingsFile(MainWorker.userPathSettings + "\\MainListColumnWidth.xml");
             }
@@ -63,10 +62,9 @@ namespace ZalleDor
                     string sNum = prefs.GetUserPreferences(this.listView1.Columns[i].Text, "");
                     if (sNum.Length > 0)
                     {
-                        int num2 = 0;
-                        if (int.TryParse(sNum, out num2))
+                        if (int.TryParse(sNum, out int columnWidth))
                         {
-                            this.listView1.Columns[i].Width = num2;
+                            this.listView1.Columns[i].Width = columnWidth;
                         }
                     }
                 }
@@ -883,7 +881,7 @@ namespace ZalleDor
             this.txtEntryCall.Focus();
         }
 
-        private void ProcessLstCountryClick(object sender)
+        private void ProcessGridListClick(object sender)
         {
             ListBox lst = (System.Windows.Forms.ListBox)sender;
             if (lst.Items.Count > 0)
@@ -896,53 +894,53 @@ namespace ZalleDor
 
         private void lstCountryWorked160_Click(object sender, EventArgs e)
         {
-            ProcessLstCountryClick(sender);
+            ProcessGridListClick(sender);
         }
 
         private void lstCountryWorked80_Click(object sender, EventArgs e)
         {
-            ProcessLstCountryClick(sender);
+            ProcessGridListClick(sender);
         }
 
 
         private void lstCountryWorked40_Click(object sender, EventArgs e)
         {
-            ProcessLstCountryClick(sender);
+            ProcessGridListClick(sender);
         }
 
         private void lstCountryWorked20_Click(object sender, EventArgs e)
         {
-            ProcessLstCountryClick(sender);
+            ProcessGridListClick(sender);
         }
 
         private void lstCountryWorked15_Click(object sender, EventArgs e)
         {
-            ProcessLstCountryClick(sender);
+            ProcessGridListClick(sender);
         }
 
         private void lstCountryWorked10_Click(object sender, EventArgs e)
         {
-            ProcessLstCountryClick(sender);
+            ProcessGridListClick(sender);
         }
 
         private void lstGridW13_Click(object sender, EventArgs e)
         {
-            ProcessLstCountryClick(sender);
+            ProcessGridListClick(sender);
         }
 
         private void lstGridW9_Click(object sender, EventArgs e)
         {
-            ProcessLstCountryClick(sender);
+            ProcessGridListClick(sender);
         }
 
         private void lstGridW6cm_Click(object sender, EventArgs e)
         {
-            ProcessLstCountryClick(sender);
+            ProcessGridListClick(sender);
         }
 
         private void lstGridW3_Click(object sender, EventArgs e)
         {
-            ProcessLstCountryClick(sender);
+            ProcessGridListClick(sender);
         }
     }
 }

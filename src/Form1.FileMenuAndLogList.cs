@@ -64,14 +64,13 @@ namespace ZalleDor
             // tick could reload from userPathFile while it is half changed. Every path through
             // this method turns the timer back on at the end.
             fileTimer.Enabled = false;
-            SaveFileDialog sfdAdifFileSave = new SaveFileDialog();
-            sfdAdifFileSave.InitialDirectory = MainWorker.userPathSettings;
-            sfdAdifFileSave.FileName = "LogData";
-            sfdAdifFileSave.Filter = "MDB files (*.mdb)|*.mdb";
-            sfdAdifFileSave.FilterIndex = 1;
-            sfdAdifFileSave.RestoreDirectory = true;
-            string fullPathAndFilename = "";
-            if (sfdAdifFileSave.ShowDialog() == DialogResult.OK)
+            SaveFileDialog sfdMdbFileSave = new SaveFileDialog();
+            sfdMdbFileSave.InitialDirectory = MainWorker.userPathSettings;
+            sfdMdbFileSave.FileName = "LogData";
+            sfdMdbFileSave.Filter = "MDB files (*.mdb)|*.mdb";
+            sfdMdbFileSave.FilterIndex = 1;
+            sfdMdbFileSave.RestoreDirectory = true;
+            if (sfdMdbFileSave.ShowDialog() == DialogResult.OK)
             {
                 try
                 {
@@ -79,7 +78,7 @@ namespace ZalleDor
                     // hold the source file. After the copy, the program switches to the new file;
                     // the old file stays as it was.
                     AccessDatabaseManager.CloseMDBConnection();
-                    fullPathAndFilename = sfdAdifFileSave.FileName;
+                    string fullPathAndFilename = sfdMdbFileSave.FileName;
                     ApplicationPath.CopyFile(MainWorker.userPathFile, fullPathAndFilename);
 
                     // From here on, userPathFile names the copy, so later logging, settings and
@@ -261,16 +260,16 @@ namespace ZalleDor
                 return;
             }
             fileTimer.Enabled = false;
-            // InputBox fills passWord through the ref argument. If nothing is typed it stays
+            // InputBox fills confirmation through the ref argument. If nothing is typed it stays
             // empty, and the upper-cased comparison below fails, so the data is left alone.
-            string passWord = "";
+            string confirmation = "";
             System.Media.SystemSounds.Beep.Play();
             InputBox.Display("Are you sure?", "Warning - this will permanently erase the data that resides in " + MainWorker.userPathFile +
-                ".\r\n\r\nIf you are sure you would like to proceed, please type YES.", ref passWord);
+                ".\r\n\r\nIf you are sure you would like to proceed, please type YES.", ref confirmation);
 
             // Only the word YES, in any letter case, goes on; for example "yes" or "Yes" proceed
             // and "y" does not.
-            if (passWord.ToUpper() == "YES")
+            if (confirmation.ToUpper() == "YES")
             {   
                 try
                 {
@@ -320,14 +319,14 @@ namespace ZalleDor
                 return;
             }
             fileTimer.Enabled = false;
-            SaveFileDialog sfdAdifFileSave = new SaveFileDialog();
-            sfdAdifFileSave.InitialDirectory = MainWorker.userPathSettings;
-            sfdAdifFileSave.FileName = "LogData";
-            sfdAdifFileSave.Filter = "MDB files (*.mdb)|*.mdb";
-            sfdAdifFileSave.FilterIndex = 1;
-            sfdAdifFileSave.RestoreDirectory = true;
+            SaveFileDialog sfdMdbFileSave = new SaveFileDialog();
+            sfdMdbFileSave.InitialDirectory = MainWorker.userPathSettings;
+            sfdMdbFileSave.FileName = "LogData";
+            sfdMdbFileSave.Filter = "MDB files (*.mdb)|*.mdb";
+            sfdMdbFileSave.FilterIndex = 1;
+            sfdMdbFileSave.RestoreDirectory = true;
 
-            if (sfdAdifFileSave.ShowDialog() == DialogResult.OK)
+            if (sfdMdbFileSave.ShowDialog() == DialogResult.OK)
             {
                 // The previous path is kept so that a failure below can restore it. Without this,
                 // settings would point at a file that could not be created.
@@ -342,7 +341,7 @@ namespace ZalleDor
                     // userPathFile is switched to the new file before the database is created,
                     // because CreateNewAccessDatabase and OpenLogFile both take it as their
                     // target.
-                    MainWorker.userPathFile = sfdAdifFileSave.FileName;
+                    MainWorker.userPathFile = sfdMdbFileSave.FileName;
                     AccessDatabaseManager.OpenAccessPersistentConnection(MainWorker.userPathFile);
                     QSOList.QSOlist.Clear();
                     listView1.Items.Clear();
@@ -379,12 +378,12 @@ namespace ZalleDor
         private void openToolStripMenuItem_Click(object sender, EventArgs e)
         {
             fileTimer.Enabled = false;
-            OpenFileDialog sfdAdifFileOpen = new OpenFileDialog();
-            sfdAdifFileOpen.InitialDirectory = MainWorker.userPathSettings;
-            sfdAdifFileOpen.Filter = "MDB files (*.mdb)|*.mdb";
-            sfdAdifFileOpen.FilterIndex = 1;
-            sfdAdifFileOpen.RestoreDirectory = true;
-            if (sfdAdifFileOpen.ShowDialog() == DialogResult.OK)
+            OpenFileDialog ofdMdbFileOpen = new OpenFileDialog();
+            ofdMdbFileOpen.InitialDirectory = MainWorker.userPathSettings;
+            ofdMdbFileOpen.Filter = "MDB files (*.mdb)|*.mdb";
+            ofdMdbFileOpen.FilterIndex = 1;
+            ofdMdbFileOpen.RestoreDirectory = true;
+            if (ofdMdbFileOpen.ShowDialog() == DialogResult.OK)
             {
                 // Opening an existing log uses the same switch-and-restore pattern: the previous
                 // path is saved in case the new file cannot be opened.
@@ -397,7 +396,7 @@ namespace ZalleDor
                     MainWorker.ContestSecondsElapsed = 0;
                     UpdateTotalOperatingTime();
                     AccessDatabaseManager.CloseMDBConnection();
-                    MainWorker.userPathFile = sfdAdifFileOpen.FileName;
+                    MainWorker.userPathFile = ofdMdbFileOpen.FileName;
                     AccessDatabaseManager.OpenAccessPersistentConnection(MainWorker.userPathFile);
                     QSOList.QSOlist.Clear();
                     listView1.Items.Clear();
@@ -653,10 +652,9 @@ namespace ZalleDor
                     MainWorker.ListCallsInMainList(this, listView1, -1);
                 } else
                 {
-                    VariablesQSORecord thisContact = new VariablesQSORecord();
                     // The record is looked up by its key in the in-memory QSOlist. If it is not
                     // found, nothing is sent.
-                    thisContact = QSOList.QSOlist.Find(c => c.fldPrimaryKey == y);
+                    VariablesQSORecord thisContact = QSOList.QSOlist.Find(c => c.fldPrimaryKey == y);
                     if (thisContact != null)
                     {
                         // The server broadcasts the edit to its clients, and a client sends it to
@@ -708,7 +706,7 @@ namespace ZalleDor
                         if (!NetworkLogging.TCPNetworkLogging)
                         {
                             var deleteSQL = "delete from tblcontacts where fldPrimaryKey=" + qRecord.ToString();
-                            var RecsAffected = AccessDatabaseManager.SendSQLCommandResetCounter(MainWorker.userPathFile, deleteSQL);
+                            AccessDatabaseManager.SendSQLCommandResetCounter(MainWorker.userPathFile, deleteSQL);
                         }
                         else if (!NetworkLogging.TCPNetworkClient)
                         {
@@ -779,19 +777,19 @@ namespace ZalleDor
 
             // The size is stored as a fraction and offered as a percentage; for example, 0.85 is
             // shown as "85".
-            string passWord = (Variables.userFormSize * 100).ToString();
+            string sizePercent = (Variables.userFormSize * 100).ToString();
             InputBox.Display("Form Size?", "Please enter the percentage of the screen you " +
-                                           "would like to use.  Below 70 may not display well, depending on your resolution.", ref passWord);
+                                           "would like to use.  Below 70 may not display well, depending on your resolution.", ref sizePercent);
 
             // Empty input cancels and leaves the stored size unchanged.
-            if (passWord.Length == 0)
+            if (sizePercent.Length == 0)
             {
                 return;
             }
 
             // TryParse writes straight into userFormSize. For example, 90 becomes 0.9, and 20
             // becomes 0.2, which is then raised to the 0.3 minimum.
-            if (double.TryParse(passWord, out Variables.userFormSize))
+            if (double.TryParse(sizePercent, out Variables.userFormSize))
             {
                 Variables.userFormSize = Variables.userFormSize / 100;
                 if (Variables.userFormSize < 0.3)

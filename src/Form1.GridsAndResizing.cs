@@ -66,7 +66,7 @@ namespace ZalleDor
 
         private void btnNorth_Click(object sender, EventArgs e)
         {
-            MapCenterLatitude += +1;
+            MapCenterLatitude += 1;
             UpdateGridLabels();
             txtEntryCall.Focus();
         }
@@ -80,14 +80,14 @@ namespace ZalleDor
 
         private void btnEast_Click(object sender, EventArgs e)
         {
-            MapCenterLongitude += -2;
+            MapCenterLongitude -= 2;
             UpdateGridLabels();
             txtEntryCall.Focus();
         }
 
         private void btnSouth_Click(object sender, EventArgs e)
         {
-            MapCenterLatitude += -1;
+            MapCenterLatitude -= 1;
             UpdateGridLabels();
             txtEntryCall.Focus();
         }
@@ -181,10 +181,10 @@ namespace ZalleDor
 
                     if (TelvalinExtensions.IsWorldMapActive && txtEntryCall.TextLength > 0 && txtEntryGrid.Text.Length == 4)
                     {
-                        var gridContact = GridFunctions.ConvertSixDigitGridToLatCenter(txtEntryGrid.Text + "ll");
+                        var latContact = GridFunctions.ConvertSixDigitGridToLatCenter(txtEntryGrid.Text + "ll");
                         var lonContact = GridFunctions.ConvertSixDigitGridToLongCenter(txtEntryGrid.Text + "ll");
 
-                        MiscellaneousFunctions.PlotLocationOnWorldMap(gridContact, lonContact * -1, txtEntryCall.Text, true, 900000, false, false, false, "red-pin.png", RigInterface.strFrequency, Variables.currentBand, Variables.currentMode);
+                        MiscellaneousFunctions.PlotLocationOnWorldMap(latContact, lonContact * -1, txtEntryCall.Text, true, 900000, false, false, false, "red-pin.png", RigInterface.strFrequency, Variables.currentBand, Variables.currentMode);
                     }
                 }
             }
@@ -363,12 +363,12 @@ namespace ZalleDor
         {
             System.Media.SystemSounds.Beep.Play();
 
-            var DontateDress = "In response to the often asked question, for which Jane and I are extremely grateful..." + ShortCodes.cr + ShortCodes.cr + @"'I know your upgrades are free, but I also realize how much time and effort coding enhancements and new programs takes and that your pricing policy doesn't fully reflect that. Can I send you something to show my appreciation for your continued efforts?'" + ShortCodes.cr + ShortCodes.cr + @"Yes, thanks so much, your continued support in any amount is very welcome and deeply appreciated!" + ShortCodes.cr + ShortCodes.cr;
-            DontateDress = DontateDress + @"Please click Yes to easily donate on line, or send cash, a check or money order, payable to Telvalin Inc. to:";
+            var donationMessage = "In response to the often asked question, for which Jane and I are extremely grateful..." + ShortCodes.cr + ShortCodes.cr + @"'I know your upgrades are free, but I also realize how much time and effort coding enhancements and new programs takes and that your pricing policy doesn't fully reflect that. Can I send you something to show my appreciation for your continued efforts?'" + ShortCodes.cr + ShortCodes.cr + @"Yes, thanks so much, your continued support in any amount is very welcome and deeply appreciated!" + ShortCodes.cr + ShortCodes.cr;
+            donationMessage = donationMessage + @"Please click Yes to easily donate on line, or send cash, a check or money order, payable to Telvalin Inc. to:";
 
             string TelvalinDonationAddress = ShortCodes.cr + ShortCodes.cr + "Pat Sample" + ShortCodes.cr + "100 Example Rd" + ShortCodes.cr + "Sampletown, ST, 00000" + ShortCodes.cr + ShortCodes.cr;
 
-            if (MessageBox.Show(DontateDress + TelvalinDonationAddress + @"Thanks so much for your continued support!", @"Thanks so much for your continued support!", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            if (MessageBox.Show(donationMessage + TelvalinDonationAddress + @"Thanks so much for your continued support!", @"Thanks so much for your continued support!", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 System.Diagnostics.Process.Start("http://www.hamlogger.example/donations.html");
             }
@@ -376,7 +376,7 @@ namespace ZalleDor
 
         private void lvDXSpot_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 e.Handled = true;
                 lvDXSpot_Click(sender, e);
@@ -413,12 +413,9 @@ namespace ZalleDor
             {
                 if (Variables.BearingAsCompassPoint && lblFormBearing.Text.Length > 8)
                 {
-                    var bearingTLK = 0.0;
-                    var bearingLetters = "";
-
-                    if (double.TryParse(lblFormBearing.Text.Substring(9, lblFormBearing.Text.Length - 9), out bearingTLK))
+                    if (double.TryParse(lblFormBearing.Text.Substring(9, lblFormBearing.Text.Length - 9), out var bearingTLK))
                     {
-                        bearingLetters = MiscellaneousFunctions.ConvertBearingToLetters(bearingTLK);
+                        var bearingLetters = MiscellaneousFunctions.ConvertBearingToLetters(bearingTLK);
                         FormFunctions.SetTextToControl(this, lblFormBearing, "Bearing: " + bearingLetters, 0, true);
                     }
                 }

@@ -38,11 +38,11 @@ namespace ZalleDor
 
                 if (controlenum.Current is TextBox)
                 {
-                    TextBox lbl = (TextBox)controlenum.Current;
-                    if (lbl.Name.StartsWith("txtEntry"))
+                    TextBox textBox = (TextBox)controlenum.Current;
+                    if (textBox.Name.StartsWith("txtEntry"))
                     {
-                        lbl.Enter += new EventHandler(this.TextEntryGenericEnterEvent);
-                        lbl.Leave += new EventHandler(this.TextEntryGenericLeaveEvent);
+                        textBox.Enter += new EventHandler(this.TextEntryGenericEnterEvent);
+                        textBox.Leave += new EventHandler(this.TextEntryGenericLeaveEvent);
                     }
                 }
             }
@@ -85,8 +85,7 @@ namespace ZalleDor
         {
             FormFunctions.SetTextToControl(this, lblQSO1, QSOList.QSOlist.Count.ToString("N0"), 0, true);
 
-            int multipliers = 0;
-            multipliers = OtherMultiplierLists.TotalMultipliers();
+            int multipliers = OtherMultiplierLists.TotalMultipliers();
 
             int total = (int)MainWorker.TotalContactPoints;
 
@@ -235,20 +234,20 @@ namespace ZalleDor
 
             //check for validity 
             int i = 0;
-            bool myint = int.TryParse(txtEntryClass.Text.Substring(0, 1), out i);//first charc
+            bool startsWithDigit = int.TryParse(txtEntryClass.Text.Substring(0, 1), out i);//first charc
             i = txtEntryClass.Text.Substring(txtEntryClass.Text.Length - 1).CompareTo("A");
-            if (i > -1 && myint)//positive is greater
+            if (i > -1 && startsWithDigit)//positive is greater
                 return true;
 
             SystemSounds.Beep.Play();
-            if ((i < 0 && !myint))
+            if ((i < 0 && !startsWithDigit))
                 lblDialogue.Text = "Invalid class.  Please type a number followed by a letter, such as 2A.";
             if (i < 0)
             {
-                if (myint)
+                if (startsWithDigit)
                     lblDialogue.Text = "Invalid class.  Please type a letter after the number, such as 2A.";
             }
-            if (i > -1 && !myint)
+            if (i > -1 && !startsWithDigit)
                 lblDialogue.Text = "Invalid class.  Please type a number before the letter, such as 2A.";
 
             return false;
@@ -409,17 +408,17 @@ namespace ZalleDor
             LookupSectionName[0] = "Yukon Territory";
         }
 
-        private string LookupFullSectionName(string q)
+        private string LookupFullSectionName(string abbreviation)
         {
-            int q1 = 0;
+            int index = 0;
             //lookup section
-            while (q1 < MainWorker.SectionCounter)
+            while (index < MainWorker.SectionCounter)
             {
-                if (LookupSectionAbbreviation[q1] == q)
+                if (LookupSectionAbbreviation[index] == abbreviation)
                 {
-                    return LookupSectionName[q1];
+                    return LookupSectionName[index];
                 }
-                q1++;
+                index++;
             }
             return "";
         }

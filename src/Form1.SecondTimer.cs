@@ -53,8 +53,7 @@ namespace ZalleDor
 
         private void UpdateTotalOperatingTime()
         {
-            TimeSpan span = new TimeSpan(0, 0, MainWorker.ContestSecondsElapsed);
-            lblOperatingTime.Text = StringFunctions.FormatElapsedTime(span);
+            lblOperatingTime.Text = StringFunctions.FormatElapsedTime(new TimeSpan(0, 0, MainWorker.ContestSecondsElapsed));
 
         }
 

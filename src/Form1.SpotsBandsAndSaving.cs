@@ -44,7 +44,6 @@ namespace ZalleDor
             {
                 MainWorker.PlayDXSound();
             }
-            returnval = "";
             return returnval;
         }
         /// <summary>
@@ -123,8 +122,7 @@ namespace ZalleDor
                         double freq = 0.0;
                         if (double.TryParse(DXSpotsList.DXSpotslist[j].dxFrequency, out freq))
                         {
-                            string s = DXSpotsList.DXSpotslist[j].dxCall + ": " + sec + " on " + DXSpotsList.DXSpotslist[j].dxFrequency + "!";
-                            lblPossibleDuplicates.Text = s;
+                            lblPossibleDuplicates.Text = DXSpotsList.DXSpotslist[j].dxCall + ": " + sec + " on " + DXSpotsList.DXSpotslist[j].dxFrequency + "!";
                             return;
                         }
                     }
@@ -522,7 +520,7 @@ namespace ZalleDor
         {
             // Backspace returns before any filtering, so deleting always works. The date and time
             // filter runs only if KeyChar is still nonzero after the generic keypress handler.
-            if (e.KeyChar == (char)(Int32)Keys.Back)
+            if (e.KeyChar == (char)Keys.Back)
             {
                 return;
             }
@@ -536,7 +534,7 @@ namespace ZalleDor
         {
             // Same key handling as the date box: Backspace passes through, and the filter runs
             // only on a nonzero KeyChar.
-            if (e.KeyChar == (char)(Int32)Keys.Back)
+            if (e.KeyChar == (char)Keys.Back)
             {
                 return;
             }
@@ -601,19 +599,19 @@ namespace ZalleDor
         {
             fileTimer.Enabled = false;
             // The interval in milliseconds is shown as whole seconds, so 60000 appears as "60".
-            string refr = (this.fileTimer.Interval / 1000).ToString("N0");
+            string secondsText = (this.fileTimer.Interval / 1000).ToString("N0");
             System.Media.SystemSounds.Asterisk.Play();
-            InputBox.Display("Refresh Rate", "The refresh rate determines how often your log file is checked to see if another client has updated it.  If so, the new data is loaded.\r\n\r\nYour log file is also checked for new entries from all clients and updated each time you enter a contact.\r\n\r\nFor fast entry response and crisp CW, the check is temporarily suspended while there are any characters in the Call field\r\nor while you are transmitting CW from the software.\r\n\r\nHigh refresh rates require more overhead and increase network traffic, so select a longer duration if you notice a lag on your system.\r\n\r\nA 60 second refresh rate is fine in most cases.\r\n\r\nPlease enter your desired refresh rate interval in seconds (between 60 and 5).", ref refr);
-            int ref_int = 0;
-            int.TryParse(refr, out ref_int);
+            InputBox.Display("Refresh Rate", "The refresh rate determines how often your log file is checked to see if another client has updated it.  If so, the new data is loaded.\r\n\r\nYour log file is also checked for new entries from all clients and updated each time you enter a contact.\r\n\r\nFor fast entry response and crisp CW, the check is temporarily suspended while there are any characters in the Call field\r\nor while you are transmitting CW from the software.\r\n\r\nHigh refresh rates require more overhead and increase network traffic, so select a longer duration if you notice a lag on your system.\r\n\r\nA 60 second refresh rate is fine in most cases.\r\n\r\nPlease enter your desired refresh rate interval in seconds (between 60 and 5).", ref secondsText);
+            int seconds = 0;
+            int.TryParse(secondsText, out seconds);
             // Only 5 to 60 seconds changes the interval. For example, "30" sets 30000 ms, while
             // "3" or "90" leaves it unchanged but still copies the current interval to
             // MainWorker.RefreshRate. Text that is not a positive number changes nothing.
-            if (ref_int > 0)
+            if (seconds > 0)
             {
-                if (ref_int > 4 & ref_int < 61)
+                if (seconds > 4 & seconds < 61)
                 {
-                    this.fileTimer.Interval = ref_int * 1000;
+                    this.fileTimer.Interval = seconds * 1000;
                 }
                 MainWorker.RefreshRate = this.fileTimer.Interval;
             }
@@ -631,12 +629,11 @@ namespace ZalleDor
             fileTimer.Enabled = false;
             // The prompt is pre-filled with MainWorker.LastLoadedPrimaryKeyNumberIncrement. Text
             // that does not parse as an integer skips the rebuild.
-            int top = MainWorker.LastLoadedPrimaryKeyNumberIncrement;
-            string newcounter = top.ToString();
+            string newcounter = MainWorker.LastLoadedPrimaryKeyNumberIncrement.ToString();
             System.Media.SystemSounds.Asterisk.Play();
             InputBox.Display("Reset Counter", "Use this function to clear record numbers from your log file that are higher than the value you specify below.\r\n\r\nNote that after you execute this function, if you previously deleted QSO records below the number you enter,\r\nsome of your QSOs may be assigned new, lower record numbers.\r\n\r\n" + MainWorker.userPathFile + "\r\n\r\nTo prevent data loss, please close all other clients before continuing!\r\n\r\nPlease enter the highest record number that you would like to keep.\r\n\r\nALL RECORDS HIGHER THAN THE NUMBER THAT YOU ENTER BELOW WILL BE DELETED!", ref newcounter);
-            int ref_int = 0;
-            if ((int.TryParse(newcounter, out ref_int)))
+            int highestKept = 0;
+            if ((int.TryParse(newcounter, out highestKept)))
             {
                 try
                 {
@@ -649,7 +646,7 @@ namespace ZalleDor
                     MainWorker.CreateNewAccessDatabase(MainWorker.userPathFile);
                     // The bar's maximum is the entered number, and each record that is kept
                     // advances it by one.
-                    this.progressBar1.Maximum = ref_int;
+                    this.progressBar1.Maximum = highestKept;
                     this.progressBar1.Value = 0;
                     this.progressBar1.Visible = true;
                     foreach (VariablesQSORecord worked in QSOList.QSOlist)
@@ -657,11 +654,11 @@ namespace ZalleDor
                         // Records are re-added in in-memory order, and only those whose primary
                         // key is at or below the entered number are kept. Each passes through
                         // ADIF.FinalCheckBeforeAdding by reference before AddRecord.
-                        if (worked.fldPrimaryKey <= ref_int)
+                        if (worked.fldPrimaryKey <= highestKept)
                         {
-                            VariablesQSORecord insertstring = worked;
-                            ADIF.FinalCheckBeforeAdding(ref insertstring);
-                            MainWorker.AddRecord(insertstring, 1);
+                            VariablesQSORecord qso = worked;
+                            ADIF.FinalCheckBeforeAdding(ref qso);
+                            MainWorker.AddRecord(qso, 1);
                             this.progressBar1.Value += 1;
                         }
                     }
@@ -703,10 +700,9 @@ namespace ZalleDor
             }
             fileTimer.Enabled = false;
             System.Media.SystemSounds.Asterisk.Play();
-            DialogResult res = new DialogResult();
             // Only an OK answer proceeds. Cancel falls through to re-enable the timer and reset
             // the cursor.
-            res = MessageBox.Show(
+            DialogResult res = MessageBox.Show(
 "Use this function to sort your log by date and time.\r\n\r\nNote that after you execute this function, if you previously deleted QSO records, some of your QSOs may be assigned new, lower record numbers.\r\n\r\nBefore continuing, please close any other clients connected to:\r\n\r\n" +
 MainWorker.userPathFile + ".\r\n\r\nOnce executed, this function can not be undone.  If you are uncertain, please first create a backup by clicking File > Export ADIF.\r\n\r\nPlease click OK to continue or Cancel to exit.", "Sort Log on Date", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
             if (res.ToString() == "OK")
@@ -734,9 +730,9 @@ MainWorker.userPathFile + ".\r\n\r\nOnce executed, this function can not be undo
                         this.progressBar1.Visible = true;
                         foreach (VariablesQSORecord worked in QSOListTemp.QSOlistTemp)
                         {
-                            VariablesQSORecord insertstring = worked;
-                            ADIF.FinalCheckBeforeAdding(ref insertstring);
-                            MainWorker.AddRecord(insertstring, 1);
+                            VariablesQSORecord qso = worked;
+                            ADIF.FinalCheckBeforeAdding(ref qso);
+                            MainWorker.AddRecord(qso, 1);
                             this.progressBar1.Value += 1;
                         }
                         AccessDatabaseManager.CloseMDBConnection();
@@ -876,7 +872,7 @@ MainWorker.userPathFile + ".\r\n\r\nOnce executed, this function can not be undo
         {
             /// <summary>
             /// Fill mode, band, rst etc.
-            /// Match with what the OpenRadio has as band/mode
+            /// Match with what the rig has as band/mode
             /// </summary>
             if (!(RigInterface.PollingRig)) //  Do not overide with local parallel port
             {
@@ -893,9 +889,7 @@ MainWorker.userPathFile + ".\r\n\r\nOnce executed, this function can not be undo
                 this.txtEntryRSTR.Text = "59";
                 this.txtEntryRSTS.Text = "59";
             }
-            DateTime rightnow = new DateTime();
-            rightnow = DateTime.UtcNow;
-            this.txtEntryDate.Text = rightnow.ToString("yyyy/MM/dd");
+            this.txtEntryDate.Text = DateTime.UtcNow.ToString("yyyy/MM/dd");
             this.txtEntryTimeOn.Text = lblTimeUTC.Text;
         }
         private void listView1_ColumnReordered(object sender, ColumnReorderedEventArgs e)

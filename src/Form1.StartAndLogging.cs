@@ -460,9 +460,8 @@ namespace ZalleDor
                 {
                     if (q.Name.Substring(0, 8) == "txtEntry" || q.Name == "lblDialogue")
                     {
-                        Control x = q;
-                        c.Add(x);
-                        x.TextChanged += N3FJPTCPControlChange;
+                        c.Add(q);
+                        q.TextChanged += N3FJPTCPControlChange;
                     }
                 }
                 if (q.Name == "lblBand" || q.Name == "lblMode")
@@ -656,8 +655,7 @@ namespace ZalleDor
                         }
                         else
                         {
-                            DateTime dt1 = Convert.ToDateTime(txtEntryDate.Text);
-                            q.fldDateStr = dt1.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture);
+                            q.fldDateStr = Convert.ToDateTime(txtEntryDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture);
                             q.fldTimeOnStr = txtEntryTimeOn.Text;
                         }
 
@@ -863,7 +861,7 @@ namespace ZalleDor
 
         private void txtEntryClass_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if ((int)e.KeyChar == (int)Keys.Back)
+            if (e.KeyChar == (int)Keys.Back)
             {
                 return;
             }
@@ -897,7 +895,7 @@ namespace ZalleDor
                 FormFunctions.TabToNextField(sender, e);
             }
 
-            if (e.KeyChar == '\x000D')
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 e.KeyChar = (char)0;
                 e.Handled = true;

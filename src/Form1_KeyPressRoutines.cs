@@ -104,8 +104,8 @@ namespace ZalleDor
                 {
                     // Speaks the next serial number without waiting, so the key handler returns
                     // while speech goes on.
-                    SpeakText NewName = new SpeakText();
-                    NewName.SpeakASynchronously(lblSerialNext.Text);                    
+                    SpeakText speaker = new SpeakText();
+                    speaker.SpeakASynchronously(lblSerialNext.Text);                    
                 }
      
                 if (e.KeyChar == 20)
@@ -117,8 +117,8 @@ namespace ZalleDor
                 {
                     // The mini CW window is owned by this form and opened without blocking. Focus
                     // goes back to the call field so typing can continue.
-                    frmCWMini newMeM = new frmCWMini(txtEntryCall, lblSmallDialogue) { Owner = this };
-                    newMeM.Show();
+                    frmCWMini cwMiniForm = new frmCWMini(txtEntryCall, lblSmallDialogue) { Owner = this };
+                    cwMiniForm.Show();
                     txtEntryCall.Focus();
                 }
 
@@ -273,7 +273,7 @@ namespace ZalleDor
 
             // Esc first turns keyboard CW off, so the Esc character itself is never sent by the
             // keyboard-sending block at the end.
-            if (e.KeyChar == 27)  //Esc Key
+            if (e.KeyChar == (char)Keys.Escape)  //Esc Key
             {
                 e.Handled = true;
                 
@@ -539,7 +539,7 @@ namespace ZalleDor
                     }
                     // Marks Esc so the following KeyPress for the same key is consumed and does
                     // not also reset the entry.
-                    if (e.KeyValue == 27) { PhoneEscCheck = true; }
+                    if (e.KeyValue == (int)Keys.Escape) { PhoneEscCheck = true; }
                 }                
             }                
             // Any key except the arrows stops a repeating CW message or an F1 loop and clears the

@@ -8,11 +8,9 @@ namespace ZalleDor
     {
         public static void OpenWatchListFile()
         {
-            string watchlistfilepath = MainWorker.userPathSettings;
-            watchlistfilepath = watchlistfilepath.Replace("Stew-Perry", "ACLog");
+            string watchlistfilepath = MainWorker.userPathSettings.Replace("Stew-Perry", "ACLog");
             if (ApplicationPath.DirectoryExists(watchlistfilepath))
             {
-                VariablesWatchListRecords ct;
                 watchlistfilepath = watchlistfilepath + "\\WatchList.txt";
 
                 try
@@ -26,7 +24,7 @@ namespace ZalleDor
 
                     foreach (string l in FileFunctions.ReadAsciiFile(watchlistfilepath, true))
                     {
-                        ct = new VariablesWatchListRecords();
+                        VariablesWatchListRecords ct = new VariablesWatchListRecords();
 
                         List<string> cdata = StringFunctions.ParseCommaDelimitedData(l);
 

@@ -166,7 +166,7 @@ namespace ZalleDor
             {
                 box.Text = "";
             }
-            double mhz = 0;
+            double mhz;
             double.TryParse(frequencyMHz, out mhz);
             call.Text = spotCall;
             call.SelectionLength = 0;

@@ -29,10 +29,9 @@ namespace ZalleDor
         public static SortedDictionary<string, int[]> CountSpots(bool byBand, DateTime nowUtc)
         {
             SortedDictionary<string, int[]> counts = new SortedDictionary<string, int[]>();
-            DateTime slotEnd = nowUtc;
             foreach (VariablesDXSpotRecord spot in DXFiltering.SpotArray)
             {
-                int slot = Slots - 1 - (int)Math.Floor((slotEnd - spot.dxDateTimeUTC).TotalMinutes / SlotMinutes);
+                int slot = Slots - 1 - (int)Math.Floor((nowUtc - spot.dxDateTimeUTC).TotalMinutes / SlotMinutes);
                 if (slot < 0 || slot >= Slots)
                 {
                     continue;
