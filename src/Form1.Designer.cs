@@ -2770,7 +2770,7 @@ namespace ZalleDor
             this.lbl6.Text = "6";
             this.lbl6.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lbl6.Visible = false;
-            this.lbl6.Click += new System.EventHandler(this.lbl160_Click);
+            this.lbl6.Click += new System.EventHandler(this.lbl6_Click);
             this.lbl6.MouseHover += new System.EventHandler(this.lbl6_MouseHover);
             //
             // lbl2
@@ -2786,7 +2786,7 @@ namespace ZalleDor
             this.lbl2.Text = "2";
             this.lbl2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lbl2.Visible = false;
-            this.lbl2.Click += new System.EventHandler(this.lbl80_Click);
+            this.lbl2.Click += new System.EventHandler(this.lbl2_Click);
             this.lbl2.MouseHover += new System.EventHandler(this.lbl2_MouseHover);
             //
             // lbl125
@@ -2802,7 +2802,7 @@ namespace ZalleDor
             this.lbl125.Text = "1.25";
             this.lbl125.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lbl125.Visible = false;
-            this.lbl125.Click += new System.EventHandler(this.lbl40_Click);
+            this.lbl125.Click += new System.EventHandler(this.lbl125_Click);
             this.lbl125.MouseHover += new System.EventHandler(this.lbl125_MouseHover);
             //
             // lbl70
@@ -2818,7 +2818,7 @@ namespace ZalleDor
             this.lbl70.Text = "70 cm";
             this.lbl70.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lbl70.Visible = false;
-            this.lbl70.Click += new System.EventHandler(this.lbl20_Click);
+            this.lbl70.Click += new System.EventHandler(this.lbl70_Click);
             this.lbl70.MouseHover += new System.EventHandler(this.lbl70_MouseHover);
             //
             // lbl33
@@ -2834,7 +2834,7 @@ namespace ZalleDor
             this.lbl33.Text = "33 cm";
             this.lbl33.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lbl33.Visible = false;
-            this.lbl33.Click += new System.EventHandler(this.lbl15_Click);
+            this.lbl33.Click += new System.EventHandler(this.lbl33_Click);
             this.lbl33.MouseHover += new System.EventHandler(this.lbl33_MouseHover);
             //
             // tmrMinute
@@ -3144,8 +3144,8 @@ namespace ZalleDor
             this.lstGridW6.Sorted = true;
             this.lstGridW6.TabIndex = 226;
             this.lstGridW6.Visible = false;
-            this.lstGridW6.Click += new System.EventHandler(this.lstCountryWorked160_Click);
-            this.lstGridW6.SelectedIndexChanged += new System.EventHandler(this.lstCountryWorked160_SelectedIndexChanged);
+            this.lstGridW6.Click += new System.EventHandler(this.lstGridW6_Click);
+            this.lstGridW6.SelectedIndexChanged += new System.EventHandler(this.lstGridW6_SelectedIndexChanged);
             //
             // lbl23
             //
@@ -3160,7 +3160,7 @@ namespace ZalleDor
             this.lbl23.Text = "23 cm";
             this.lbl23.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lbl23.Visible = false;
-            this.lbl23.Click += new System.EventHandler(this.lbl10_Click);
+            this.lbl23.Click += new System.EventHandler(this.lbl23_Click);
             this.lbl23.MouseHover += new System.EventHandler(this.lbl23_MouseHover);
             //
             // lstGridW2
@@ -3176,7 +3176,7 @@ namespace ZalleDor
             this.lstGridW2.Sorted = true;
             this.lstGridW2.TabIndex = 229;
             this.lstGridW2.Visible = false;
-            this.lstGridW2.Click += new System.EventHandler(this.lstCountryWorked80_Click);
+            this.lstGridW2.Click += new System.EventHandler(this.lstGridW2_Click);
             //
             // lstGridW125
             //
@@ -3191,7 +3191,7 @@ namespace ZalleDor
             this.lstGridW125.Sorted = true;
             this.lstGridW125.TabIndex = 230;
             this.lstGridW125.Visible = false;
-            this.lstGridW125.Click += new System.EventHandler(this.lstCountryWorked40_Click);
+            this.lstGridW125.Click += new System.EventHandler(this.lstGridW125_Click);
             //
             // lstGridW70
             //
@@ -3206,7 +3206,7 @@ namespace ZalleDor
             this.lstGridW70.Sorted = true;
             this.lstGridW70.TabIndex = 231;
             this.lstGridW70.Visible = false;
-            this.lstGridW70.Click += new System.EventHandler(this.lstCountryWorked20_Click);
+            this.lstGridW70.Click += new System.EventHandler(this.lstGridW70_Click);
             //
             // lstGridW33
             //
@@ -3221,7 +3221,7 @@ namespace ZalleDor
             this.lstGridW33.Sorted = true;
             this.lstGridW33.TabIndex = 232;
             this.lstGridW33.Visible = false;
-            this.lstGridW33.Click += new System.EventHandler(this.lstCountryWorked15_Click);
+            this.lstGridW33.Click += new System.EventHandler(this.lstGridW33_Click);
             //
             // lstGridW23
             //
@@ -3236,7 +3236,7 @@ namespace ZalleDor
             this.lstGridW23.Sorted = true;
             this.lstGridW23.TabIndex = 233;
             this.lstGridW23.Visible = false;
-            this.lstGridW23.Click += new System.EventHandler(this.lstCountryWorked10_Click);
+            this.lstGridW23.Click += new System.EventHandler(this.lstGridW23_Click);
             //
             // btnWest
             //

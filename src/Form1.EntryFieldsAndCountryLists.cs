@@ -731,7 +731,7 @@ namespace ZalleDor
             { }
         }
 
-        private void lstCountryWorked160_SelectedIndexChanged(object sender, EventArgs e)
+        private void lstGridW6_SelectedIndexChanged(object sender, EventArgs e)
         {
 
         }
@@ -801,7 +801,7 @@ namespace ZalleDor
             }
         }
 
-        private void lbl160_Click(object sender, EventArgs e)
+        private void lbl6_Click(object sender, EventArgs e)
         {
             Variables.currentBand = "6";
             this.mnuBandChangeActions();
@@ -809,7 +809,7 @@ namespace ZalleDor
             this.txtEntryCall.Focus();
         }
 
-        private void lbl80_Click(object sender, EventArgs e)
+        private void lbl2_Click(object sender, EventArgs e)
         {
             Variables.currentBand = "2";
             this.mnuBandChangeActions();
@@ -817,7 +817,7 @@ namespace ZalleDor
             this.txtEntryCall.Focus();
         }
 
-        private void lbl40_Click(object sender, EventArgs e)
+        private void lbl125_Click(object sender, EventArgs e)
         {
             Variables.currentBand = "1.25";
             this.mnuBandChangeActions();
@@ -825,7 +825,7 @@ namespace ZalleDor
             this.txtEntryCall.Focus();
         }
 
-        private void lbl20_Click(object sender, EventArgs e)
+        private void lbl70_Click(object sender, EventArgs e)
         {
             Variables.currentBand = "70";
             this.mnuBandChangeActions();
@@ -833,7 +833,7 @@ namespace ZalleDor
             this.txtEntryCall.Focus();
         }
 
-        private void lbl15_Click(object sender, EventArgs e)
+        private void lbl33_Click(object sender, EventArgs e)
         {
             Variables.currentBand = "33";
             this.mnuBandChangeActions();
@@ -841,7 +841,7 @@ namespace ZalleDor
             this.txtEntryCall.Focus();
         }
 
-        private void lbl10_Click(object sender, EventArgs e)
+        private void lbl23_Click(object sender, EventArgs e)
         {
             Variables.currentBand = "23";
             this.mnuBandChangeActions();
@@ -892,33 +892,33 @@ namespace ZalleDor
             this.txtEntryCall.Focus();
         }
 
-        private void lstCountryWorked160_Click(object sender, EventArgs e)
+        private void lstGridW6_Click(object sender, EventArgs e)
         {
             ProcessGridListClick(sender);
         }
 
-        private void lstCountryWorked80_Click(object sender, EventArgs e)
+        private void lstGridW2_Click(object sender, EventArgs e)
         {
             ProcessGridListClick(sender);
         }
 
 
-        private void lstCountryWorked40_Click(object sender, EventArgs e)
+        private void lstGridW125_Click(object sender, EventArgs e)
         {
             ProcessGridListClick(sender);
         }
 
-        private void lstCountryWorked20_Click(object sender, EventArgs e)
+        private void lstGridW70_Click(object sender, EventArgs e)
         {
             ProcessGridListClick(sender);
         }
 
-        private void lstCountryWorked15_Click(object sender, EventArgs e)
+        private void lstGridW33_Click(object sender, EventArgs e)
         {
             ProcessGridListClick(sender);
         }
 
-        private void lstCountryWorked10_Click(object sender, EventArgs e)
+        private void lstGridW23_Click(object sender, EventArgs e)
         {
             ProcessGridListClick(sender);
         }
