@@ -314,7 +314,7 @@ namespace ZalleDor
         }
         #endregion
 
-        #region resetPointsForCurrentContestToolStripMenuItem and ShowDualibilityList
+        #region resetPointsForCurrentContestToolStripMenuItem
         private void resetPointsForCurrentContestToolStripMenuItem_Click(object sender, EventArgs e)
         {
             fileTimer.Enabled = false;
